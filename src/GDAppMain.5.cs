@@ -1,0 +1,180 @@
+using AboutDialog;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using Newtonsoft.Json;
+using AppUpdater;
+using Fenmeria.GDPro.Properties;
+using Fenmeria.GDPro.Source;
+namespace Fenmeria.GDPro
+{
+	public partial class GDAppMain : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void NewDocument(object c, EventArgs e)
+		{
+			// Clearing the file name before SaveProject makes the save run with no current path,
+			// so the new project starts without being tied to the previously open file.
+			this.CurrentFileName = string.Empty;
+			// LoadFailed is set to true before saving, so whatever SaveProject does with that flag
+			// applies to the new, empty document.
+			this.LoadFailed = true;
+			this.SaveProject(this, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OpenHelp(object c, EventArgs e)
+		{
+			Help.ShowHelp(this, Application.StartupPath + "\\Doc\\GD50.chm");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowAboutDialog(object c, EventArgs e)
+		{
+			AboutForm aboutForm = new AboutForm();
+			aboutForm.ShowDialog();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void PlaceholderClick(object c, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ToggleProjectView(object c, EventArgs e)
+		{
+			if (FrmPrj.IsHidden)
+			{
+				FrmPrj.IsHidden = false;
+			}
+			else
+			{
+				FrmPrj.IsHidden = true;
+			}
+			// The menu check mark is taken from the pane's state after toggling, so it shows
+			// whether the project pane is now visible.
+			this.X5D7touhyY.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ToggleAttributeView(object c, EventArgs e)
+		{
+			if (FrmAttr.IsHidden)
+			{
+				FrmAttr.IsHidden = false;
+			}
+			else
+			{
+				FrmAttr.IsHidden = true;
+			}
+			this.WindowTileMenu.CheckState = (FrmAttr.IsHidden ? CheckState.Unchecked : CheckState.Checked);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ToggleGrid(object c, EventArgs e)
+		{
+			// Flipping the grid flag does nothing visible until the editor panel is repainted on
+			// the next line.
+			FrmEdit.bGrid = (!FrmEdit.bGrid);
+			FrmEdit.PanelForImage_Paint(this, null);
+			this.WindowCloseMenu.CheckState = (FrmEdit.bGrid ? CheckState.Checked : CheckState.Unchecked);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ExitApplication(object c, EventArgs e)
+		{
+			base.Close();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ToolButton_Click(object c, EventArgs e)
+		{
+			// The element type is chosen by the button's Name, so renaming a toolbar button
+			// silently turns its click into a repaint only.
+			string text = ((ToolStripButton)c).Name.ToString();
+			if (text != null)
+			{
+				switch (text)
+				{
+				case "tbBtnText":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitText);
+					break;
+				case "tbBtnVarText":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitVarText);
+					break;
+				case "tbBtnFontText":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitFontText);
+					break;
+				case "tbBtnVarFontText":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitVarFontText);
+					break;
+				case "tbBtnASCIIText":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitASCIIText);
+					break;
+				case "tbBtnLamp":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitLamp);
+					break;
+				case "tbBtnReg":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitReg);
+					break;
+				case "tbBtnTrend":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitTrend);
+					break;
+				case "tbBtnBar":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitBar);
+					break;
+				case "tbBtnFuncKey":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitFuncKey);
+					break;
+				case "tbBtnPic":
+					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitPic);
+					break;
+				}
+			}
+			// The editor pane is repainted after every tool click, including names that match no
+			// case.
+			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ForceDownload2(object c, EventArgs e)
+		{
+			// The flag is set before the shared download handler runs, so that handler sees a
+			// forced download rather than a normal one.
+			UserForceDownload = true;
+			this.DownloadMenu_Click(this, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void CheckLicense(object c, EventArgs e)
+		{
+			UpdateChecker updateChecker = new UpdateChecker();
+			// Only results 1 (connected) and 2 (port connection failed) show a message; any other
+			// result returns with no feedback.
+			switch (updateChecker.Authenticate())
+			{
+			case 1:
+				MessageBox.Show("正常连接。");
+				break;
+			case 2:
+				MessageBox.Show("连接端口失败。");
+				break;
+			default:
+				break;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			// Designer components exist only when the form created any, so a null container is
+			// skipped.
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
