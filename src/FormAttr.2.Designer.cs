@@ -1169,7 +1169,7 @@ namespace Fenmeria.GDPro
             this.modeRadio28.Name = "modeRadio28";
             this.modeRadio28.TabStop = true;
             this.modeRadio28.UseVisualStyleBackColor = true;
-            this.modeRadio28.Click += new System.EventHandler(this.OnLampTypeRectChecked);
+            this.modeRadio28.Click += new System.EventHandler(this.OnLampTypeSquareChecked);
             // modeRadio29
             resources.ApplyResources(this.modeRadio29, "modeRadio29");
             this.modeRadio29.Name = "modeRadio29";
@@ -1318,7 +1318,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox16, "enableCheckBox16");
             this.enableCheckBox16.Name = "enableCheckBox16";
             this.enableCheckBox16.UseVisualStyleBackColor = true;
-            this.enableCheckBox16.Click += new System.EventHandler(this.OnSignedFlagChanged);
+            this.enableCheckBox16.Click += new System.EventHandler(this.OnSignedChanged);
             // floatOptionsGroup
             this.floatOptionsGroup.Controls.Add(this.enableCheckBox28);
             resources.ApplyResources(this.floatOptionsGroup, "floatOptionsGroup");

@@ -95,7 +95,7 @@ namespace Fenmeria.GDPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDoubleFlagChanged(object c, EventArgs e)
         {
-            Source.GDVar.CurrentPage.Last.Value.DoubleFlag = BtnDoubleCheckBox.Checked;
+            Source.GDVar.CurrentPage.Last.Value.DoubleFlag = doubleFlagCheckBox.Checked;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
@@ -223,7 +223,7 @@ namespace Fenmeria.GDPro
             if (!f)
             {
                 modeRadio6.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.DEC;
-                DispModeHexRadioButton.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.HEX;
+                hexDisplayRadio.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.HEX;
                 enableCheckBox16.Checked = Source.GDVar.CurrentPage.Last.Value.UnSigned ? false : true;
                 RegNumNumUpDown.Value = 1;
             }
@@ -246,7 +246,7 @@ namespace Fenmeria.GDPro
         void OnDecDisplaySelected(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.DispMode = Source.RegValueTypeEnum.DEC;
-            DispModeHexRadioButton.Checked = false;
+            hexDisplayRadio.Checked = false;
             enableCheckBox16.Enabled = true;
             enableCheckBox16.Checked = Source.GDVar.CurrentPage.Last.Value.UnSigned ? false : true;
         }
@@ -490,7 +490,7 @@ namespace Fenmeria.GDPro
             optionsGroup33.Enabled = !f;
             if (!f)
             {
-                TrendDispModeDecRadioButton1.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.DEC;
+                trendDecDisplayRadio.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.DEC;
                 modeRadio9.Checked = Source.GDVar.CurrentPage.Last.Value.DispMode == Source.RegValueTypeEnum.HEX;
                 enableCheckBox19.Checked = Source.GDVar.CurrentPage.Last.Value.UnSigned ? false : true;
             }

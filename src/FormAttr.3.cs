@@ -18,7 +18,7 @@ namespace Fenmeria.GDPro
             // Every handler edits the last element of the current page, so that list must not be
             // empty while this panel is active.
             GDVar.CurrentPage.Last.Value.DispMode = RegValueTypeEnum.HEX;
-            this.sYJKOaxtsO.Checked = false;
+            this.trendDecDisplayRadio.Checked = false;
             GDVar.CurrentPage.Last.Value.UnSigned = true;
             // This runs after UnSigned is set, so the model already holds its final state if
             // clearing the box raises OnUnsignedCheckedChanged.
@@ -34,7 +34,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnWidthChanged(object c, EventArgs e)
+        private void OnWidthChanged2(object c, EventArgs e)
         {
             // The up-down value is in units of 3 stored pixels, so 10 is stored as a width of 30.
             GDVar.CurrentPage.Last.Value.Width
@@ -324,24 +324,24 @@ namespace Fenmeria.GDPro
         {
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
-                this.tymbFwEcGR.Increment 
+                this.funcKeyRegNoUpDown.Increment 
                     = (decimal) (1 << GDVar.CurrentPage.Last.Value.Reg.RegType);
                 ushort num 
-                    = (ushort) (this.tymbFwEcGR.Value / this.tymbFwEcGR.Increment);
+                    = (ushort) (this.funcKeyRegNoUpDown.Value / this.funcKeyRegNoUpDown.Increment);
                 // Setting Value here can raise ValueChanged again. On that second pass the value
                 // is already aligned, so it is left unchanged and the handler goes no further.
-                this.tymbFwEcGR.Value 
-                    = (decimal) ((ushort) (num * this.tymbFwEcGR.Increment));
+                this.funcKeyRegNoUpDown.Value 
+                    = (decimal) ((ushort) (num * this.funcKeyRegNoUpDown.Increment));
                 GDVar.CurrentPage.Last.Value.Reg.RegNo
-                       = (ushort)(this.tymbFwEcGR.Value * 8M);
+                       = (ushort)(this.funcKeyRegNoUpDown.Value * 8M);
             }
             else
             {
                 // Other PLC types use plain register numbers with a step of 1.
-                this.tymbFwEcGR.Increment 
+                this.funcKeyRegNoUpDown.Increment 
                     = 1M;
                 GDVar.CurrentPage.Last.Value.Reg.RegNo
-                       = (ushort)this.tymbFwEcGR.Value;
+                       = (ushort)this.funcKeyRegNoUpDown.Value;
             }
         }
 
@@ -368,7 +368,7 @@ namespace Fenmeria.GDPro
             GDVar.CurrentPage.Last.Value.JumpTarget 
                 = JumpTargetEnum.JumpPage;
             this.jumpPasswordRadio.Checked = false;
-            this.etabM63HXG.Checked = false;
+            this.jumpAlarmListRadio.Checked = false;
             this.jumpDateTimeRadio.Checked = false;
             this.countUpDown31.Enabled = true;
         }
@@ -378,7 +378,7 @@ namespace Fenmeria.GDPro
         {
             GDVar.CurrentPage.Last.Value.JumpTarget 
                 = JumpTargetEnum.JumpPassword;
-            this.etabM63HXG.Checked = false;
+            this.jumpAlarmListRadio.Checked = false;
             this.jumpDateTimeRadio.Checked = false;
             this.jumpPageRadio.Checked = false;
             this.countUpDown31.Enabled = false;
@@ -401,7 +401,7 @@ namespace Fenmeria.GDPro
             GDVar.CurrentPage.Last.Value.JumpTarget 
                 = JumpTargetEnum.JumpDateTime;
             this.jumpPageRadio.Checked = false;
-            this.etabM63HXG.Checked = false;
+            this.jumpAlarmListRadio.Checked = false;
             this.jumpPasswordRadio.Checked = false;
             this.countUpDown31.Enabled = false;
         }

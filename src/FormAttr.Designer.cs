@@ -83,7 +83,7 @@ namespace Fenmeria.GDPro
         private RadioButton modeRadio29;
         private GroupBox optionsGroup50;
         public ComboBox LampCoilNoComboBox;
-        private Label valueLabel82;
+        private Label lampCoilNoLabel;
         public ComboBox LampCoilTypeComboBox;
         private NumericUpDown countUpDown32;
         public NumericUpDown LampCoilStationNumUpDown;
@@ -91,7 +91,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup51;
         private CheckBox CharDoubleFlagBox;
         private GroupBox optionsGroup52;
-        private Label valueLabel83;
+        private Label lampInfoLabel;
         private Label valueLabel84;
         private Label valueLabel85;
         private Label valueLabel86;
@@ -140,7 +140,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup8;
         private Button actionButton1;
         private CheckBox VarFontInverseFlagBox;
-        private GroupBox optionsGroup9;
+        private GroupBox fontInfoGroup;
         private Label valueLabel7, valueLabel8;
         private TextBox valueTextBox3;
         private Label valueLabel9;
@@ -177,7 +177,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup20;
         private GroupBox optionsGroup21;
         private CheckBox enableCheckBox11;
-        private CheckBox enableCheckBox12;
+        private CheckBox doubleFlagCheckBox;
         private Label valueLabel20;
         private Label valueLabel21;
         private NumericUpDown countUpDown7;
@@ -191,7 +191,7 @@ namespace Fenmeria.GDPro
         private Label valueLabel24;
         private Label valueLabel25;
         private Label valueLabel26;
-        private RadioButton modeRadio5;
+        private RadioButton hexDisplayRadio;
         private RadioButton modeRadio6;
         private CheckBox enableCheckBox16;
         private CheckBox enableCheckBox17;
@@ -248,7 +248,7 @@ namespace Fenmeria.GDPro
         private NumericUpDown countUpDown25;
         private CheckBox enableCheckBox19;
         private RadioButton modeRadio9;
-        private RadioButton modeRadio10;
+        private RadioButton trendDecDisplayRadio;
         private GroupBox optionsGroup35;
         private CheckBox enableCheckBox20;
         private GroupBox optionsGroup36;
@@ -280,14 +280,14 @@ namespace Fenmeria.GDPro
         private RadioButton modeRadio17;
         private NumericUpDown coilNoNumeric;
         private Label valueLabel53;
-        private NumericUpDown countUpDown29;
+        private NumericUpDown funcKeyRegNoUpDown;
         private Label valueLabel54;
         private NumericUpDown countUpDown30;
         private Label valueLabel55;
         private NumericUpDown countUpDown31;
-        private RadioButton jumpDateTimeRadio, jumpModeRadio, jumpPasswordRadio, jumpPageRadio;
+        private RadioButton jumpDateTimeRadio, jumpAlarmListRadio, jumpPasswordRadio, jumpPageRadio;
         private Label valueLabel56;
-        private GroupBox optionsGroup44;
+        private GroupBox floatOptionsGroup;
         private GroupBox optionsGroup45;
         private Label valueLabel57;
         private Label valueLabel58;
@@ -309,7 +309,7 @@ namespace Fenmeria.GDPro
         private Label valueLabel74;
         private Label valueLabel75;
         private Label valueLabel76;
-        private Label valueLabel77;
+        private Label rangeLabel;
         private Label valueLabel78;
     }
 }

@@ -203,7 +203,7 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitLamp:
                     valueLabel84.Text = (pUnit.X / 3).ToString();
-                    UnitLamp_TexboxY.Text = (pUnit.Y / 3).ToString();
+                    lampInfoLabel.Text = (pUnit.Y / 3).ToString();
                     CharDoubleFlagBox.Checked = pUnit.DoubleFlag;
                     AsciiUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
                     AsciiHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
@@ -251,7 +251,7 @@ namespace Fenmeria.GDPro
                             break;
                     }
 
-                    modeRadio29.Checked = pUnit.LampType == LampTypeEnum.LampTypeRound;
+                    modeRadio29.Checked = pUnit.LampType == LampTypeEnum.LampTypeCircle;
                     modeRadio28.Checked = pUnit.LampType == LampTypeEnum.LampTypeSquare;
                     valueTextBox4.Text = pUnit.LampONContent;
                     valueTextBox5.Text = pUnit.LampOFFContent;
@@ -263,7 +263,7 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitReg:
                     valueLabel70.Text = (pUnit.X / 3).ToString();
                     valueLabel69.Text = (pUnit.Y / 3).ToString();
-                    UnitReg_CheckBoxDouble.Checked = pUnit.DoubleFlag;
+                    doubleFlagCheckBox.Checked = pUnit.DoubleFlag;
                     enableCheckBox11.Checked = pUnit.InverseFlag;
 
                     RegStationNumUpDown.Value = pUnit.Reg.Station;
@@ -316,7 +316,7 @@ namespace Fenmeria.GDPro
                         optionsGroup28.Enabled = true;
 
                         modeRadio6.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
-                        UnitRegRadioToHEX.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
+                        hexDisplayRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
                         enableCheckBox16.Checked = !pUnit.UnSigned;
                     }
                     break;
@@ -409,7 +409,7 @@ namespace Fenmeria.GDPro
                         countUpDown23.Enabled = false;
                         optionsGroup33.Enabled = true;
 
-                        UnitTrendCheckBoxHEX.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
+                        trendDecDisplayRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
                         modeRadio9.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
                         enableCheckBox19.Checked = !pUnit.UnSigned;
                     }
@@ -425,7 +425,7 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitFuncKey:
                     valueLabel78.Text = (pUnit.X / 3).ToString();
-                    UnitFuncKey_TexboxY.Text = (pUnit.Y / 3).ToString();
+                    rangeLabel.Text = (pUnit.Y / 3).ToString();
                     doubleCheckBox.Checked = pUnit.DoubleFlag;
                     enableCheckBox21.Checked = pUnit.InverseFlag;
                     FuncKeyTypeComboBox.SelectedIndex = (pUnit.FuncKeyType <= (FuncKeyTypeComboBox.Items.Count - 1)) ? pUnit.FuncKeyType : -1;
@@ -489,7 +489,7 @@ namespace Fenmeria.GDPro
                             break;
                     }
 
-                    modeRadio17.Checked = pUnit.SetMode == SetCoilModeEnum.Set;
+                    modeRadio17.Checked = pUnit.SetMode == SetCoilModeEnum.SetOn;
                     modeRadio16.Checked = pUnit.SetMode == SetCoilModeEnum.ResetOff;
                     modeRadio15.Checked = pUnit.SetMode == SetCoilModeEnum.Reverse;
                     modeRadio14.Checked = pUnit.SetMode == SetCoilModeEnum.PressOnReleaseOff;
@@ -499,11 +499,11 @@ namespace Fenmeria.GDPro
                     FuncKeyRegTypeComboBox.SelectedIndex = (pUnit.Reg.RegType <= (FuncKeyRegTypeComboBox.Items.Count - 1)) ? pUnit.Reg.RegType : -1;
                     if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
                     {
-                        FuncKeyRegNoNumUpDown.Value = pUnit.Reg.RegNo / 8;
+                        funcKeyRegNoUpDown.Value = pUnit.Reg.RegNo / 8;
                     }
                     else
                     {
-                        FuncKeyRegNoNumUpDown.Value = pUnit.Reg.RegNo;
+                        funcKeyRegNoUpDown.Value = pUnit.Reg.RegNo;
                     }
                     FuncKeyRegNumNumUpDown.Value = pUnit.RegNum;
                     if (GDHead.PLCType == PLCTypeEnum.Sanch_SDA2)
@@ -513,9 +513,9 @@ namespace Fenmeria.GDPro
                     countUpDown30.Value = pUnit.SetValue;
 
                     // jump Func
-                    jumpPageRadio.Checked = pUnit.JumpTarget == JumpTargetEnum.QuitLimit;
+                    jumpPageRadio.Checked = pUnit.JumpTarget == JumpTargetEnum.JumpPage;
                     jumpPasswordRadio.Checked = pUnit.JumpTarget == JumpTargetEnum.JumpPassword;
-                    UnitFuncKey_RadioButtonAlarm.Checked = pUnit.JumpTarget == JumpTargetEnum.JumpAlarmList;
+                    jumpAlarmListRadio.Checked = pUnit.JumpTarget == JumpTargetEnum.JumpAlarmList;
                     jumpDateTimeRadio.Checked = pUnit.JumpTarget == JumpTargetEnum.JumpDateTime;
                     countUpDown31.Value = pUnit.PageNo;
 
@@ -560,7 +560,7 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitLamp:
                     valueLabel84.Text = sTmpX;
-                    UnitLamp_TexboxY.Text = sTmpY;
+                    lampInfoLabel.Text = sTmpY;
                     break;
 
                 case UnitTypeEnum.UnitReg:
@@ -585,7 +585,7 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitFuncKey:
                     valueLabel78.Text = sTmpX;
-                    UnitFuncKey_TexboxY.Text = sTmpY;
+                    rangeLabel.Text = sTmpY;
                     break;
             }
         }

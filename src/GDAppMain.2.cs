@@ -4,19 +4,10 @@ using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 using WeifenLuo.WinFormsUI.Docking;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 
 using Fenmeria.GDPro.Source;
-using Fenmeria.GDPro.Source.Data;
-using Fenmeria.GDPro.Source.GDSys;
-using Fenmeria.GDPro.Source.Object;
-using Fenmeria.GDPro.Source.Object.GridTable;
-using Fenmeria.GDPro.Source.Object.Text;
-using Fenmeria.GDPro.Source.Object.Legend;
-using Fenmeria.GDPro.Source.Object.Button;
-using Fenmeria.GDPro.Source.Received;
-using Fenmeria.GDPro.Source.Driver;
 
 namespace Fenmeria.GDPro
 {
@@ -154,7 +145,7 @@ namespace Fenmeria.GDPro
 				
 				for(int i = 0; i < 8; i++)
 				{
-					this._CoilNoComboBox.Items.Add(i.ToString());
+					_CoilNoComboBox.Items.Add(i.ToString());
 				}
 
 				break;

@@ -1,6 +1,6 @@
 namespace Fenmeria.GDPro
 {
-    using TALVOTOR.Properties;
+    using Fenmeria.GDPro.Properties;
     using ICSharpCode.SharpZipLib.Zip;
     using System;
     using System.Collections.Generic;

@@ -54,7 +54,7 @@ namespace Fenmeria.GDPro
 			}
 			// The menu check mark is taken from the pane's state after toggling, so it shows
 			// whether the project pane is now visible.
-			this.X5D7touhyY.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
+			this.ZoomOutScaleMenu.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -42,6 +42,25 @@ namespace Fenmeria.GDPro
 			Fenmeria.GDPro.GDAppMain._CoilTypeComboBox = box3;
 			ComboBox box4 = new ComboBox();
 			Fenmeria.GDPro.GDAppMain._CoilNoComboBox = box4;
+			// The screen-protection dialog takes items 0, 10, 22, 34, 46, 58, 72 and 86 as its idle
+			// times of 0, 1, 2, 3, 5, 15, 30 and 60 minutes.
+			ComboBox box5 = new ComboBox();
+			for (int i = 0; i <= 86; i++)
+			{
+				box5.Items.Add(string.Empty);
+			}
+			box5.Items[0] = "不启用";
+			box5.Items[10] = "1分钟";
+			box5.Items[22] = "2分钟";
+			box5.Items[34] = "3分钟";
+			box5.Items[46] = "5分钟";
+			box5.Items[58] = "15分钟";
+			box5.Items[72] = "30分钟";
+			box5.Items[86] = "60分钟";
+			Fenmeria.GDPro.GDAppMain._HomePageComboBox = box5;
+			Dictionary<string, string> dict = new Dictionary<string, string>();
+			dict.Add("NoComPort", "没有找到可用的串口！");
+			Fenmeria.GDPro.GDAppMain._dictStrings = dict;
 			Fenmeria.GDPro.GDAppMain.MainFrmForChildAccess = null;
 		}
 	}

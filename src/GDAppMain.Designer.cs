@@ -454,7 +454,7 @@ namespace Fenmeria.GDPro
             this.CtrlBtnText.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage74();
             this.CtrlBtnText.Name = "CtrlBtnText";
             this.CtrlBtnText.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
-            this.CtrlBtnText.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnText.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnVarText
             // 
@@ -462,7 +462,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnVarText, "CtrlBtnVarText");
             this.CtrlBtnVarText.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage78();
             this.CtrlBtnVarText.Name = "CtrlBtnVarText";
-            this.CtrlBtnVarText.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnVarText.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnFontText
             // 
@@ -470,7 +470,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnFontText, "CtrlBtnFontText");
             this.CtrlBtnFontText.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage47();
             this.CtrlBtnFontText.Name = "CtrlBtnFontText";
-            this.CtrlBtnFontText.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnFontText.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnVarFontText
             // 
@@ -478,7 +478,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnVarFontText, "CtrlBtnVarFontText");
             this.CtrlBtnVarFontText.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage77();
             this.CtrlBtnVarFontText.Name = "CtrlBtnVarFontText";
-            this.CtrlBtnVarFontText.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnVarFontText.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnASCIIText
             // 
@@ -486,7 +486,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnASCIIText, "CtrlBtnASCIIText");
             this.CtrlBtnASCIIText.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage29();
             this.CtrlBtnASCIIText.Name = "CtrlBtnASCIIText";
-            this.CtrlBtnASCIIText.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnASCIIText.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // ToolbarSeparatorThree
             // 
@@ -499,7 +499,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnLamp, "CtrlBtnLamp");
             this.CtrlBtnLamp.Image = global::Fenmeria.GDPro.Properties.Resources.Hlamp;
             this.CtrlBtnLamp.Name = "CtrlBtnLamp";
-            this.CtrlBtnLamp.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnLamp.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnRegister
             // 
@@ -507,7 +507,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnRegister, "CtrlBtnRegister");
             this.CtrlBtnRegister.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage36();
             this.CtrlBtnRegister.Name = "CtrlBtnRegister";
-            this.CtrlBtnRegister.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnRegister.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // ToolbarSeparatorFour
             // 
@@ -520,7 +520,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnBar, "CtrlBtnBar");
             this.CtrlBtnBar.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage73();
             this.CtrlBtnBar.Name = "CtrlBtnBar";
-            this.CtrlBtnBar.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnBar.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnTrend
             // 
@@ -528,7 +528,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnTrend, "CtrlBtnTrend");
             this.CtrlBtnTrend.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage75();
             this.CtrlBtnTrend.Name = "CtrlBtnTrend";
-            this.CtrlBtnTrend.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnTrend.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // ToolbarSeparatorNine
             // 
@@ -541,7 +541,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnPicture, "CtrlBtnPicture");
             this.CtrlBtnPicture.Image = global::Fenmeria.GDPro.Properties.Resources.Hpicture;
             this.CtrlBtnPicture.Name = "CtrlBtnPicture";
-            this.CtrlBtnPicture.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnPicture.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // CtrlBtnFuncKey
             // 
@@ -549,7 +549,7 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.CtrlBtnFuncKey, "CtrlBtnFuncKey");
             this.CtrlBtnFuncKey.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage48();
             this.CtrlBtnFuncKey.Name = "CtrlBtnFuncKey";
-            this.CtrlBtnFuncKey.Click += new System.EventHandler(this.ToolStripCtrlBtn_Click);
+            this.CtrlBtnFuncKey.Click += new System.EventHandler(this.ToolButton_Click);
             // 
             // ControlBarSeparator
             // 
@@ -650,7 +650,7 @@ namespace Fenmeria.GDPro
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.DockPanel.Skin = dockPanelSkin1;
+            this.DockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme(dockPanelSkin1);
             // 
             // OpenProjectDialog
             // 

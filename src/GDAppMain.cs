@@ -34,6 +34,8 @@ namespace Fenmeria.GDPro
         public static ComboBox _RegTypeComboBox;
         public static ComboBox _CoilTypeComboBox;
         public static ComboBox _CoilNoComboBox;
+        public static ComboBox _HomePageComboBox;
+        public static Dictionary<string, string> _dictStrings;
         public static GDAppMain MainFrmForChildAccess;
 
         private IContainer components = null;
@@ -47,14 +49,14 @@ namespace Fenmeria.GDPro
         private ToolStripMenuItem ViewToolbarMenu;
         private ToolStripSeparator ViewMenuSeparator;
         private ToolStripMenuItem WindowMenu;
-        private ToolStripMenuItem WindowCascadeMenu;
+        private ToolStripMenuItem ZoomOutScaleMenu;
         private ToolStripMenuItem WindowTileMenu;
         private ToolStripMenuItem WindowCloseMenu;
         private ToolStripMenuItem HelpMenu;
         private ToolStripSeparator HelpMenuSeparator;
         private ToolStripMenuItem HelpAboutMenu;
         private ToolStripSeparator HelpMenuSeparatorTwo;
-        private ToolStripMenuItem MenuProjectPassword;
+        private ToolStripMenuItem OptionHFunctionKeySet;
         private ToolStripMenuItem FunctionKeyEditMenu;
         private ToolStripMenuItem FunctionKeyListMenu;
         private ToolStripButton FileNewBtn;
@@ -71,7 +73,7 @@ namespace Fenmeria.GDPro
         private DockPanel DockPanel;
         private ToolStripSeparator StatusSeparatorOne;
         private ToolStripSeparator FunctionMenuSeparator;
-        private ToolStripSeparator StatusSeparatorTwo;
+        private ToolStripSeparator toolStripSeparator21;
         private ToolStripSeparator StatusSeparatorThree;
         private OpenFileDialog OpenProjectDialog;
         private SaveFileDialog SaveProjectDialog;
@@ -192,16 +194,16 @@ namespace Fenmeria.GDPro
             GDHead.PLCType = (PLCTypeEnum)TmpIntValue;
             // Each setting is cast straight to its enum without a range check, so a stored number
             // outside the enum still becomes the current value.
-            TmpIntValue = (int)BaudrateEnum.Rate_38400;
+            TmpIntValue = (int)BaudrateEnum.Baud38400;
             int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Baudrate, out TmpIntValue);
             GDHead.Baudrate = (BaudrateEnum)TmpIntValue;
-            TmpIntValue = (int)DataBitsEnum.Data_8;
+            TmpIntValue = (int)DataBitsEnum.DataBits_8;
             int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.DataBits, out TmpIntValue);
             GDHead.DataBits = (DataBitsEnum)TmpIntValue;
             TmpIntValue = (int)ParityEnum.Even;
             int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Parity, out TmpIntValue);
             GDHead.Parity = (ParityEnum)TmpIntValue;
-            TmpIntValue = (int)StopBitsEnum.Stop_1;
+            TmpIntValue = (int)StopBitsEnum.StopBits_1;
             int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.StopBits, out TmpIntValue);
             GDHead.StopBits = (StopBitsEnum)TmpIntValue;
 
@@ -383,7 +385,7 @@ namespace Fenmeria.GDPro
         }
 
         /// <summary>
-        /// Only GD815 and GD815V show the project password item. The function key menu is shown
+        /// Only GD815 and GD815V show the hardware function key item. The voice item is shown
         /// only on GD815V. Every other model hides both items along with the separator.
         /// </summary>
         public void UpdateFunctionMenu()
@@ -392,8 +394,8 @@ namespace Fenmeria.GDPro
             if (GDHead.GDModel == GDModelEnum.ModelGD815)
             {
                 FunctionMenuSeparator.Visible = true;
-                MenuProjectPassword.Enabled = true;
-                MenuProjectPassword.Visible = true;
+                OptionHFunctionKeySet.Enabled = true;
+                OptionHFunctionKeySet.Visible = true;
 
                 FunctionKeyMenuItem.Enabled = false;
                 FunctionKeyMenuItem.Visible = false;
@@ -401,8 +403,8 @@ namespace Fenmeria.GDPro
             else if (GDHead.GDModel == GDModelEnum.ModelGD815V)
             {
                 FunctionMenuSeparator.Visible = true;
-                MenuProjectPassword.Enabled = true;
-                MenuProjectPassword.Visible = true;
+                OptionHFunctionKeySet.Enabled = true;
+                OptionHFunctionKeySet.Visible = true;
 
                 FunctionKeyMenuItem.Enabled = true;
                 FunctionKeyMenuItem.Visible = true;
@@ -410,8 +412,8 @@ namespace Fenmeria.GDPro
             else
             {
                 FunctionMenuSeparator.Visible = false;
-                MenuProjectPassword.Enabled = false;
-                MenuProjectPassword.Visible = false;
+                OptionHFunctionKeySet.Enabled = false;
+                OptionHFunctionKeySet.Visible = false;
 
                 FunctionKeyMenuItem.Enabled = false;
                 FunctionKeyMenuItem.Visible = false;

@@ -552,5 +552,331 @@ namespace Fenmeria.GDPro.Properties {
             object obj = ResourceManager.GetObject("Image79", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
+        
+        internal static System.Drawing.Bitmap Hlamp {
+            get {
+                object obj = ResourceManager.GetObject("Hlamp", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap HDownLoad {
+            get {
+                object obj = ResourceManager.GetObject("HDownLoad", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string GDApp_Baudrate_115200 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_115200", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Baudrate_19200 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_19200", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Baudrate_38400 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_38400", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Baudrate_4800 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_4800", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Baudrate_57600 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_57600", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Baudrate_9600 {
+            get {
+                return ResourceManager.GetString("GDApp_Baudrate_9600", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_DataBits_7 {
+            get {
+                return ResourceManager.GetString("GDApp_DataBits_7", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_DataBits_8 {
+            get {
+                return ResourceManager.GetString("GDApp_DataBits_8", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_DefaultTitle {
+            get {
+                return ResourceManager.GetString("GDApp_DefaultTitle", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_DeviceSetting_Title {
+            get {
+                return ResourceManager.GetString("GDApp_DeviceSetting_Title", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_FirstPageNode_Prefix {
+            get {
+                return ResourceManager.GetString("GDApp_FirstPageNode_Prefix", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Model_GD3708 {
+            get {
+                return ResourceManager.GetString("GDApp_Model_GD3708", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Model_GD412 {
+            get {
+                return ResourceManager.GetString("GDApp_Model_GD412", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Model_GD815 {
+            get {
+                return ResourceManager.GetString("GDApp_Model_GD815", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Model_GD815V {
+            get {
+                return ResourceManager.GetString("GDApp_Model_GD815V", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_NewProject_NotSavedMessage {
+            get {
+                return ResourceManager.GetString("GDApp_NewProject_NotSavedMessage", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_OpenFile_ErrorMessage1 {
+            get {
+                return ResourceManager.GetString("GDApp_OpenFile_ErrorMessage1", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_OpenFile_ErrorMessage2 {
+            get {
+                return ResourceManager.GetString("GDApp_OpenFile_ErrorMessage2", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Delta {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Delta", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Free {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Free", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_LGModbus {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_LGModbus", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_LGProgram {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_LGProgram", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Mitsubishi {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Mitsubishi", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_ModbusRTU {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_ModbusRTU", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_ModbusSlave {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_ModbusSlave", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_National {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_National", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Omron_CP1_CJ1_CJ2_CS1 {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Omron_CP1_CJ1_CJ2_CS1", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Omron_CPM_CQ {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Omron_CPM_CQ", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Sanch_S2800 {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Sanch_S2800", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Sanch_S3800 {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Sanch_S3800", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Sanch_SDA2 {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Sanch_SDA2", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Sanch_SMC {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Sanch_SMC", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Schneider {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Schneider", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Siemens {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Siemens", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Xinje_XC {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Xinje_XC", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_Xinje_XD {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_Xinje_XD", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PLC_YongHong {
+            get {
+                return ResourceManager.GetString("GDApp_PLC_YongHong", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PageNode_Prefix {
+            get {
+                return ResourceManager.GetString("GDApp_PageNode_Prefix", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_PageNode_Separator {
+            get {
+                return ResourceManager.GetString("GDApp_PageNode_Separator", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Parity_Even {
+            get {
+                return ResourceManager.GetString("GDApp_Parity_Even", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Parity_None {
+            get {
+                return ResourceManager.GetString("GDApp_Parity_None", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Parity_Odd {
+            get {
+                return ResourceManager.GetString("GDApp_Parity_Odd", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_SelectDevice_FireMessage {
+            get {
+                return ResourceManager.GetString("GDApp_SelectDevice_FireMessage", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_StatusBar_Separator {
+            get {
+                return ResourceManager.GetString("GDApp_StatusBar_Separator", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_StopBits_1 {
+            get {
+                return ResourceManager.GetString("GDApp_StopBits_1", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_StopBits_2 {
+            get {
+                return ResourceManager.GetString("GDApp_StopBits_2", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_Title_Suffix {
+            get {
+                return ResourceManager.GetString("GDApp_Title_Suffix", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_UpdateStatusBar_Second_CommNoAndPortName {
+            get {
+                return ResourceManager.GetString("GDApp_UpdateStatusBar_Second_CommNoAndPortName", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_UpdateStatusBar_Second_PLCTypeAndPortRate {
+            get {
+                return ResourceManager.GetString("GDApp_UpdateStatusBar_Second_PLCTypeAndPortRate", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_UpdateStatusBar_Second_PLCTypePortRateFormat {
+            get {
+                return ResourceManager.GetString("GDApp_UpdateStatusBar_Second_PLCTypePortRateFormat", resourceCulture);
+            }
+        }
+        
+        internal static string GDApp_UpdateStatusBar_TipMessage {
+            get {
+                return ResourceManager.GetString("GDApp_UpdateStatusBar_TipMessage", resourceCulture);
+            }
+        }
+        
+        internal static string _GDPro_Warning {
+            get {
+                return ResourceManager.GetString("_GDPro_Warning", resourceCulture);
+            }
+        }
     }
 }

@@ -239,7 +239,7 @@ namespace Fenmeria.GDPro.Source
 		/// <summary>
 		/// 新建工程的默认PLC
 		/// </summary>
-		public const PLCTypeEnum DefaultPlc = PLCTypeEnum.Zaltezo_S3800;
+		public const PLCTypeEnum DefaultPlc = PLCTypeEnum.Sanch_S3800;
 		
 		/// <summary>
 		/// PLC的默认站号
@@ -896,6 +896,21 @@ namespace Fenmeria.GDPro.Source
 		/// App的Title
 		/// </summary>
 		public const string AppTitle = "HDP图文显示器编程软件";
+
+		/// <summary>
+		/// 工程文件的扩展名
+		/// </summary>
+		public const string ProjExtension = ".prj";
+
+		/// <summary>
+		/// 程序目录下的配置文件名
+		/// </summary>
+		public const string GDProINIFileName = "\\GDPro.ini";
+
+		/// <summary>
+		/// 程序目录下保存停靠窗口布局的文件名
+		/// </summary>
+		public const string GDProDOKFileName = "\\GDPro.dok";
 		
 	}
 }
