@@ -279,26 +279,26 @@ namespace Fenmeria.GDPro
             }
             #endregion
 
-            // The layout is loaded before the panes are constructed, while FrmAttr, FrmPrj and
-            // FrmEdit may still hold earlier instances or null. The Show calls below then dock the
-            // new instances.
+            #region GDmini表單及相關項目初始化
+            // The DockPanel parents the three panes itself; an MdiParent set beforehand makes Mono
+            // throw when the DockPanel takes the pane over.
+            FrmAttr = new FormAttr();
+            FrmPrj = new FormPrj();
+            FrmEdit = new FormEdit();
+            // The layout saved at the last close docks the three panes, which GetDockContent maps
+            // back by type name; without it the Show calls give each pane its default place.
             DeserializeDockContent deserializeDockContent = new DeserializeDockContent(GetDockContent);
             string configFile = System.Windows.Forms.Application.StartupPath + GDConst.GDProDOKFileName;
             if (File.Exists(configFile))
             {
                 DockPanel.LoadFromXml(configFile, deserializeDockContent);
             }
-
-            #region GDmini表單及相關項目初始化
-            FrmAttr = new FormAttr();
-            FrmAttr.MdiParent = this;
-            FrmPrj = new FormPrj();
-            FrmPrj.MdiParent = this;
-            FrmEdit = new FormEdit();
-            FrmEdit.MdiParent = this;
-            FrmAttr.Show(DockPanel);
-            FrmPrj.Show(DockPanel);
-            FrmEdit.Show(DockPanel);
+            else
+            {
+                FrmAttr.Show(DockPanel);
+                FrmPrj.Show(DockPanel);
+                FrmEdit.Show(DockPanel);
+            }
             FrmPrj.PrjTree.ExpandAll();
             // The start-up project opens only after all three panes exist, because opening a file
             // fills them.
