@@ -257,7 +257,7 @@ namespace Fenmeria.GDPro
                         if (this.OpenFile.ShowDialog() == DialogResult.OK)
                         {
                             // 保存图片目录
-                            int vPos = this.OpenFile.FileName.LastIndexOf('\\');
+                            int vPos = this.OpenFile.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                             Properties.Settings.Default.ImagePath = this.OpenFile.FileName.Substring(0, vPos);
                             Properties.Settings.Default.Save();
 
@@ -615,7 +615,7 @@ namespace Fenmeria.GDPro
         public void DispUnit(Graphics gImage, UnitRec pUnit)
         {
             string strPicName;
-            var strPath = Application.StartupPath + @"\弹出菜单\";
+            var strPath = Application.StartupPath + @"/弹出菜单/";
             string strOrignalPic;
             byte fontSize;
             if (!pUnit.DoubleFlag)
@@ -1290,6 +1290,7 @@ namespace Fenmeria.GDPro
                     GDAppMain.FrmAttr.SelectPage((byte)GDVar.CurrentPage.Last.Value.UnitType);
                     PanelForImage_Paint(this, null);
                     GDAppMain.FrmEdit.Activate();
+                    GDAppMain.FrmEdit.Focus();
                     GDVar.bNeedSaveProject = true;
                 }
                 else

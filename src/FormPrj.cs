@@ -418,7 +418,7 @@ namespace Fenmeria.GDPro
 
 				// The predecessor becomes both the selected node and the current page.
 				TreeNode teemnode = PrjTree.SelectedNode.PrevNode;
-				PrjTree.SelectedNode.Nodes.Remove(PrjTree.SelectedNode);
+				PrjTree.SelectedNode.Parent.Nodes.Remove(PrjTree.SelectedNode);
 				PrjTree.SelectedNode = teemnode;
 				HideAllName();
 

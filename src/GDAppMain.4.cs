@@ -35,7 +35,7 @@ namespace Fenmeria.GDPro
 						return;
 					}
 					this.CurrentFileName = this.SaveProjectDialog.FileName;
-					int length = this.CurrentFileName.LastIndexOf('\\');
+					int length = this.CurrentFileName.LastIndexOf(Path.DirectorySeparatorChar);
 					Properties.Settings.Default.DirectoryPath = this.CurrentFileName.Substring(0, length);
 					Properties.Settings.Default.Save();
 					if (this.LoadFailed)

@@ -90,44 +90,44 @@ namespace Fenmeria.GDPro
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToolButton_Click(object c, EventArgs e)
 		{
-			// The element type is chosen by the button's Name, so renaming a toolbar button
-			// silently turns its click into a repaint only.
+			// The element type is chosen by the button's Name (the CtrlBtn* names the designer gives);
+			// a name with no case here only repaints.
 			string text = ((ToolStripButton)c).Name.ToString();
 			if (text != null)
 			{
 				switch (text)
 				{
-				case "tbBtnText":
+				case "CtrlBtnText":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitText);
 					break;
-				case "tbBtnVarText":
+				case "CtrlBtnVarText":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitVarText);
 					break;
-				case "tbBtnFontText":
+				case "CtrlBtnFontText":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitFontText);
 					break;
-				case "tbBtnVarFontText":
+				case "CtrlBtnVarFontText":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitVarFontText);
 					break;
-				case "tbBtnASCIIText":
+				case "CtrlBtnASCIIText":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitASCIIText);
 					break;
-				case "tbBtnLamp":
+				case "CtrlBtnLamp":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitLamp);
 					break;
-				case "tbBtnReg":
+				case "CtrlBtnRegister":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitReg);
 					break;
-				case "tbBtnTrend":
+				case "CtrlBtnTrend":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitTrend);
 					break;
-				case "tbBtnBar":
+				case "CtrlBtnBar":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitBar);
 					break;
-				case "tbBtnFuncKey":
+				case "CtrlBtnFuncKey":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitFuncKey);
 					break;
-				case "tbBtnPic":
+				case "CtrlBtnPicture":
 					GDAppMain.FrmEdit.UnitProcess(UnitTypeEnum.UnitPic);
 					break;
 				}
