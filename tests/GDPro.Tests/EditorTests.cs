@@ -1,0 +1,126 @@
+using System.Windows.Forms;
+using Fenmeria.GDPro;
+using Fenmeria.GDPro.Source;
+using Xunit;
+
+namespace GDPro.Tests
+{
+    public class EditorTests
+    {
+        [Fact]
+        public void ToolbarButtonThenClickPlacesTheElementOnTheGridAndShowsItsTab()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                UnitRec unit = Ui.Place(main.CtrlBtnRegister, 100, 60);
+                Assert.Equal(UnitTypeEnum.UnitReg, unit.UnitType);
+                Assert.Equal(96, unit.X);   // snapped to the 24-pixel grid
+                Assert.Equal(48, unit.Y);
+                Assert.Same(Ui.Get<TabPage>(GDAppMain.FrmAttr, "attrTabPage1"), GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
+                Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown11").Value);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void ClickSelectsDragMovesAndDeleteRemovesTheElement()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                Panel page = GDAppMain.FrmEdit.PanelForImage;
+                UnitRec text = Ui.Place(main.CtrlBtnText, 0, 0);
+                Ui.Place(main.CtrlBtnLamp, 240, 96);
+                Ui.Mouse(page, "OnMouseDown", 10, 10);
+                Assert.Same(text, GDVar.CurrentPage.Last.Value);
+                Ui.Mouse(page, "OnMouseMove", 60, 34);
+                Ui.Mouse(page, "OnMouseUp", 60, 34);
+                Assert.Equal(48, text.X);
+                Assert.Equal(24, text.Y);
+
+                Ui.Answer(Ui.Press("Yes"));
+                Ui.Raise(GDAppMain.FrmEdit, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Assert.Single(GDVar.CurrentPage);
+                Assert.Equal(UnitTypeEnum.UnitLamp, GDVar.CurrentPage.First.Value.UnitType);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void AttributeFieldsEditTheSelectedElement()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                UnitRec text = Ui.Place(main.CtrlBtnText, 0, 0);
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "TEMP";
+                Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "enableCheckBox2"), "OnClick", System.EventArgs.Empty);
+                Assert.Equal("TEMP", text.TextContent);
+                Assert.True(text.DoubleFlag);
+
+                UnitRec bar = Ui.Place(main.CtrlBtnBar, 240, 0);
+                Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown13").Value = 20;
+                Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown12").Value = 30;
+                Assert.Equal(60, bar.Width);
+                Assert.Equal(90, bar.Height);
+
+                UnitRec key = Ui.Place(main.CtrlBtnFuncKey, 0, 96);
+                Ui.Get<RadioButton>(GDAppMain.FrmAttr, "jumpObjRadio").PerformClick();
+                Ui.Get<RadioButton>(GDAppMain.FrmAttr, "jumpAlarmListRadio").PerformClick();
+                Assert.Equal(KeyFunctionEnum.JumpObj, key.Func);
+                Assert.Equal(JumpTargetEnum.JumpAlarmList, key.JumpTarget);
+                Assert.False(Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown31").Enabled);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void ProjectTreeInsertsSelectsAndDeletesPages()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                TreeView tree = GDAppMain.FrmPrj.PrjTree;
+                TreeNode pages = tree.Nodes[0].Nodes[2];
+                tree.SelectedNode = pages.Nodes[0];
+                Ui.Get<ToolStripMenuItem>(GDAppMain.FrmPrj, "ToolStripMenuItem_InsertPage").PerformClick();
+                Assert.Equal(2, pages.Nodes.Count);
+                Assert.Same(GDAppMain.PageArray[1], GDVar.CurrentPage);
+                Assert.Same(GDAppMain.PageArray[1], GDAppMain.PageArray[0].NextPage);
+
+                var first = pages.Nodes[0].Bounds;
+                Ui.Mouse(tree, "OnMouseClick", first.X + 4, first.Y + 4);
+                Assert.Same(GDAppMain.PageArray[0], GDVar.CurrentPage);
+
+                tree.SelectedNode = pages.Nodes[1];
+                Ui.Answer(Ui.Press("Yes"));
+                Ui.Get<ToolStripMenuItem>(GDAppMain.FrmPrj, "ToolStripMenuItem_Delete").PerformClick();
+                Assert.Single(pages.Nodes);
+                Assert.Null(GDAppMain.PageArray[0].NextPage);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void ViewItemsHideAndShowThePanesAndTheGrid()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                var projectItem = Ui.Get<ToolStripMenuItem>(main, "ZoomOutScaleMenu");
+                var gridItem = Ui.Get<ToolStripMenuItem>(main, "WindowCloseMenu");
+                projectItem.PerformClick();
+                gridItem.PerformClick();
+                Assert.True(GDAppMain.FrmPrj.IsHidden);
+                Assert.False(projectItem.Checked);
+                Assert.False(GDAppMain.FrmEdit.bGrid);
+                Assert.False(gridItem.Checked);
+                projectItem.PerformClick();
+                Assert.False(GDAppMain.FrmPrj.IsHidden);
+                Assert.True(projectItem.Checked);
+            }
+            finally { main.Dispose(); }
+        }
+    }
+}
