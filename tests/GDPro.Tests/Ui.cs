@@ -53,19 +53,29 @@ namespace GDPro.Tests
         /// <summary>Clicks the dialog button whose text is one of these.</summary>
         public static Action<Form> Press(params string[] texts)
         {
-            return form => Buttons(form).First(b => texts.Contains(b.Text)).PerformClick();
-        }
-
-        static System.Collections.Generic.IEnumerable<Button> Buttons(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                if (child is Button b) yield return b;
-                foreach (Button inner in Buttons(child)) yield return inner;
-            }
+            return form => Controls<Button>(form).First(b => texts.Contains(b.Text)).PerformClick();
         }
 
         public static readonly Action<Form> Ok = Press("确定", "OK", "Yes");
+
+        /// <summary>Types a path into a file dialog's name box and presses its Save/Open button.</summary>
+        public static Action<Form> FileName(string path)
+        {
+            return form =>
+            {
+                Controls<ComboBox>(form).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Press("Save", "Open")(form);
+            };
+        }
+
+        static System.Collections.Generic.IEnumerable<T> Controls<T>(Control c) where T : Control
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is T t) yield return t;
+                foreach (T inner in Controls<T>(child)) yield return inner;
+            }
+        }
 
         /// <summary>Starts the main window afresh (no saved layout) and makes a new GD412 project.</summary>
         public static GDAppMain NewProject()
