@@ -750,7 +750,6 @@ namespace Fenmeria.GDPro
 			// UserSerialPort
 			// 
 			this.UserSerialPort.BaudRate = 0xe100;
-			this.UserSerialPort.ParityReplace = (byte)189;
 			this.UserSerialPort.ReadTimeout = 1000;
 			this.UserSerialPort.RtsEnable = true;
 			this.UserSerialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.UserSerialPort_DataReceived);

@@ -300,6 +300,9 @@ namespace Fenmeria.GDPro
                 FrmEdit.Show(DockPanel);
             }
             FrmPrj.PrjTree.ExpandAll();
+            // Until a project is made or opened, the menus and buttons that edit one stay off.
+            Enable_MenuItem_ToolBtn(false);
+            UpdateFunctionMenu();
             // The start-up project opens only after all three panes exist, because opening a file
             // fills them.
             if (projectFilePath != "")

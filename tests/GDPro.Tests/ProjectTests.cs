@@ -37,7 +37,7 @@ namespace GDPro.Tests
                 GDHead.Password = 654321;
                 GDVar.AlarmList[0] = "OVERHEAT";
                 GDHead.AlarmNum = 1;
-                before = Describe(GDAppMain.PageArray[0]) + "|" + Describe(GDAppMain.PageArray[1]);
+                before = Describe(GDAppMain.PageArray[0]) + "|" + Describe(GDAppMain.PageArray[1]) + "|" + GDHead.GDModel + GDHead.PLCType + GDHead.Baudrate;
 
                 Ui.Answer(Ui.FileName(path), Ui.Ok);
                 Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
@@ -49,17 +49,18 @@ namespace GDPro.Tests
 
             GDHead.Password = 0;
             GDVar.AlarmList[0] = "";
+            GDHead.GDModel = GDModelEnum.ModelGD3708;
+            GDHead.Baudrate = BaudrateEnum.Baud115200;
             var reopened = new GDAppMain(new[] { path });   // as on the command line
             reopened.Show();
             Application.DoEvents();
             try
             {
                 Assert.Equal("gdpro-roundtrip - GDPro", reopened.Text);
-                Assert.Equal(before, Describe(GDAppMain.PageArray[0]) + "|" + Describe(GDAppMain.PageArray[1]));
+                Assert.Equal(before, Describe(GDAppMain.PageArray[0]) + "|" + Describe(GDAppMain.PageArray[1]) + "|" + GDHead.GDModel + GDHead.PLCType + GDHead.Baudrate);
                 Assert.Equal(2, GDAppMain.FrmPrj.PrjTree.Nodes[0].Nodes[2].Nodes.Count);
                 Assert.Equal(654321, GDHead.Password);
                 Assert.Equal("OVERHEAT", GDVar.AlarmList[0]);
-                Assert.Equal(GDModelEnum.ModelGD412, GDHead.GDModel);
             }
             finally { reopened.Dispose(); File.Delete(path); }
         }
@@ -74,7 +75,7 @@ namespace GDPro.Tests
             {
                 Ui.Place(main.CtrlBtnText, 0, 0);
                 string shown = null;
-                Ui.Answer(box => { shown = Ui.Get<string>(box, "msgbox_text"); Ui.Ok(box); });
+                Ui.Answer(Ui.Message(Ui.Ok, text => shown = text));
                 main.TryOpenFile(path);
                 Assert.Equal("打开失败：不是有效的工程文件！", shown);
                 Assert.Empty(GDAppMain.PageArray[0]);

@@ -16,6 +16,7 @@ namespace GDPro.Tests
         {
             string layout = Application.StartupPath + GDConst.GDProDOKFileName;
             File.Delete(layout);
+            GDVar.bNeedSaveProject = false;   // closes without asking
             var main = new GDAppMain(new string[0]);
             main.Show();
             Application.DoEvents();

@@ -26,8 +26,23 @@ namespace GDPro.Tests
         /// <summary>Raises a control's protected OnXxx, so its wired handlers run.</summary>
         public static void Raise(Control control, string onEvent, EventArgs e)
         {
-            typeof(Control).GetMethod(onEvent, All).Invoke(control, new object[] { e });
+            control.GetType().GetMethods(All)
+                .First(m => m.Name == onEvent && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(e))
+                .Invoke(control, new object[] { e });
             Application.DoEvents();
+        }
+
+        /// <summary>Picks an item of a combo box as the user does, which commits the selection.</summary>
+        public static void Choose(Control owner, string combo, int index)
+        {
+            var box = Get<ComboBox>(owner, combo);
+            box.SelectedIndex = index;
+            Raise(box, "OnSelectionChangeCommitted", EventArgs.Empty);
+        }
+
+        public static void Click(Control owner, string control)
+        {
+            Raise(Get<Control>(owner, control), "OnClick", EventArgs.Empty);
         }
 
         public static void Mouse(Control control, string onEvent, int x, int y, MouseButtons button = MouseButtons.Left)
@@ -35,36 +50,57 @@ namespace GDPro.Tests
             Raise(control, onEvent, new MouseEventArgs(button, 1, x, y, 0));
         }
 
-        /// <summary>Answers the next modal dialogs in turn, each by the action given for it.</summary>
-        public static void Answer(params Action<Form>[] answers)
+        /// <summary>
+        /// Answers the modal dialogs that open next, in turn: each answer takes the dialog it
+        /// fits and returns false for one it leaves alone (a dialog that closes itself).
+        /// </summary>
+        public static void Answer(params Func<Form, bool>[] answers)
         {
             int next = 0;
+            Form answered = null;   // not answered twice in a row while it closes
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (modal == null || next >= answers.Length) return;
-                if (next == answers.Length - 1) timer.Stop();
-                answers[next++](modal);
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (modal == null || modal == answered || !answers[next](modal)) return;
+                answered = modal;
+                if (++next == answers.Length) timer.Stop();
             };
             timer.Start();
         }
 
         /// <summary>Clicks the dialog button whose text is one of these.</summary>
-        public static Action<Form> Press(params string[] texts)
+        public static Func<Form, bool> Press(params string[] texts)
         {
-            return form => Controls<Button>(form).First(b => texts.Contains(b.Text)).PerformClick();
+            return form => Later(form, Controls<Button>(form).First(b => texts.Contains(b.Text)));
         }
 
-        public static readonly Action<Form> Ok = Press("确定", "OK", "Yes");
+        /// <summary>Takes only a message box, and hands its text to <paramref name="read"/>.</summary>
+        public static Func<Form, bool> Message(Func<Form, bool> answer, Action<string> read = null)
+        {
+            return form =>
+            {
+                if (form.GetType().Name != "MessageBoxForm") return false;
+                read?.Invoke(Get<string>(form, "msgbox_text"));
+                return answer(form);
+            };
+        }
+
+        /// <summary>Takes only a dialog of type T.</summary>
+        public static Func<Form, bool> Of<T>(Func<Form, bool> answer) where T : Form
+        {
+            return form => form is T && answer(form);
+        }
+
+        public static readonly Func<Form, bool> Ok = Press("确定", "OK", "Yes");
 
         /// <summary>Types a path into a file dialog's name box and presses its Save/Open button.</summary>
-        public static Action<Form> FileName(string path)
+        public static Func<Form, bool> FileName(string path)
         {
             return form =>
             {
                 Controls<ComboBox>(form).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                Press("Save", "Open")(form);
+                return Press("Save", "Open")(form);
             };
         }
 
@@ -77,15 +113,27 @@ namespace GDPro.Tests
             }
         }
 
-        /// <summary>Starts the main window afresh (no saved layout) and makes a new GD412 project.</summary>
-        public static GDAppMain NewProject()
+        public static readonly Func<Form, bool> Accept = form => Later(form, (Button)form.AcceptButton);
+
+        /// <summary>Clicks after the timer's tick returns, so a dialog the click opens can be answered too.</summary>
+        static bool Later(Form form, Button button)
+        {
+            form.BeginInvoke((Action)button.PerformClick);
+            return true;
+        }
+
+        /// <summary>
+        /// Starts the main window afresh (no saved layout) and makes a new project, answering the
+        /// device and port dialogs with OK unless other answers are given.
+        /// </summary>
+        public static GDAppMain NewProject(params Func<Form, bool>[] answers)
         {
             File.Delete(Application.StartupPath + GDConst.GDProDOKFileName);
             GDVar.bNeedSaveProject = false;
             var main = new GDAppMain(new string[0]);
             main.Show();
             Application.DoEvents();
-            Answer(Ok, Ok);
+            Answer(answers.Length > 0 ? answers : new[] { Of<FormSelectDevice>(f => { Choose(f, "cboDeviceModel", 0); Choose(f, "cboPLC_Type", 0); return Ok(f); }), Ok });
             Get<ToolStripButton>(main, "FileNewBtn").PerformClick();
             Application.DoEvents();
             return main;

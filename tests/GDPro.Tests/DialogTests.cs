@@ -1,0 +1,215 @@
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using Fenmeria.GDPro;
+using Fenmeria.GDPro.Source;
+using Xunit;
+
+namespace GDPro.Tests
+{
+    public class DialogTests
+    {
+        static string[] Items(ComboBox box)
+        {
+            return box.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void DeviceDialogSetsTheHeadAndTheListsAndStatusBarFollow()
+        {
+            var main = Ui.NewProject(
+                Ui.Of<FormSelectDevice>(f => { Ui.Choose(f, "cboPLC_Type", 5); Ui.Choose(f, "cboBaudrate", 2); return Ui.Ok(f); }),
+                Ui.Of<FormSelectCommNo>(Ui.Ok));
+            try
+            {
+                FormAttr attr = GDAppMain.FrmAttr;
+                Assert.Equal(PLCTypeEnum.PLC_Siemens, GDHead.PLCType);
+                Assert.Equal(BaudrateEnum.Baud19200, GDHead.Baudrate);
+                Assert.Equal(new[] { "DB-V", "M-V", "I-V" }, Items(attr.RegTypeComboBox));
+                Assert.Equal(new[] { "M-V" }, Items(attr.VarTextRegTypeComboBox));
+                Assert.Equal(8, attr.LampCoilNoComboBox.Items.Count);
+                Assert.False(attr.RegStationNumUpDown.Enabled);
+                Assert.Contains("Siemens", Ui.Get<ToolStripStatusLabel>(main, "PlcStatusLabel").Text);
+                Assert.Contains("19200", Ui.Get<ToolStripStatusLabel>(main, "SerialStatusLabel").Text);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void SecondModelTakesItsPlcItsKeyListAndHidesTheGd815Items()
+        {
+            var main = Ui.NewProject(
+                Ui.Of<FormSelectDevice>(f => { Ui.Choose(f, "cboDeviceModel", 1); return Ui.Ok(f); }),
+                Ui.Of<FormSelectCommNo>(Ui.Ok));
+            try
+            {
+                Assert.Equal(GDModelEnum.ModelHD7201, GDHead.GDModel);
+                Assert.Equal(PLCTypeEnum.PLC_ModbusRTU, GDHead.PLCType);
+                Assert.Equal(30, GDAppMain.FrmAttr.FuncKeyTypeComboBox.Items.Count);
+                Assert.Equal(new[] { "03/04-V", "16-V" }, Items(GDAppMain.FrmAttr.RegTypeComboBox));
+                Assert.False(Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").Available);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void PortDialogTakesAPortOrSaysThereIsNone()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                string[] ports = SerialPort.GetPortNames().OrderBy(p => p, System.StringComparer.Ordinal).ToArray();
+                string said = null;
+                if (ports.Length == 0)
+                    Ui.Answer(Ui.Message(Ui.Ok, t => said = t), Ui.Of<FormSelectCommNo>(Ui.Ok));
+                else
+                    Ui.Answer(Ui.Of<FormSelectCommNo>(Ui.Ok));
+                Ui.Get<ToolStripMenuItem>(main, "DeviceCommNo").PerformClick();
+                if (ports.Length == 0)
+                    Assert.Equal(GDAppMain._dictStrings["NoComPort"], said);
+                else
+                {
+                    Assert.Equal(ports[0], GDAppMain.UserSelectedComPortName);
+                    Assert.EndsWith(ports[0], Ui.Get<ToolStripStatusLabel>(main, "ComPortStatusLabel").Text);
+                }
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void AlarmListDialogKeepsItsTextsAndRefusesAnEmptyOne()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                string error = null;
+                Ui.Answer(Ui.Of<FormAlarmList>(f =>
+                {
+                    var grid = Ui.Get<DataGridView>(f, "DGVAlarm");
+                    grid.RowCount = 3;
+                    grid.Rows[0].Cells[1].Value = "FIRE";
+                    grid.Rows[1].Cells[1].Value = "SMOKE";
+                    Ui.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 1));
+                    var empty = (DataGridViewCellValidatingEventArgs)System.Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { 1, 0, "" }, null);
+                    Ui.Raise(grid, "OnCellValidating", empty);
+                    error = empty.Cancel ? grid.Rows[0].ErrorText : null;
+                    return Ui.Accept(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionAlarmList").PerformClick();
+                Assert.Equal(2, GDHead.AlarmNum);
+                Assert.Equal(new[] { "FIRE", "SMOKE" }, GDVar.AlarmList.Take(2));
+                Assert.Equal("报警内容不能为空", error);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void InteractAndDateTimeDialogsStoreTheirSettings()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                Ui.Answer(Ui.Of<FormInteractCtrl>(f =>
+                {
+                    Ui.Click(f, "checkBoxStop");
+                    Ui.Get<NumericUpDown>(f, "numericUpDownRegNo").Value = 40;
+                    return Ui.Press("确定")(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionInteractCtrl").PerformClick();
+                Assert.Equal(2, GDHead.InteractCtrlData & 3);
+                Assert.Equal(40, GDHead.InteractCtrlReg.RegNo);
+
+                Ui.Answer(Ui.Of<FormDateTime>(f =>
+                {
+                    Ui.Get<CheckBox>(f, "chkUpdateGDTime").Checked = true;
+                    Ui.Get<NumericUpDown>(f, "numRegNo").Value = 10;
+                    return Ui.Accept(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionDataTime").PerformClick();
+                Assert.Equal(1, FormDateTime.UpdateGDTimeToPLC);
+                Assert.Equal(10, FormDateTime.UpdateTimeCtrlReg.RegNo);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void ScreenProtectionListsItsIdleTimesAndStoresTheChoice()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                string[] times = null;
+                Ui.Answer(Ui.Of<FormScreenProtection>(f =>
+                {
+                    times = Items(Ui.Get<ComboBox>(f, "tbChangePage"));
+                    Ui.Choose(f, "tbChangePage", 5);
+                    Ui.Click(f, "rbShowOpenPage");
+                    return Ui.Press("关闭(&C)")(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();
+                Assert.Equal(new[] { "不启用", "1分钟", "2分钟", "3分钟", "5分钟", "15分钟", "30分钟", "60分钟" }, times);
+                Assert.Equal(15, GDHead.ScreenSaveTime);
+                Assert.Equal(2, GDHead.ScreenCtrlData);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void PasswordDialogRefusesAnythingButSixDigits()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                string said = null;
+                TextBox entry = null;
+                Ui.Answer(
+                    Ui.Of<FormPassword>(f => { entry = Ui.Get<TextBox>(f, "textBox19"); entry.Text = "123"; return Ui.Accept(f); }),
+                    Ui.Message(Ui.Ok, t => said = t),
+                    Ui.Of<FormPassword>(f => { entry.Text = "012345"; return Ui.Accept(f); }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionPassword").PerformClick();
+                Assert.Equal("请输入一个6位密码。", said);
+                Assert.Equal(12345, GDHead.Password);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void Gd815vProjectOffersHardwareKeysAndVoiceAndTheirDialogsKeepTheirEdits()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gdpro-815v.prj");
+            var main = Ui.NewProject();
+            try
+            {
+                GDHead.GDModel = GDModelEnum.ModelGD815V;
+                typeof(GDAppMain).GetField("CurrentFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, path);
+                Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
+                main.TryOpenFile(path);
+                Assert.True(Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").Available);
+                Assert.True(Ui.Get<ToolStripMenuItem>(main, "FunctionKeyMenuItem").Available);
+                Assert.Equal(7, GDAppMain.FrmPrj.PrjTree.Nodes[0].Nodes[1].Nodes.Count);
+
+                Ui.Answer(Ui.Of<FormHFKey>(f =>
+                {
+                    var grid = Ui.Get<DataGridView>(f, "DGVHFKey");
+                    Ui.Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, 2, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                    Ui.Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 2, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                    return Ui.Press("關閉")(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").PerformClick();
+                Assert.True(GDVar.HFKey[2].KeyEnabled);
+                Assert.Equal(KeyFunctionEnum.SetReg, GDVar.HFKey[2].Func);
+
+                byte voice = GDVar.VoiceConfigBuf[0];
+                Ui.Answer(Ui.Of<FormVoice>(f =>
+                {
+                    Ui.Raise(Ui.Get<DataGridView>(f, "VoiceGrid"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+                    return Ui.Accept(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyMenuItem").PerformClick();
+                Assert.Equal(voice ^ 0x80, GDVar.VoiceConfigBuf[0]);
+            }
+            finally { main.Dispose(); System.IO.File.Delete(path); }
+        }
+    }
+}
