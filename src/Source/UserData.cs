@@ -212,7 +212,9 @@ namespace Fenmeria.GDPro.Source
             byte i;
             byte[] SBC = new byte[SBCStr.Length * 2];
             SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
-            for (i = 0; i < SBCStr.Length * 2; i += 2)
+            // The pairs are taken from the encoded bytes, so a string with single-byte characters
+            // (the key texts of VirFuncKeyStr) does not read past its end.
+            for (i = 0; i + 1 < SBC.Length; i += 2)
             {
                 AddSbcChar((ushort)((SBC[i] << 8) + SBC[i + 1]));
             }
@@ -977,11 +979,12 @@ namespace Fenmeria.GDPro.Source
             byte[] SBC;
             ushort StrNum;
 
-            Buf[Adr++] = (byte)(SBCStr.Length * 2);
             SBC = new byte[SBCStr.Length * 2];
             SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
+            // As in CollectSbcString, the count and the pairs come from the encoded bytes.
+            Buf[Adr++] = (byte)(SBC.Length & ~1);
 
-            for (i = 0; i < SBCStr.Length * 2; i += 2)
+            for (i = 0; i + 1 < SBC.Length; i += 2)
             {
                 StrNum = FindSbcIndex((ushort)((SBC[i] << 8) + SBC[i + 1]));
                 StrNum |= 0x8000;
