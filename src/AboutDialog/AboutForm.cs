@@ -49,7 +49,7 @@ namespace AboutDialog
 			base.Name = "AboutForm";
 			base.ShowIcon = false;
 			base.ShowInTaskbar = false;
-			base.StartPosition = FormStartPosition.CenterParent;
+			base.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "关于 " + Application.ProductName;
 			base.ResumeLayout(false);
 			base.PerformLayout();

@@ -1,0 +1,39 @@
+using System.IO;
+using System.Windows.Forms;
+using AboutDialog;
+using Fenmeria.GDPro;
+using Fenmeria.GDPro.Source;
+using Xunit;
+
+namespace GDPro.Tests
+{
+    public class AboutTests
+    {
+        [Fact]
+        public void AboutShowsTheProductAndTheInstalledVersion()
+        {
+            GDVar.bNeedSaveProject = false;
+            var main = new GDAppMain(new string[0]);
+            main.Show();
+            Application.DoEvents();
+            string ini = Application.StartupPath + GDConst.GDProINIFileName;
+            try
+            {
+                string product = null, version = null;
+                Ui.Answer(Ui.Of<AboutForm>(f =>
+                {
+                    product = Ui.Get<Label>(f, "lblProduct").Text;
+                    version = Ui.Get<Label>(f, "lblVersion").Text;
+                    return Ui.Press("确定")(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyListMenu").PerformClick();
+                Assert.Contains(GDConst.AppTitle, product);
+                Assert.Equal("版本：2.0.0", version);   // the program's version, with no INI file
+
+                File.WriteAllText(ini, "Version=3.1.4\n");
+                Assert.Equal("3.1.4", AboutForm.IniValue());
+            }
+            finally { File.Delete(ini); main.Dispose(); }
+        }
+    }
+}
