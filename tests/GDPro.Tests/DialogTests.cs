@@ -90,10 +90,7 @@ namespace GDPro.Tests
                     grid.Rows[0].Cells[1].Value = "FIRE";
                     grid.Rows[1].Cells[1].Value = "SMOKE";
                     Ui.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 1));
-                    var empty = (DataGridViewCellValidatingEventArgs)System.Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { 1, 0, "" }, null);
-                    Ui.Raise(grid, "OnCellValidating", empty);
-                    error = empty.Cancel ? grid.Rows[0].ErrorText : null;
+                    error = Ui.Validate(grid, 1, 0, "").Cancel ? grid.Rows[0].ErrorText : null;
                     return Ui.Accept(f);
                 }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionAlarmList").PerformClick();
@@ -182,7 +179,7 @@ namespace GDPro.Tests
             try
             {
                 GDHead.GDModel = GDModelEnum.ModelGD815V;
-                typeof(GDAppMain).GetField("CurrentFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, path);
+                typeof(GDAppMain).GetField("CurrentFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, path);   // saved silently under this name
                 Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
                 main.TryOpenFile(path);
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").Available);

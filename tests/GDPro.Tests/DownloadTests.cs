@@ -88,14 +88,14 @@ namespace GDPro.Tests
 
                 for (int i = 0; i < 200; i++) GDVar.DataBuf[i] = (byte)i;
                 GDVar.UserPrjDataLen = 200;
-                typeof(FormDownload).GetField("miDataIndex", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
-                typeof(FormDownload).GetField("miAddress", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
+                Ui.Static(typeof(FormDownload), "miDataIndex", 0);
+                Ui.Static(typeof(FormDownload), "miAddress", 0);
                 var args = new object[] { 0 };
-                var first = (List<byte>)typeof(FormDownload).GetMethod("BuildUserDataPacket", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, args);
+                var first = (List<byte>)Ui.Call(form, "BuildUserDataPacket", args);
                 Assert.Equal(128, args[0]);
                 Assert.Equal(new byte[] { 132, 0, 71, 0, 0, 0, 1, 2 }, first.Take(8));  // length, progress, user-data header, address 0, data
                 Assert.Equal(128 + 6, first.Count);
-                var second = (List<byte>)typeof(FormDownload).GetMethod("BuildUserDataPacket", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, args);
+                var second = (List<byte>)Ui.Call(form, "BuildUserDataPacket", args);
                 Assert.Equal(72, args[0]);
                 Assert.Equal(new byte[] { 71, 0, 128, 128 }, second.Skip(2).Take(4));   // next address, next data byte
                 Assert.True((bool)Ui.Call(form, "VerifyChecksum", second.ToArray(), second.Count));
@@ -115,7 +115,7 @@ namespace GDPro.Tests
                 {
                     string bin = (string)Ui.Call(form, "GetGDBinFile");
                     Assert.EndsWith(".BIN", bin);
-                    Assert.Equal(7, typeof(FormDownload).GetField("decPLCVersion", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null));
+                    Assert.Equal(7, Ui.Static(typeof(FormDownload), "decPLCVersion"));
                 }
             }
             finally { File.Delete(ini); }

@@ -59,6 +59,11 @@ namespace GDPro.Tests
                 Assert.Equal("TEMP", text.TextContent);
                 Assert.True(text.DoubleFlag);
 
+                Ui.Place(main.CtrlBtnVarText, 240, 96);
+                var grid = Ui.Get<DataGridView>(GDAppMain.FrmAttr, "DGVVarText");
+                Assert.True(Ui.Validate(grid, 1, 0, "").Cancel);
+                Assert.NotEmpty(grid.Rows[0].ErrorText);
+
                 UnitRec bar = Ui.Place(main.CtrlBtnBar, 240, 0);
                 Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown13").Value = 20;
                 Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown12").Value = 30;

@@ -18,6 +18,13 @@ namespace GDPro.Tests
             return (T)owner.GetType().GetField(field, All).GetValue(owner);
         }
 
+        public static object Static(Type type, string field, object value = null)
+        {
+            FieldInfo f = type.GetField(field, All);
+            if (value != null) f.SetValue(null, value);
+            return f.GetValue(null);
+        }
+
         public static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, All).Invoke(owner, args);
@@ -38,6 +45,15 @@ namespace GDPro.Tests
             var box = Get<ComboBox>(owner, combo);
             box.SelectedIndex = index;
             Raise(box, "OnSelectionChangeCommitted", EventArgs.Empty);
+        }
+
+        /// <summary>Validates a grid cell as leaving it after typing <paramref name="value"/> does.</summary>
+        public static DataGridViewCellValidatingEventArgs Validate(DataGridView grid, int column, int row, string value)
+        {
+            var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { column, row, value }, null);
+            Raise(grid, "OnCellValidating", e);
+            return e;
         }
 
         public static void Click(Control owner, string control)
