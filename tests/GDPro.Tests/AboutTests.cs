@@ -12,10 +12,7 @@ namespace GDPro.Tests
         [Fact]
         public void AboutShowsTheProductAndTheInstalledVersion()
         {
-            GDVar.bNeedSaveProject = false;
-            var main = new GDAppMain(new string[0]);
-            main.Show();
-            Application.DoEvents();
+            var main = Ui.Start();
             string ini = Application.StartupPath + GDConst.GDProINIFileName;
             try
             {

@@ -179,7 +179,7 @@ namespace GDPro.Tests
             try
             {
                 GDHead.GDModel = GDModelEnum.ModelGD815V;
-                typeof(GDAppMain).GetField("CurrentFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, path);   // saved silently under this name
+                Ui.Set(main, "CurrentFileName", path);   // saved silently under this name
                 Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
                 main.TryOpenFile(path);
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").Available);

@@ -51,9 +51,7 @@ namespace GDPro.Tests
             GDVar.AlarmList[0] = "";
             GDHead.GDModel = GDModelEnum.ModelGD3708;
             GDHead.Baudrate = BaudrateEnum.Baud115200;
-            var reopened = new GDAppMain(new[] { path });   // as on the command line
-            reopened.Show();
-            Application.DoEvents();
+            var reopened = Ui.Start(path);   // as on the command line
             try
             {
                 Assert.Equal("gdpro-roundtrip - GDPro", reopened.Text);

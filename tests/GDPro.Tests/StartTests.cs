@@ -16,10 +16,7 @@ namespace GDPro.Tests
         {
             string layout = Application.StartupPath + GDConst.GDProDOKFileName;
             File.Delete(layout);
-            GDVar.bNeedSaveProject = false;   // closes without asking
-            var main = new GDAppMain(new string[0]);
-            main.Show();
-            Application.DoEvents();
+            var main = Ui.Start();
             Assert.Equal(DockState.DockBottom, GDAppMain.FrmAttr.DockState);
             Assert.Equal(DockState.DockLeft, GDAppMain.FrmPrj.DockState);
             Assert.Equal(DockState.Document, GDAppMain.FrmEdit.DockState);
@@ -28,9 +25,7 @@ namespace GDPro.Tests
             main.Close();
             Assert.True(File.Exists(layout));
 
-            var again = new GDAppMain(new string[0]);
-            again.Show();
-            Application.DoEvents();
+            var again = Ui.Start();
             try
             {
                 Assert.True(GDAppMain.FrmAttr.IsHidden);

@@ -18,6 +18,11 @@ namespace GDPro.Tests
             return (T)owner.GetType().GetField(field, All).GetValue(owner);
         }
 
+        public static void Set(object owner, string field, object value)
+        {
+            owner.GetType().GetField(field, All).SetValue(owner, value);
+        }
+
         public static object Static(Type type, string field, object value = null)
         {
             FieldInfo f = type.GetField(field, All);
@@ -61,9 +66,9 @@ namespace GDPro.Tests
             Raise(Get<Control>(owner, control), "OnClick", EventArgs.Empty);
         }
 
-        public static void Mouse(Control control, string onEvent, int x, int y, MouseButtons button = MouseButtons.Left)
+        public static void Mouse(Control control, string onEvent, int x, int y)
         {
-            Raise(control, onEvent, new MouseEventArgs(button, 1, x, y, 0));
+            Raise(control, onEvent, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         /// <summary>
@@ -138,6 +143,16 @@ namespace GDPro.Tests
             return true;
         }
 
+        /// <summary>Starts the main window as `mono GDPro.exe args` does; it closes without asking.</summary>
+        public static GDAppMain Start(params string[] args)
+        {
+            GDVar.bNeedSaveProject = false;
+            var main = new GDAppMain(args);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
         /// <summary>
         /// Starts the main window afresh (no saved layout) and makes a new project, answering the
         /// device and port dialogs with OK unless other answers are given.
@@ -145,10 +160,7 @@ namespace GDPro.Tests
         public static GDAppMain NewProject(params Func<Form, bool>[] answers)
         {
             File.Delete(Application.StartupPath + GDConst.GDProDOKFileName);
-            GDVar.bNeedSaveProject = false;
-            var main = new GDAppMain(new string[0]);
-            main.Show();
-            Application.DoEvents();
+            var main = Start();
             Answer(answers.Length > 0 ? answers : new[] { Of<FormSelectDevice>(f => { Choose(f, "cboDeviceModel", 0); Choose(f, "cboPLC_Type", 0); return Ok(f); }), Ok });
             Get<ToolStripButton>(main, "FileNewBtn").PerformClick();
             Application.DoEvents();
