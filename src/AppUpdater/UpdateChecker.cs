@@ -41,7 +41,15 @@ namespace AppUpdater
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string PostForm(string url,Dictionary<string, string> fields)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request;
+            try
+            {
+                request = (HttpWebRequest)WebRequest.Create(url);
+            }
+            catch
+            {
+                return "";
+            }
             CookieContainer cookies=new CookieContainer();
             request.CookieContainer = cookies;
             request.AllowAutoRedirect = true;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using AboutDialog;
@@ -31,6 +33,25 @@ namespace GDPro.Tests
                 Assert.Equal("3.1.4", AboutForm.IniValue());
             }
             finally { File.Delete(ini); main.Dispose(); }
+        }
+
+        [Fact]
+        public void CheckForUpdateEndsInItsOwnFailureMessageAndKeepsTheWindow()
+        {
+            var main = Ui.Start();
+            try
+            {
+                var shown = new List<string>();
+                Ui.Answer(Ui.Message(Ui.Ok, shown.Add), Ui.Message(Ui.Ok, shown.Add));
+                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyOptionMenu").PerformClick();   // Help > 检查更新
+                var checker = Activator.CreateInstance(typeof(GDAppMain).Assembly.GetType("AppUpdater.UpdateChecker"));
+                Assert.Equal(0, Ui.Call(checker, "Authenticate"));
+                Assert.Equal(2, shown.Count);   // Authenticate's message each time, and nothing from CheckLicense
+                Assert.Equal(shown[0], shown[1]);
+                Assert.False(main.IsDisposed);
+                Assert.True(main.Visible);
+            }
+            finally { main.Dispose(); }
         }
     }
 }
