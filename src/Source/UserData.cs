@@ -1651,19 +1651,19 @@ namespace Fenmeria.GDPro.Source
             GDVar.DataBuf[j++] = (byte)(GDHead.InteractCtrlData | 0x08);
             this.WriteRegAddress(GDVar.DataBuf, ref j, GDHead.InteractCtrlReg);
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens) GDVar.DataBuf[j - 3] = (byte)(GDHead.InteractCtrlReg.RegType + 1);
-            // The screen saver choice is an index, and it is turned into minutes here: index 4
-            // becomes 5 and index 8 becomes 60. Any index outside 0 to 8 is written as 255.
+            // The screen saver time is stored in minutes (FormScreenProtection) and written as
+            // those minutes. Any value the display does not take is written as 255.
             switch (GDHead.ScreenSaveTime)
             {
                 case 0: GDVar.DataBuf[j++] = 0; break;
                 case 1: GDVar.DataBuf[j++] = 1; break;
                 case 2: GDVar.DataBuf[j++] = 2; break;
                 case 3: GDVar.DataBuf[j++] = 3; break;
-                case 4: GDVar.DataBuf[j++] = 5; break;
-                case 5: GDVar.DataBuf[j++] = 10; break;
-                case 6: GDVar.DataBuf[j++] = 15; break;
-                case 7: GDVar.DataBuf[j++] = 30; break;
-                case 8: GDVar.DataBuf[j++] = 60; break;
+                case 5: GDVar.DataBuf[j++] = 5; break;
+                case 10: GDVar.DataBuf[j++] = 10; break;
+                case 15: GDVar.DataBuf[j++] = 15; break;
+                case 30: GDVar.DataBuf[j++] = 30; break;
+                case 60: GDVar.DataBuf[j++] = 60; break;
                 default: GDVar.DataBuf[j++] = 255; break;
             }
             GDVar.DataBuf[j++] = GDHead.ScreenCtrlData;

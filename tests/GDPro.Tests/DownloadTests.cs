@@ -38,6 +38,8 @@ namespace GDPro.Tests
                 GDHead.Password = 123456;
                 GDVar.AlarmList[0] = "OVERHEAT";
                 GDHead.AlarmNum = 1;
+                Ui.Answer(Ui.Of<FormScreenProtection>(f => { Ui.Choose(f, "tbChangePage", 5); return Ui.Press("关闭(&C)")(f); }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();   // 15分钟
 
                 Assert.Equal("串口被占用，未下载成功，请重新尝试！", Download(main, "/dev/ttyS0"));
 
@@ -47,6 +49,7 @@ namespace GDPro.Tests
                 byte[] password = { 1, 2, 3, 4, 5, 6, 0xFE, 0xFD, 0xFC, 0xFB, 0xFA, 0xF9 };
                 int at = Enumerable.Range(20, 40).First(i => data.Skip(i).Take(12).SequenceEqual(password));
                 Assert.Equal(new[] { (byte)GDHead.Baudrate, (byte)GDHead.Parity, (byte)GDHead.DataBits, (byte)GDHead.StopBits }, data.Skip(at + 12).Take(4));
+                Assert.Equal(15, data[at + 26]);   // after the GD412 time and interaction records: the idle minutes
 
                 int pages = BitConverter.ToInt32(data, 4) - 65536;
                 Assert.Equal(new byte[] { 1, 0, 11 }, data.Skip(pages).Take(3));      // page 1 holding 11 elements
