@@ -38,8 +38,9 @@ namespace Fenmeria.GDPro {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public  void RemoveAllTabPages() {
             // Mono moves the focus into the emptied tab control when the page holding it is
-            // removed, and throws there; so the focus is let go first.
-            ActiveControl = null;
+            // removed, and throws there; so the tab control takes the focus first (Mono ignores
+            // a null ActiveControl).
+            ActiveControl = TabCtrlAttr;
             TabCtrlAttr.TabPages.Remove(TabPagePageAttr);
             TabCtrlAttr.TabPages.Remove(TabPageText);
             TabCtrlAttr.TabPages.Remove(TabPageVarText);
