@@ -29,6 +29,8 @@ namespace Fenmeria.GDPro
 	    private System.Windows.Forms.CheckBox cb1;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewTextBoxColumn Column2;
+        // Set while a row typed into the new row waits for the grid to commit it (Mono).
+        private bool newRowTyped;
         public FormAlarmList()
 		{
 			this.components = null;
@@ -226,6 +228,10 @@ namespace Fenmeria.GDPro
         private void dgvAlarm_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DGVAlarm.Rows[e.RowIndex].ErrorText = string.Empty;
+            // Under Mono a row typed into the new row is still the new row here and reads empty.
+            // The grid commits it next and raises UserAddedRow, which ends its edit again.
+            newRowTyped = e.RowIndex == DGVAlarm.NewRowIndex;
+            if (newRowTyped) return;
 
             // 256 rows means 255 alarms plus the placeholder. 255 is the most that AlarmNum can
             // hold as a byte. The row just added at index 255 is dropped.
@@ -237,6 +243,11 @@ namespace Fenmeria.GDPro
             }
             else
                 UpdateAlarm();
+        }
+
+        private void dgvAlarm_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            if (newRowTyped) dgvAlarm_CellEndEdit(sender, new DataGridViewCellEventArgs(1, e.Row.Index - 1));
         }
 
         /// <summary>
@@ -461,6 +472,7 @@ namespace Fenmeria.GDPro
             this.DGVAlarm.TabIndex = 7;
             this.DGVAlarm.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAlarm_CellEndEdit);
             this.DGVAlarm.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvAlarm_CellValidating);
+            this.DGVAlarm.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvAlarm_UserAddedRow);
             // 
             // Column1
             // 

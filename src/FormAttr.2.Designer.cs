@@ -624,6 +624,7 @@ namespace Fenmeria.GDPro
             this.DGVVarText.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.DGVVarText.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnVarTextCellValueChanged);
             this.DGVVarText.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.OnVarTextCellValidating);
+            this.DGVVarText.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.OnGridUserAddedRow);
             // gridColumn1
             dataGridViewCellStyle1.Format = "D";
             dataGridViewCellStyle1.NullValue = null;
@@ -847,6 +848,7 @@ namespace Fenmeria.GDPro
             this.DGVVarFontText.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.DGVVarFontText.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnVarFontCellValueChanged);
             this.DGVVarFontText.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.OnVarFontCellValidating);
+            this.DGVVarFontText.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.OnGridUserAddedRow);
             // gridColumn3
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.gridColumn3.DefaultCellStyle = dataGridViewCellStyle2;

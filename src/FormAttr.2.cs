@@ -159,7 +159,20 @@ namespace Fenmeria.GDPro
 			// This clears the error set during validation. It is reached only after validation has
 			// passed.
 			DGVVarText.Rows[e.RowIndex].ErrorText = string.Empty;
-			UpdateVarTextContents();
+			// Under Mono a row typed into the new row is still the new row here and reads empty.
+			// The grid commits it next and raises UserAddedRow, which ends its edit again.
+			newRowTyped = e.RowIndex == DGVVarText.NewRowIndex;
+			if (!newRowTyped) UpdateVarTextContents();
+		}
+		// Set while a row typed into a grid's new row waits for the grid to commit it (Mono).
+		private bool newRowTyped;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnGridUserAddedRow(object c, DataGridViewRowEventArgs e)
+		{
+			if (!newRowTyped) return;
+			DataGridViewCellEventArgs ended = new DataGridViewCellEventArgs(1, e.Row.Index - 1);
+			if (c == DGVVarText) OnVarTextCellValueChanged(c, ended);
+			else OnVarFontCellValueChanged(c, ended);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateVarTextContents()
@@ -405,7 +418,8 @@ namespace Fenmeria.GDPro
 		private void OnVarFontCellValueChanged(object c, DataGridViewCellEventArgs e)
 		{
 			DGVVarFontText.Rows[e.RowIndex].ErrorText = string.Empty;
-			UpdateVarFontContents();
+			newRowTyped = e.RowIndex == DGVVarFontText.NewRowIndex;
+			if (!newRowTyped) UpdateVarFontContents();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateVarFontContents()

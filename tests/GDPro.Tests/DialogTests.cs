@@ -83,19 +83,20 @@ namespace GDPro.Tests
             try
             {
                 string error = null;
+                object[] addresses = null;
                 Ui.Answer(Ui.Of<FormAlarmList>(f =>
                 {
                     var grid = Ui.Get<DataGridView>(f, "DGVAlarm");
-                    grid.RowCount = 3;
-                    grid.Rows[0].Cells[1].Value = "FIRE";
-                    grid.Rows[1].Cells[1].Value = "SMOKE";
-                    Ui.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 1));
+                    Ui.Type(grid, 1, "FIRE");
+                    Ui.Type(grid, 1, "SMOKE");
+                    addresses = new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value };
                     error = Ui.Validate(grid, 1, 0, "").Cancel ? grid.Rows[0].ErrorText : null;
                     return Ui.Accept(f);
                 }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionAlarmList").PerformClick();
                 Assert.Equal(2, GDHead.AlarmNum);
                 Assert.Equal(new[] { "FIRE", "SMOKE" }, GDVar.AlarmList.Take(2));
+                Assert.Equal(new object[] { "M-V0", "M-V1" }, addresses);
                 Assert.Equal("报警内容不能为空", error);
             }
             finally { main.Dispose(); }

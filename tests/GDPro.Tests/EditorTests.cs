@@ -59,8 +59,12 @@ namespace GDPro.Tests
                 Assert.Equal("TEMP", text.TextContent);
                 Assert.True(text.DoubleFlag);
 
-                Ui.Place(main.CtrlBtnVarText, 240, 96);
+                UnitRec varText = Ui.Place(main.CtrlBtnVarText, 240, 96);
                 var grid = Ui.Get<DataGridView>(GDAppMain.FrmAttr, "DGVVarText");
+                Ui.Type(grid, 1, "LOW");
+                Ui.Type(grid, 1, "HIGH");
+                Assert.Equal(3, varText.TextNum);
+                Assert.Equal(new[] { "LOW", "HIGH" }, new[] { varText.TextContentArray[1], varText.TextContentArray[2] });
                 Assert.True(Ui.Validate(grid, 1, 0, "").Cancel);
                 Assert.NotEmpty(grid.Rows[0].ErrorText);
 
@@ -76,6 +80,30 @@ namespace GDPro.Tests
                 Assert.Equal(KeyFunctionEnum.JumpObj, key.Func);
                 Assert.Equal(JumpTargetEnum.JumpAlarmList, key.JumpTarget);
                 Assert.False(Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown31").Enabled);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void AClickOnThePageWithTheFocusInAnAttributeFieldShowsThePageTab()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                Panel page = GDAppMain.FrmEdit.PanelForImage;
+                TabPage pageTab = Ui.Get<TabPage>(GDAppMain.FrmAttr, "TabPagePageAttr");
+                Ui.Place(main.CtrlBtnText, 0, 0);
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Select();
+                Ui.Mouse(page, "OnMouseDown", 400, 150);
+                Assert.Same(pageTab, GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
+
+                // A text typed into the variable-text grid's new row, the edit left open: the
+                // click ends it and the text stays with its element.
+                UnitRec varText = Ui.Place(main.CtrlBtnVarText, 240, 96);
+                Ui.Type(Ui.Get<DataGridView>(GDAppMain.FrmAttr, "DGVVarText"), 1, "OPEN", end: false);
+                Ui.Mouse(page, "OnMouseDown", 400, 150);
+                Assert.Same(pageTab, GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
+                Assert.Equal("OPEN", varText.TextContentArray[1]);
             }
             finally { main.Dispose(); }
         }

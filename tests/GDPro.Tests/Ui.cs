@@ -61,6 +61,19 @@ namespace GDPro.Tests
             return e;
         }
 
+        /// <summary>
+        /// Types into a column of the grid's new row as its own editing does; the edit is ended
+        /// with Enter unless <paramref name="end"/> is false (the focus then still holds it).
+        /// </summary>
+        public static void Type(DataGridView grid, int column, string text, bool end = true)
+        {
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            if (end) grid.EndEdit();
+            Application.DoEvents();
+        }
+
         public static void Click(Control owner, string control)
         {
             Raise(Get<Control>(owner, control), "OnClick", EventArgs.Empty);
