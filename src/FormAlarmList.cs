@@ -206,8 +206,9 @@ namespace Fenmeria.GDPro
 
         private void dgvAlarm_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // The placeholder row is skipped here, so leaving it empty never blocks the edit.
-            if (e.ColumnIndex == 1 && e.RowIndex != DGVAlarm.RowCount - 1)
+            // The placeholder row is skipped while empty (under Mono a row typed into it is still the
+            // placeholder here), so leaving it empty never blocks the edit.
+            if (e.ColumnIndex == 1 && (e.RowIndex != DGVAlarm.RowCount - 1 || Convert.ToString(e.FormattedValue) != ""))
             {
                 
                 string s = Convert.ToString(e.FormattedValue);

@@ -131,8 +131,9 @@ namespace Fenmeria.GDPro
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarTextCellValidating(object c, DataGridViewCellValidatingEventArgs e)
 		{
-			// The trailing new-row is not validated, so the user can leave it blank.
-			if ((e.ColumnIndex == 0) && (e.RowIndex != (DGVVarText.RowCount - 1)))
+			// The trailing new-row is not validated while blank (under Mono a row typed into it is
+			// still the new-row here), so the user can leave it blank.
+			if ((e.ColumnIndex == 0) && (e.RowIndex != (DGVVarText.RowCount - 1) || e.FormattedValue.ToString() != ""))
 			{
 				byte parsed;
 				// An index must parse as a byte, 0 to 255. Anything else keeps focus in the cell
@@ -396,7 +397,7 @@ namespace Fenmeria.GDPro
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontCellValidating(object c, DataGridViewCellValidatingEventArgs e)
 		{
-			if ((e.ColumnIndex == 0) && (e.RowIndex != (DGVVarFontText.RowCount - 1)))
+			if ((e.ColumnIndex == 0) && (e.RowIndex != (DGVVarFontText.RowCount - 1) || e.FormattedValue.ToString() != ""))
 			{
 				byte parsed;
 				if (!byte.TryParse(e.FormattedValue.ToString(), out parsed))

@@ -39,7 +39,10 @@ namespace Fenmeria.GDPro {
         public  void RemoveAllTabPages() {
             // Mono moves the focus into the emptied tab control when the page holding it is
             // removed, and throws there; so the tab control takes the focus first (Mono ignores
-            // a null ActiveControl).
+            // a null ActiveControl). A grid cell whose input its validation refuses would keep the
+            // focus, so that input is dropped, as the removed page drops it.
+            if (!DGVVarText.EndEdit() && DGVVarText.CancelEdit()) DGVVarText.CurrentRow.ErrorText = "";
+            if (!DGVVarFontText.EndEdit() && DGVVarFontText.CancelEdit()) DGVVarFontText.CurrentRow.ErrorText = "";
             ActiveControl = TabCtrlAttr;
             TabCtrlAttr.TabPages.Remove(TabPagePageAttr);
             TabCtrlAttr.TabPages.Remove(TabPageText);

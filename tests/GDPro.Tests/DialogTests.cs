@@ -77,18 +77,20 @@ namespace GDPro.Tests
         }
 
         [Fact]
-        public void AlarmListDialogKeepsItsTextsAndRefusesAnEmptyOne()
+        public void AlarmListDialogKeepsItsTextsAndRefusesEmptyOrBlankOnes()
         {
             var main = Ui.NewProject();
             try
             {
-                string error = null;
+                string error = null, blank = null;
                 object[] addresses = null;
                 Ui.Answer(Ui.Of<FormAlarmList>(f =>
                 {
                     var grid = Ui.Get<DataGridView>(f, "DGVAlarm");
                     Ui.Type(grid, 1, "FIRE");
                     Ui.Type(grid, 1, "SMOKE");
+                    Ui.Type(grid, 1, "   ");
+                    blank = grid.Rows[2].ErrorText;
                     addresses = new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value };
                     error = Ui.Validate(grid, 1, 0, "").Cancel ? grid.Rows[0].ErrorText : null;
                     return Ui.Accept(f);
@@ -98,6 +100,7 @@ namespace GDPro.Tests
                 Assert.Equal(new[] { "FIRE", "SMOKE" }, GDVar.AlarmList.Take(2));
                 Assert.Equal(new object[] { "M-V0", "M-V1" }, addresses);
                 Assert.Equal("报警内容不能为空", error);
+                Assert.Equal("报警内容不能都是空格", blank);
             }
             finally { main.Dispose(); }
         }

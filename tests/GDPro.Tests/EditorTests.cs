@@ -67,6 +67,8 @@ namespace GDPro.Tests
                 Assert.Equal(new[] { "LOW", "HIGH" }, new[] { varText.TextContentArray[1], varText.TextContentArray[2] });
                 Assert.True(Ui.Validate(grid, 1, 0, "").Cancel);
                 Assert.NotEmpty(grid.Rows[0].ErrorText);
+                Ui.Type(grid, 0, "x");
+                Assert.NotEmpty(grid.Rows[3].ErrorText);
 
                 UnitRec bar = Ui.Place(main.CtrlBtnBar, 240, 0);
                 Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown13").Value = 20;
