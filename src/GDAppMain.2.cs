@@ -283,6 +283,8 @@ namespace Fenmeria.GDPro
 				_CoilTypeComboBox.Items.Clear();
 				_CoilTypeComboBox.Items.Add("M-V");
 				break;
+			// The LG program model takes the LG Cnet lists; both split a coil into a word of 16 bits.
+			case PLCTypeEnum.PLC_LGProgram:
 			case PLCTypeEnum.PLC_LGModbus:
 				_RegTypeComboBox.Items.Clear();
 				_RegTypeComboBox.Items.Add("D-V");
@@ -411,6 +413,7 @@ namespace Fenmeria.GDPro
 			case PLCTypeEnum.PLC_National:
 			case PLCTypeEnum.PLC_Omron_CPM_CQ:
 			case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
+			case PLCTypeEnum.PLC_LGProgram:
 			case PLCTypeEnum.PLC_LGModbus:
 			case PLCTypeEnum.PLC_Free:
 				FrmAttr.LampCoilNoComboBox.Items.Clear();

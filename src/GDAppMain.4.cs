@@ -470,8 +470,10 @@ namespace Fenmeria.GDPro
 										Bitmap bitmap = new Bitmap(linkedListNode.Value.Width / 3, linkedListNode.Value.Height / 3);
 										Graphics graphics = Graphics.FromImage(bitmap);
 										graphics.DrawImage(linkedListNode.Value.MyPic, 0, 0);
+										graphics.Dispose();
 										MemoryStream memoryStream = new MemoryStream();
 										bitmap.Save(memoryStream, ImageFormat.Bmp);
+										bitmap.Dispose();
 										int num11 = (int)memoryStream.Length;
 										byte[] array = new byte[num11];
 										array = memoryStream.ToArray();
@@ -598,10 +600,9 @@ namespace Fenmeria.GDPro
 				}
 				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 2] = (byte)num13;
 				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 1] = (byte)num14;
-				FileStream fileStream = new FileStream(this.CurrentFileName, FileMode.OpenOrCreate);
-				// FileMode.OpenOrCreate does not truncate the file. This only works because the
-				// full fixed-size image is always written, which overwrites every byte of an
-				// existing file of that size.
+				// FileMode.Create truncates an existing file, so a larger one keeps no stale bytes
+				// past the fixed-size image.
+				FileStream fileStream = new FileStream(this.CurrentFileName, FileMode.Create);
 				fileStream.Write(this.deviceBuffer, 0, 1048576 * GDAppMain.bufferScale);
 				fileStream.Close();
 				// The title bar and the success message are updated only on a first save, when the

@@ -34,6 +34,8 @@ namespace Fenmeria.GDPro
 		{
 			AboutForm aboutForm = new AboutForm();
 			aboutForm.ShowDialog();
+			// A form shown modally is only hidden when it closes.
+			aboutForm.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -184,27 +184,28 @@ namespace Fenmeria.GDPro
             #region 函式功能: MainForm_Load 執行副式
             string strPath = System.Windows.Forms.Application.StartupPath + GDConst.GDProINIFileName;
             int TmpIntValue = 2;
-            // TryParse sets the out value to zero when parsing fails, so the default of 2 assigned
-            // just above is lost on bad input and the model falls back to enum value 0. The same
-            // holds for each setting below.
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.GDType, out TmpIntValue);
+            // TryParse sets its out value to zero when parsing fails, so each setting is read into
+            // parsed and taken only when it is a number; an empty or bad one keeps the default set
+            // just before it.
+            int parsed;
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.GDType, out parsed)) TmpIntValue = parsed;
             GDHead.GDModel = (GDModelEnum)TmpIntValue;
             TmpIntValue = 0;
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.PLCType, out TmpIntValue);
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.PLCType, out parsed)) TmpIntValue = parsed;
             GDHead.PLCType = (PLCTypeEnum)TmpIntValue;
             // Each setting is cast straight to its enum without a range check, so a stored number
             // outside the enum still becomes the current value.
             TmpIntValue = (int)BaudrateEnum.Baud38400;
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Baudrate, out TmpIntValue);
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Baudrate, out parsed)) TmpIntValue = parsed;
             GDHead.Baudrate = (BaudrateEnum)TmpIntValue;
             TmpIntValue = (int)DataBitsEnum.DataBits_8;
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.DataBits, out TmpIntValue);
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.DataBits, out parsed)) TmpIntValue = parsed;
             GDHead.DataBits = (DataBitsEnum)TmpIntValue;
             TmpIntValue = (int)ParityEnum.Even;
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Parity, out TmpIntValue);
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.Parity, out parsed)) TmpIntValue = parsed;
             GDHead.Parity = (ParityEnum)TmpIntValue;
             TmpIntValue = (int)StopBitsEnum.StopBits_1;
-            int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.StopBits, out TmpIntValue);
+            if (int.TryParse(global::Fenmeria.GDPro.Properties.Settings.Default.StopBits, out parsed)) TmpIntValue = parsed;
             GDHead.StopBits = (StopBitsEnum)TmpIntValue;
 
             if (System.IO.File.Exists(strPath) == true)

@@ -20,8 +20,8 @@ namespace Fenmeria.GDPro
         public int OpenPrjFile(string FileName)
         {
             // The file must be exactly 1 MB times bufferScale. Any other size returns 1 before
-            // anything is read.
-            FileStream fs = new FileStream(FileName, FileMode.Open);
+            // anything is read. Only read access is asked, so a read-only file opens too.
+            FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read);
             if (fs.Length != 1048576 * bufferScale)
             {
                 fs.Close();
@@ -525,7 +525,10 @@ namespace Fenmeria.GDPro
                             try {
                              MemoryStream mstr = new MemoryStream( tmpbuf);
                            
-                            node.Value.MyPic = new Bitmap(mstr);
+                            // A bitmap read from a stream needs that stream for its lifetime, so
+                            // a copy that owns its pixels is kept and the stream can be closed.
+                            using (Bitmap pic = new Bitmap(mstr))
+                                node.Value.MyPic = new Bitmap(pic);
                             mstr.Close();
                             mstr.Dispose();
                             

@@ -64,6 +64,33 @@ namespace GDPro.Tests
         }
 
         [Fact]
+        public void AnLgProjectThatOthersHoldForReadingOpensWithTheLgLists()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "gdpro-lg.prj");
+            File.Delete(path);
+            var main = Ui.NewProject(
+                Ui.Of<FormSelectDevice>(f => { Ui.Choose(f, "cboPLC_Type", 5); return Ui.Ok(f); }),
+                Ui.Of<FormSelectCommNo>(Ui.Ok));
+            try
+            {
+                GDHead.PLCType = PLCTypeEnum.PLC_LGProgram;   // a model that only a project file brings
+                Ui.Answer(Ui.FileName(path), Ui.Ok);
+                Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
+
+                // another reader holds the file and lets no one write it, as a read-only file does
+                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    main.TryOpenFile(path);
+                FormAttr attr = GDAppMain.FrmAttr;
+                Assert.Equal(PLCTypeEnum.PLC_LGProgram, GDHead.PLCType);
+                Assert.Equal(new[] { "D-V" }, attr.RegTypeComboBox.Items.Cast<string>());
+                Assert.Equal(new[] { "Coil-V" }, attr.LampCoilTypeComboBox.Items.Cast<string>());
+                Assert.Equal(16, attr.LampCoilNoComboBox.Items.Count);
+                Assert.Equal(16, attr.FuncKeyCoilNoComboBox.Items.Count);
+            }
+            finally { main.Dispose(); File.Delete(path); GDHead.PLCType = PLCTypeEnum.PLC_Siemens; }
+        }
+
+        [Fact]
         public void AFileThatIsNoProjectShowsItsErrorAndLeavesAnEmptyProject()
         {
             string path = Path.Combine(Path.GetTempPath(), "gdpro-bad.prj");
