@@ -108,7 +108,8 @@ namespace AppUpdater
            
             StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string responseText=sr.ReadToEnd();//获取请求返回的字符串  
-          
+            sr.Close();
+            response.Close();
             return responseText;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,8 +167,11 @@ namespace AppUpdater
                         succeeded = DownloadFile(remoteFiles.FileInfoClassList[0].path, filename);
 
 
-                        succeeded = Archiving.ZipFileHelper.ExtractArchive(filename, AppDirectory + ("fVEAMCndDk"));
+                        // A failed download is not extracted, and a failed download or extract
+                        // ends here, so the updater is not started and the window stays open.
+                        succeeded = succeeded && Archiving.ZipFileHelper.ExtractArchive(filename, AppDirectory + ("fVEAMCndDk"));
                         File.Delete(filename);
+                        if (!succeeded) return 2;
                     }
 
                     FetchFileList(ModuleName, ref remoteFiles);
@@ -268,17 +272,31 @@ namespace AppUpdater
             // 将数据流保存为文件
             Stream so = new FileStream(newFileName, FileMode.Create);
             byte[] by = new byte[1024];
-            int osize = st.Read(by, 0, (int)by.Length);
-            while (osize > 0)
+            // A read that fails partway ends the download as failed; both streams are closed
+            // either way.
+            try
             {
-                so.Write(by, 0, osize);
-                osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, (int)by.Length);
+                while (osize > 0)
+                {
+                    so.Write(by, 0, osize);
+                    osize = st.Read(by, 0, (int)by.Length);
+                }
             }
-
-
-            // 关闭流
-            so.Close();
-            st.Close();
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+            finally
+            {
+                // 关闭流
+                so.Close();
+                st.Close();
+            }
 
             return true;
 

@@ -68,6 +68,7 @@ namespace Archiving
 				}
 				string[] subFiles = Directory.GetFiles(text);
 				CollectFiles(subFiles, files);
+				CollectFiles(Directory.GetDirectories(text), files);
 			}
 		}
 
@@ -111,15 +112,17 @@ namespace Archiving
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CompressDirectory(string directoryPath, string zipPath)
 		{
-			return CompressFiles(Directory.GetFiles(directoryPath), zipPath);
+			return CompressFiles(Directory.GetFiles(directoryPath, "*", SearchOption.AllDirectories), zipPath);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool ExtractArchive(string zipPath, string targetDirectory)
 		{
+			ZipInputStream zipInputStream = null;
+			FileStream fileStream = null;
 			try
 			{
-				ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(zipPath));
+				zipInputStream = new ZipInputStream(File.OpenRead(zipPath));
 				while (true)
 				{
 					ZipEntry nextEntry;
@@ -133,7 +136,7 @@ namespace Archiving
 						if (fileName != string.Empty && IsWithinTarget(targetDirectory, entryPath))
 						{
 							Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
-							FileStream fileStream = File.Create(entryPath);
+							fileStream = File.Create(entryPath);
 							int num = 2048;
 							byte[] array = new byte[num];
 							while (true)
@@ -155,6 +158,9 @@ namespace Archiving
 			}
 			catch (Exception)
 			{
+				// A read that fails partway leaves both streams open unless they are closed here.
+				if (fileStream != null) fileStream.Close();
+				if (zipInputStream != null) zipInputStream.Close();
 				return false;
 			}
 		}

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using AboutDialog;
 using Fenmeria.GDPro;
+using Fenmeria.GDPro.Remote;
 using Fenmeria.GDPro.Source;
 using Xunit;
 
@@ -50,6 +52,19 @@ namespace GDPro.Tests
                 Assert.Equal(shown[0], shown[1]);
                 Assert.False(main.IsDisposed);
                 Assert.True(main.Visible);
+
+                // A list that offers an update whose download fails (a refused local port): the
+                // check ends as failed, with no updater started and the window left open.
+                Type type = checker.GetType();
+                string sep = "RQuQAxAcyT";   // the code's own split pattern, as it stands
+                Ui.Static(type, "SessionToken", new datatoken());
+                Ui.Static(type, "remoteFiles", new RemoteFileClass { FileInfoClassList = new[] {
+                    new RemoteFileInfoClass { name = "GDPro" + sep + "9" + sep + "new" + sep + "1", path = "http://127.0.0.1:1/" },
+                    new RemoteFileInfoClass { name = Ui.Static(type, "ModuleName") + sep + "gtN3HgyiLh", path = "", size = "0" } } });
+                WebRequest.DefaultWebProxy = null;
+                Ui.Answer(Ui.Message(Ui.Ok));
+                Assert.Equal(2, type.GetMethod("CheckForUpdate").Invoke(null, null));
+                Assert.False(main.IsDisposed);
             }
             finally { main.Dispose(); }
         }
