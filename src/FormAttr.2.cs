@@ -255,7 +255,6 @@ namespace Fenmeria.GDPro
 					// current maximum, and the grid cell is updated to show it.
 					if (string.IsNullOrEmpty(indexText) && (!string.IsNullOrEmpty(contentText)))
 					{
-						rowCount++;
 						maxIndex++;
 						DGVVarText.Rows[l].Cells[0].Value = maxIndex;
 					}
@@ -497,7 +496,6 @@ namespace Fenmeria.GDPro
 					contentText = Convert.ToString(DGVVarFontText.Rows[l].Cells[1].Value);
 					if (string.IsNullOrEmpty(indexText) && (!string.IsNullOrEmpty(contentText)))
 					{
-						rowCount++;
 						maxIndex++;
 						DGVVarFontText.Rows[l].Cells[0].Value = maxIndex;
 					}

@@ -117,7 +117,7 @@ namespace Fenmeria.GDPro {
             this.PageDescriptionTextTextBox.Text = GDVar.CurrentPage.PageDescription;
 
             // Setting Value throws if the page number is outside the control's Minimum and
-            // Maximum, and it raises the change handlers below.
+            // Maximum, and it raises the change handlers below, which find the page unchanged.
             this.PrvPageNoNumUpDown.Value = GDVar.CurrentPage.PrevPageNo;
             this.NxtPageNoNumUpDown.Value = GDVar.CurrentPage.NextPageNo;
 
@@ -126,23 +126,24 @@ namespace Fenmeria.GDPro {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private  void OnPrevPageNoChanged(object c, EventArgs e) {
             // The cast drops any fractional part; the control's bounds decide whether the number
-            // fits in a ushort.
+            // fits in a ushort. Only a number the page does not hold yet marks the project changed.
+            if (GDVar.CurrentPage.PrevPageNo != (ushort)PrvPageNoNumUpDown.Value) GDVar.bNeedSaveProject = true;
             GDVar.CurrentPage.PrevPageNo = (ushort)PrvPageNoNumUpDown.Value;
-            GDVar.bNeedSaveProject = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private  void OnNextPageNoChanged(object c, EventArgs e) {
+            if (GDVar.CurrentPage.NextPageNo != (ushort)NxtPageNoNumUpDown.Value) GDVar.bNeedSaveProject = true;
             GDVar.CurrentPage.NextPageNo = (ushort)NxtPageNoNumUpDown.Value;
-            GDVar.bNeedSaveProject = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private  void OnPageDescriptionChanged(object c, EventArgs e) {
-            // Runs on every text change, so the project tree is relabelled on each keystroke.
+            // Runs on every text change, so the project tree is relabelled on each keystroke. The
+            // blank page that an open shows while it loads has no description yet.
+            if ((GDVar.CurrentPage.PageDescription ?? "") != PageDescriptionTextTextBox.Text) GDVar.bNeedSaveProject = true;
             GDVar.CurrentPage.PageDescription = PageDescriptionTextTextBox.Text;
             GDAppMain.FrmPrj.UpdatePrjTree_UserPageNode(PageDescriptionTextTextBox.Text);
-            GDVar.bNeedSaveProject = true;
         }
 
 

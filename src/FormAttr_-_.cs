@@ -303,8 +303,8 @@ namespace Fenmeria.GDPro
 
                     enableCheckBox28.Checked = pUnit.FloatFlag;
                     // A float value fixes the register count, so the count is locked while
-                    // FloatFlag is set.
-                    RegNumNumUpDown.Enabled = !pUnit.FloatFlag;
+                    // FloatFlag is set, and it stays locked for Sanch_SDA2 as set above.
+                    RegNumNumUpDown.Enabled = !pUnit.FloatFlag && GDHead.PLCType != PLCTypeEnum.Sanch_SDA2;
                     // Display mode and sign apply only to integer values. With FloatFlag set,
                     // those controls are disabled and keep whatever they showed before.
                     if (pUnit.FloatFlag)
@@ -444,10 +444,10 @@ namespace Fenmeria.GDPro
                     optionsGroup41.Enabled = modeRadio11.Checked;
                     jumpOptionsGroup.Enabled = jumpObjRadio.Checked;
 
-                    // The double, inverse and with-hand checkboxes are enabled only when WithHand
-                    // is set. This is set from the stored value, so it also applies to a freshly
-                    // selected key.
-                    if (pUnit.WithHand)
+                    // The double, inverse and with-hand checkboxes are locked while the key is
+                    // hidden, as OnHiddenFlagChanged locks them. This is set from the stored value,
+                    // so it also applies to a freshly selected key.
+                    if (!pUnit.HiddenFlag)
                     {
                         doubleCheckBox.Enabled = true;
                         enableCheckBox21.Enabled = true;
@@ -483,9 +483,10 @@ namespace Fenmeria.GDPro
                             break;
 
                         // For linear coil addressing the whole number goes into the numeric field,
-                        // and the bit combo keeps its previous selection.
+                        // and the bit combo is cleared, as for lamps.
                         default:
                             coilNoNumeric.Value = pUnit.Coil.CoilNo;
+                            FuncKeyCoilNoComboBox.SelectedIndex = -1;
                             break;
                     }
 

@@ -82,6 +82,37 @@ namespace GDPro.Tests
                 Assert.Equal(KeyFunctionEnum.JumpObj, key.Func);
                 Assert.Equal(JumpTargetEnum.JumpAlarmList, key.JumpTarget);
                 Assert.False(Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown31").Enabled);
+
+                // The hand, turned off, can be turned on again once the key is selected anew.
+                var hand = Ui.Get<CheckBox>(GDAppMain.FrmAttr, "enableCheckBox25");
+                Ui.Raise(hand, "OnClick", System.EventArgs.Empty);
+                Ui.Mouse(GDAppMain.FrmEdit.PanelForImage, "OnMouseDown", 10, 106);
+                Assert.True(hand.Enabled);
+                Ui.Raise(hand, "OnClick", System.EventArgs.Empty);
+                Assert.True(key.WithHand);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void TextsTypedWithoutIndexIntoAnEmptyListTakeTheNextIndexes()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                Panel page = GDAppMain.FrmEdit.PanelForImage;
+                foreach (var (button, grid, y) in new[] { (main.CtrlBtnVarText, "DGVVarText", 0), (main.CtrlBtnVarFontText, "DGVVarFontText", 144) })
+                {
+                    // An element whose one text is blanks (a project file trims them away) shows an empty list.
+                    UnitRec unit = Ui.Place(button, 0, y);
+                    unit.TextContentArray[0] = "";
+                    Ui.Mouse(page, "OnMouseDown", 10, y + 10);
+                    Ui.Mouse(page, "OnMouseUp", 10, y + 10);
+                    Ui.Type(Ui.Get<DataGridView>(GDAppMain.FrmAttr, grid), 1, "A");
+                    Ui.Type(Ui.Get<DataGridView>(GDAppMain.FrmAttr, grid), 1, "B");
+                    Assert.Equal(3, unit.TextNum);
+                    Assert.Equal(new[] { "A", "B" }, new[] { unit.TextContentArray[1], unit.TextContentArray[2] });
+                }
             }
             finally { main.Dispose(); }
         }
