@@ -169,7 +169,13 @@ namespace Fenmeria.GDPro
 			switch (Convert.ToInt32(timerMain.Tag))
 			{
 				case 1:
-					new UserData().BuildAllData();
+					// A build that stops after its message (a font it cannot read, a project too
+					// big for the display) ends the download there.
+					if (!new UserData().BuildAllData())
+					{
+						this.DialogResult = DialogResult.Abort;
+						break;
+					}
 					progressBar.Maximum -= 0x10000 - Fenmeria.GDPro.Source.GDVar.UserPrjDataLen;
 					if (this.DialogResult == DialogResult.None)
                         this.DialogResult = DialogResult.OK;
@@ -199,7 +205,7 @@ namespace Fenmeria.GDPro
 					try
 					{
 						string GDBinFilePath = GetGDBinFile();
-						System.IO.FileStream fStream = new System.IO.FileStream(GDBinFilePath, System.IO.FileMode.Open);
+						System.IO.FileStream fStream = new System.IO.FileStream(GDBinFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 						int GDBinFileLen = (int)fStream.Length;
 						byte[] ReadBuff = new byte[32768 * 8];
 						fStream.Read(ReadBuff, 0, 32768 * 8);
@@ -220,9 +226,10 @@ namespace Fenmeria.GDPro
 						}
 						aByVRAMData[0xafff] = (byte)((0x100 - checksum) & 0xff);
 					}
-					catch (System.Exception)
+					catch (System.Exception ex)
 					{
-						MessageBox.Show("未找到PLC固件库文件！");
+						// Only a missing file is told as such; any other failure shows its own text.
+						MessageBox.Show(ex is System.IO.FileNotFoundException || ex is System.IO.DirectoryNotFoundException ? "未找到PLC固件库文件！" : ex.Message);
 						UserSerialPort.RtsEnable = false;
 						UserSerialPort.Close();
 						this.DialogResult = DialogResult.Abort;
@@ -284,7 +291,15 @@ namespace Fenmeria.GDPro
 
         private void UserSerialPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
 		{
-			if (nCounter == 0)
+			// The port raises this on a worker thread; the exchange runs on the UI thread, as the
+			// timers and the controls it shares with them do. A call queued before the port
+			// closed finds it closed and does nothing.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new System.IO.Ports.SerialDataReceivedEventHandler(UserSerialPort_DataReceived), sender, e);
+				return;
+			}
+			if (nCounter == 0 || !UserSerialPort.IsOpen)
 				return;
 			byte modelId_var;		// gd recv modelid
 			byte plc_id_var;		// gd recv plcid
@@ -335,7 +350,7 @@ namespace Fenmeria.GDPro
 				Fenmeria.GDPro.Source.GDVar.DataBuf[3] = (byte)xorVal;
 				if ((int)Fenmeria.GDPro.Source.GDHead.GDModel != modelId_var && Fenmeria.GDPro.Source.GDHead.GDModel != Fenmeria.GDPro.Source.GDModelEnum.ModelHD7201)
 				{
-					MessageBox.Show(strVersionMismatch);
+					MessageBox.Show(string.Format(strVersionMismatch, plc_ver_var));
 					UserSerialPort.RtsEnable = false;
 					UserSerialPort.Close();
 					this.DialogResult = DialogResult.Abort;

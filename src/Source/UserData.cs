@@ -95,10 +95,9 @@ namespace Fenmeria.GDPro.Source
             byte j = 0;
             for (i = 0; i < str.Length; i++)
             {
-                if (str[i] >= 0x4E00 && str[i] <= 0x9FBB) j += 1;
-                // Lamp strings start with one of these four symbols, and each one takes two bytes
-                // in GBK.
-                if (i == 0 && (str[i].ToString() == "●" || str[i].ToString() == "○" || str[i].ToString() == "■" || str[i].ToString() == "□")) j += 1;
+                // Each character that takes two bytes in GBK counts: ideographs, full-width
+                // punctuation and symbols, and the lamp symbols ●○■□ that lamp strings start with.
+                if (Encoding.GetEncoding("GBK").GetByteCount(str[i].ToString()) == 2) j += 1;
             }
             return j;
         }
@@ -825,8 +824,14 @@ namespace Fenmeria.GDPro.Source
             g.DrawString(Content, PicFont, brush, -4, 0);
             g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
             // Saves a copy of the last rendered text for viewing, and each call overwrites the
-            // file in the program folder.
-            MyPic.Save(Application.StartupPath + "\\Unit.bmp", ImageFormat.Bmp);		//保存文字图片，方便在组态中查看
+            // file in the program folder; where the user cannot write there, the copy is left out.
+            try
+            {
+                MyPic.Save(Application.StartupPath + "\\Unit.bmp", ImageFormat.Bmp);		//保存文字图片，方便在组态中查看
+            }
+            catch (Exception)
+            {
+            }
 
             WriteWidthByte(GDVar.UnitBuf, ref UnitAddr, wid);
             if (With_V)
@@ -838,6 +843,9 @@ namespace Fenmeria.GDPro.Source
             {
                 WriteBitmapData(MyPic, X, Y, wid, Height, WithNum, ref UnitAddr);
             }
+            brush.Dispose();
+            g.Dispose();
+            MyPic.Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1081,7 +1089,7 @@ namespace Fenmeria.GDPro.Source
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadSbcFonts()
+        public bool LoadSbcFonts()
         {
             int i;
             ushort j;
@@ -1090,16 +1098,22 @@ namespace Fenmeria.GDPro.Source
             FileStream sf;
             try
             {
-                sf = new FileStream(Application.StartupPath + "\\FontHZK16", FileMode.Open);
+                // The font is only read, so a program folder the user cannot write to still
+                // serves it.
+                sf = new FileStream(Application.StartupPath + "\\FontHZK16", FileMode.Open, FileAccess.Read);
                 for (i = 0; i <= SbcLastIndex; i++)
                 {
                     Msb = (byte)(GDVar.SBCIndex[i] >> 8);
                     Lsb = (byte)(GDVar.SBCIndex[i] & 0xFF);
-                    // GBK codes outside the GB2312 range give indexes outside this table, and a
-                    // code with a lead byte below 0xA1 makes the ushort wrap.
-                    j = (ushort)((Msb - 161) * 94 + Lsb - 161);
-                    sf.Seek(j * 32, SeekOrigin.Begin);
-                    sf.Read(Unit, 0, 32);
+                    // The table holds the GB2312 rows and columns from 0xA1 on; a GBK code outside
+                    // them, or past the end of the file, gets a blank glyph, not the previous one.
+                    Array.Clear(Unit, 0, 32);
+                    if (Msb >= 161 && Lsb >= 161)
+                    {
+                        j = (ushort)((Msb - 161) * 94 + Lsb - 161);
+                        sf.Seek(j * 32, SeekOrigin.Begin);
+                        sf.Read(Unit, 0, 32);
+                    }
                     GDVar.SBCFontBuf[i] = ConvertSbcFontBytes(Unit);
                 }
                 sf.Close();
@@ -1107,11 +1121,13 @@ namespace Fenmeria.GDPro.Source
             catch (IOException Err)
             {
                 MessageBox.Show(Err.Message);
+                return false;
             }
+            return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadDbcFonts()
+        public bool LoadDbcFonts()
         {
             int i;
             byte j;
@@ -1119,7 +1135,7 @@ namespace Fenmeria.GDPro.Source
             FileStream sf;
             try
             {
-                sf = new FileStream(Application.StartupPath + "\\FontASC16", FileMode.Open);
+                sf = new FileStream(Application.StartupPath + "\\FontASC16", FileMode.Open, FileAccess.Read);
                 // The ASCII font holds 16 bytes per character code.
                 for (i = 0; i <= DbcLastIndex; i++)
                 {
@@ -1133,7 +1149,9 @@ namespace Fenmeria.GDPro.Source
             catch (IOException Err)
             {
                 MessageBox.Show(Err.Message);
+                return false;
             }
+            return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1311,6 +1329,7 @@ namespace Fenmeria.GDPro.Source
             UnitAddr += 1;
 
             this.WriteFontTextBitmap(pUnit.TextContent, FontXY, X, Y, pUnit.InverseFlag, true, true, false, ref UnitAddr);
+            FontXY.Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1346,6 +1365,7 @@ namespace Fenmeria.GDPro.Source
                     this.WriteFontTextBitmap(pUnit.TextContentArray[i], FontXY, X, Y, pUnit.InverseFlag, true, false, true, ref UnitAddr);
                 }
             }
+            FontXY.Dispose();
 
             this.WriteVarTexts(GDVar.UnitBuf, ref UnitAddr, pUnit);
         }
@@ -1395,7 +1415,9 @@ namespace Fenmeria.GDPro.Source
         {
             UnitRec pUnit;
             byte j, EncryptVoiceData;
-            byte PageNum, UnitNum;
+            byte PageNum;
+            // UnitNum counts the units of all pages, which can be more than 255.
+            int UnitNum;
             UnitTypeEnum UnitType;
 
             PageNum = 0;
@@ -1597,7 +1619,7 @@ namespace Fenmeria.GDPro.Source
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void BuildProjectData()
+        public bool BuildProjectData()
         {
             int i, j;
             int SaveAddr;
@@ -1706,6 +1728,7 @@ namespace Fenmeria.GDPro.Source
             if (DataSum > 65536)
             {
                 MessageBox.Show("GD组态的数据大于65536字节");
+                return false;
             }
             else
             {
@@ -1871,19 +1894,20 @@ namespace Fenmeria.GDPro.Source
                 }
                 GDVar.UserPrjDataLen = j;
             }
+            return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void BuildAllData()
+        public bool BuildAllData()
         {
             // Order matters. The character sets have to be fully collected and sorted before the
             // fonts are loaded and before any text is encoded, because the encoders write glyph
             // indexes found by searching those sets. BuildProjectData goes last since it needs
-            // every length.
+            // every length. A font that cannot be read, or a project too big for the display,
+            // stops the build after its message and returns false: no image is made.
             this.CollectAllChars();
 
-            this.LoadSbcFonts();
-            this.LoadDbcFonts();
+            if (!this.LoadSbcFonts() || !this.LoadDbcFonts()) return false;
 
             this.BuildUnitData();
             this.BuildAlarmData();
@@ -1893,7 +1917,7 @@ namespace Fenmeria.GDPro.Source
                 this.BuildMakerInfoData();
                 this.BuildAlarmTextData();
             }
-            this.BuildProjectData();
+            return this.BuildProjectData();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -28,7 +29,9 @@ namespace GDPro.Tests
             var main = Ui.NewProject();
             try
             {
-                var buttons = new[] { main.CtrlBtnText, main.CtrlBtnVarText, main.CtrlBtnFontText, main.CtrlBtnVarFontText, main.CtrlBtnASCIIText,
+                Ui.Place(main.CtrlBtnText, 0, 0);
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "温度：25";   // a full-width colon
+                var buttons = new[] { main.CtrlBtnVarText, main.CtrlBtnFontText, main.CtrlBtnVarFontText, main.CtrlBtnASCIIText,
                     main.CtrlBtnLamp, main.CtrlBtnRegister, main.CtrlBtnBar, main.CtrlBtnTrend, main.CtrlBtnFuncKey };
                 foreach (var button in buttons) Ui.Place(button, 0, 0);
                 // (Mono's open-file dialog can hang closing while it draws thumbnails, so the
@@ -53,8 +56,82 @@ namespace GDPro.Tests
 
                 int pages = BitConverter.ToInt32(data, 4) - 65536;
                 Assert.Equal(new byte[] { 1, 0, 11 }, data.Skip(pages).Take(3));      // page 1 holding 11 elements
+                int text = BitConverter.ToInt32(data, pages + 11 + 1) - 65536;
+                Assert.Equal(8, data[text + 3]);                                      // x, y, flags, then its GBK length
+                Assert.Equal(4 + 8, BitConverter.ToInt32(data, pages + 11 + 6) - 65536 - text);   // and all 8 bytes
                 int alarms = BitConverter.ToInt32(data, 8) - 65536;
                 Assert.True(GDVar.UserPrjDataLen > alarms + 4);                     // one alarm pointer, then its text
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void StageOneGivesEachOfMoreThan255UnitsItsOwnAddress()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                UnitRec first = Ui.Place(main.CtrlBtnASCIIText, 0, 0);
+                TreeView tree = GDAppMain.FrmPrj.PrjTree;
+                tree.SelectedNode = tree.Nodes[0].Nodes[2].Nodes[0];
+                Ui.Get<ToolStripMenuItem>(GDAppMain.FrmPrj, "ToolStripMenuItem_InsertPage").PerformClick();
+                UnitRec second = Ui.Place(main.CtrlBtnASCIIText, 0, 0);
+                for (int i = 1; i < 150; i++)   // as if placed 150 times on each page
+                {
+                    GDAppMain.PageArray[0].AddLast(first);
+                    GDAppMain.PageArray[1].AddLast(second);
+                }
+
+                Assert.Equal("串口被占用，未下载成功，请重新尝试！", Download(main, "/dev/ttyS0"));
+
+                int units = BitConverter.ToInt32(GDVar.DataBuf, 4) - 65536 + 2 * 11;   // after the two page records
+                int[] at = Enumerable.Range(0, 300).Select(i => BitConverter.ToInt32(GDVar.DataBuf, units + 5 * i + 1)).ToArray();
+                Assert.Equal(at.Distinct().OrderBy(a => a), at);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void StageOneReadsTheFontsOfAProgramFolderTheUserCannotWriteTo()
+        {
+            string[] fonts = { Application.StartupPath + "/FontHZK16", Application.StartupPath + "/FontASC16" };
+            var main = Ui.NewProject();
+            try
+            {
+                Ui.Place(main.CtrlBtnText, 0, 0);
+                foreach (string font in fonts) Protect(font, true);
+                Assert.Equal("串口被占用，未下载成功，请重新尝试！", Download(main, "/dev/ttyS0"));
+            }
+            finally
+            {
+                foreach (string font in fonts) Protect(font, false);
+                main.Dispose();
+            }
+        }
+
+        /// <summary>Makes a file unwritable as installed files are: read-only to a user, immutable to root.</summary>
+        static void Protect(string file, bool on)
+        {
+            if (on) File.SetAttributes(file, FileAttributes.ReadOnly);
+            Process.Start("chattr", (on ? "+i " : "-i ") + file).WaitForExit();
+            if (!on) File.SetAttributes(file, FileAttributes.Normal);
+        }
+
+        [Fact]
+        public void AProjectTooBigForTheDisplayEndsTheDownloadAtItsMessage()
+        {
+            var main = Ui.NewProject();
+            try
+            {
+                Ui.Place(main.CtrlBtnText, 0, 0);
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "温度压力流量";   // 6 glyphs of 32 bytes
+                for (int i = 0; i < 8; i++)   // eight pictures of 255 x 255 dots, added as in the first test
+                    GDVar.CurrentPage.AddLast(new UnitRec((byte)UnitTypeEnum.UnitPic) { MyPic = new Bitmap(255, 255), Width = 765, Height = 765 });
+                GDAppMain.UserSelectedComPortName = "/dev/ttyS0";
+                var said = new List<string>();
+                using (Ui.Answer(Ui.Message(Ui.Ok, said.Add), Ui.Message(Ui.Ok, said.Add), Ui.Of<FormDownload>(Ui.Press("取消")), Ui.Message(Ui.Press("Yes"))))
+                    Ui.Get<ToolStripMenuItem>(main, "RunDownload").PerformClick();
+                Assert.Equal(new[] { "GD组态的数据大于65536字节" }, said);   // and no stage 2
             }
             finally { main.Dispose(); }
         }

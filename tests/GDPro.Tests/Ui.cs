@@ -86,9 +86,10 @@ namespace GDPro.Tests
 
         /// <summary>
         /// Answers the modal dialogs that open next, in turn: each answer takes the dialog it
-        /// fits and returns false for one it leaves alone (a dialog that closes itself).
+        /// fits and returns false for one it leaves alone (a dialog that closes itself). Disposing
+        /// the timer it returns drops the answers not yet given.
         /// </summary>
-        public static void Answer(params Func<Form, bool>[] answers)
+        public static Timer Answer(params Func<Form, bool>[] answers)
         {
             int next = 0;
             Form answered = null;   // not answered twice in a row while it closes
@@ -101,6 +102,7 @@ namespace GDPro.Tests
                 if (++next == answers.Length) timer.Stop();
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Clicks the dialog button whose text is one of these.</summary>
