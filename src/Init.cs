@@ -169,10 +169,9 @@ namespace Fenmeria.GDPro
 			{
 				if (pUnit.Prev_0_Flag)
 				{
-					// PadRight takes a total length: DigitsNum 3 gives "00." padded to 4 chars,
-					// "00.0", so only DigitsNum-2 zeros follow the point when DigitsNum is 2 or
-					// more.
-					outStr = "00.".PadRight(pUnit.DigitsNum + 1, '0');
+					// As in the branch below, the sign prefix stays and DigitsNum zeros follow the
+					// point: DigitsNum 3 gives "00.000".
+					outStr = outStr + "00.".PadRight(pUnit.DigitsNum + 3, '0');
 				}
 				else
 				{
