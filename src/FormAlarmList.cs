@@ -75,8 +75,10 @@ namespace Fenmeria.GDPro
 		                CBCoilNo.Items.Add(GDAppMain._CoilNoComboBox.Items[i]);
 		            }
 		            // Siemens stores the start as one bit count with 8 bits per byte. For example,
-		            // CoilNo 21 shows as byte 2 in NUDCoilNo and bit 5 in CBCoilNo.
+		            // CoilNo 21 shows as byte 2 in NUDCoilNo and bit 5 in CBCoilNo. Byte 8191 bit 7
+		            // is the last start that CoilNo holds.
 		            CBCoilNo.SelectedIndex = (int)(GDHead.AlarmCoil.CoilNo%8);
+		            NUDCoilNo.Maximum = 8191;
 		            NUDCoilNo.Value = (decimal)(GDHead.AlarmCoil.CoilNo/8);
 		            break;
 		        case PLCTypeEnum.PLC_National:
@@ -91,8 +93,10 @@ namespace Fenmeria.GDPro
 		                CBCoilNo.Items.Add(GDAppMain._CoilNoComboBox.Items[i]);
 		            }
 		            // These families use 16 bits per word. For example, CoilNo 37 shows as word 2
-		            // in NUDCoilNo and bit 5 in CBCoilNo.
+		            // in NUDCoilNo and bit 5 in CBCoilNo. Word 4095 bit 15 is the last start that
+		            // CoilNo holds.
 		            CBCoilNo.SelectedIndex = (int)(GDHead.AlarmCoil.CoilNo%16);
+		            NUDCoilNo.Maximum = 4095;
 		            NUDCoilNo.Value = (decimal)(GDHead.AlarmCoil.CoilNo/16);
 		            break;
 		        default:
@@ -110,9 +114,9 @@ namespace Fenmeria.GDPro
             this.rb2.Checked = (GDHead.AlarmVoicer == VoicerEnum.VoicerWoman) ? true : false;
             this.rb2.Enabled = GDHead.UseAlarmVoice;
 
-            // Voice settings are editable only on ModelGD815V. The voice choice still loads for
+            // Voice settings are shown only on ModelGD815V. The voice choice still loads for
             // other models.
-            this.groupVoice.Enabled = (GDHead.GDModel == GDModelEnum.ModelGD815V) ? true : false;
+            this.groupVoice.Visible = (GDHead.GDModel == GDModelEnum.ModelGD815V) ? true : false;
 
 		    FillAlarmList();
 		}
@@ -315,6 +319,7 @@ namespace Fenmeria.GDPro
             GDHead.UseAlarmVoice = this.cb1.Checked;
             this.rb2.Enabled = this.cb1.Checked;
             this.rbtn1.Enabled = this.cb1.Checked;
+            GDVar.bNeedSaveProject = true;
         }
 
         /// <summary>
@@ -324,6 +329,7 @@ namespace Fenmeria.GDPro
         {
             GDHead.AlarmVoicer = VoicerEnum.VoicerMan;
             this.rb2.Checked = false;
+            GDVar.bNeedSaveProject = true;
         }
 
         /// <summary>
@@ -333,6 +339,7 @@ namespace Fenmeria.GDPro
         {
             GDHead.AlarmVoicer = VoicerEnum.VoicerWoman;
             this.rbtn1.Checked = false;
+            GDVar.bNeedSaveProject = true;
         }
 
 	    protected override void Dispose(bool disposing)

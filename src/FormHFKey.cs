@@ -149,6 +149,7 @@ namespace Fenmeria.GDPro
             // 
             // DGVHFKey
             // 
+            this.DGVHFKey.AllowUserToAddRows = false;
             this.DGVHFKey.AllowUserToDeleteRows = false;
             this.DGVHFKey.AllowUserToResizeColumns = false;
             this.DGVHFKey.AllowUserToResizeRows = false;
@@ -660,7 +661,8 @@ namespace Fenmeria.GDPro
 
         /// <summary>
         /// Builds the ten rows from GDVar.HFKey, fits the station and coil controls to the PLC
-        /// type, copies the type lists from the main form, then fills the right-hand panels.
+        /// type, copies the type lists from the main form, then fills the right-hand panels with
+        /// the key last picked and selects its row.
         /// </summary>
         void SoftKeyFormLoad(object sender, EventArgs e)
         {
@@ -736,6 +738,9 @@ namespace Fenmeria.GDPro
             switch (GDHead.PLCType)
             {
                 case PLCTypeEnum.PLC_Siemens:
+                    // Byte 8191 is the last that CoilNo, and RegNo at 8 per shown number, hold.
+                    numCoilNo.Maximum = 8191;
+                    numRegNo.Maximum = 8191;
                     HFKeyCoilNoComboBox.Enabled = true;
                     HFKeyCoilNoComboBox.Items.Clear();
                     i = 0;
@@ -750,6 +755,7 @@ namespace Fenmeria.GDPro
                 case PLCTypeEnum.PLC_Omron_CPM_CQ:
                 case PLCTypeEnum.PLC_LGModbus:
                 case PLCTypeEnum.PLC_Free:
+                    numCoilNo.Maximum = 4095;
                     HFKeyCoilNoComboBox.Enabled = true;
                     HFKeyCoilNoComboBox.Items.Clear();
                     i = 0;
@@ -775,7 +781,8 @@ namespace Fenmeria.GDPro
                 i++;
             }
 
-            SoftKeyMyData(OldColumnIndex);
+            SoftKeyMyData(OldRowIndex);
+            DGVHFKey.CurrentCell = DGVHFKey.Rows[OldRowIndex].Cells[0];
         }
 
         /// <summary>
@@ -1063,7 +1070,9 @@ namespace Fenmeria.GDPro
 
         void numRegValueValueChanged(object sender, EventArgs e)
         {
-            GDVar.HFKey[OldRowIndex].SetValue = (int)numRegValue.Value;
+            // The box goes up to 4294967295 for two registers. A value above int.MaxValue is kept
+            // as the same 32 bits, which the device is sent, and shows again as a negative int.
+            GDVar.HFKey[OldRowIndex].SetValue = unchecked((int)(long)numRegValue.Value);
         }
 
         void numRegNumberValueChanged(object sender, EventArgs e)

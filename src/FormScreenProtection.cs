@@ -430,7 +430,8 @@ namespace Fenmeria.GDPro
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
                 // The stored Siemens register number is shown divided by 8, e.g. 48 shows as 6.
-                // The edit handler multiplies by 8 again when saving.
+                // The edit handler multiplies by 8 again when saving, so 8191 is the last it holds.
+                nudSoftRegNO.Maximum = 8191;
                 nudSoftRegNO.Value = GDHead.ScreenCtrlReg.RegNo / 8;
             }
             else
@@ -455,7 +456,7 @@ namespace Fenmeria.GDPro
                 rbShowOpenPage.Enabled = true;
                 rbShowHomePage.Enabled = true;
                 nudOpenPage.Enabled = rbShowOpenPage.Checked;
-                groupBox7.Enabled = rbShowHomePage.Checked;
+                groupBox7.Enabled = rbShowSoftReg.Checked;
             }
         }
 
@@ -518,7 +519,7 @@ namespace Fenmeria.GDPro
                 rbShowOpenPage.Enabled = true;
                 rbShowHomePage.Enabled = true;
                 nudOpenPage.Enabled = rbShowOpenPage.Checked;
-                groupBox7.Enabled = rbShowHomePage.Checked;
+                groupBox7.Enabled = rbShowSoftReg.Checked;
             }
         }
 
@@ -530,7 +531,7 @@ namespace Fenmeria.GDPro
             rbShowOpenPage.Checked = false;
             rbShowHomePage.Checked = false;
             nudOpenPage.Enabled = false;
-            groupBox7.Enabled = false;
+            groupBox7.Enabled = true;
             GDHead.ScreenCtrlData = 1;
         }
 
@@ -550,7 +551,7 @@ namespace Fenmeria.GDPro
             rbShowOpenPage.Checked = false;
             nudOpenPage.Enabled = false;
             rbShowHomePage.Checked = true;
-            groupBox7.Enabled = true;
+            groupBox7.Enabled = false;
             GDHead.ScreenCtrlData = 4;
         }
 

@@ -380,7 +380,8 @@ namespace Fenmeria.GDPro
             this.cboDeviceModel.Items.Clear();
             this.cboDeviceModel.Items.Add("GD412");
             this.cboDeviceModel.Items.Add("Gutor触摸屏");
-            this.cboDeviceModel.SelectedIndex = indexModel;
+            // A model the list does not hold (GD815, GD815V from a project file) shows no selection.
+            this.cboDeviceModel.SelectedIndex = indexModel < this.cboDeviceModel.Items.Count ? indexModel : -1;
             #endregion
             #region ---PLC_ModeShow型号下拉框初始化---
             this.cboPLC_Type.Items.Clear();
@@ -649,6 +650,7 @@ namespace Fenmeria.GDPro
         private void cboDeviceModel_SelectionChangeCommitted(object sender, EventArgs e)//型号改变事件
         {
             indexModel = cboDeviceModel.SelectedIndex;
+            SetCurrentMode();
         }
         /// <summary>
         /// The call order matters here. SetShowMode resets the serial indices and reapplies them to
@@ -940,12 +942,12 @@ namespace Fenmeria.GDPro
         #region --- 选项联动控制 ---
         private void cboDeviceModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Choosing the second model forces indexPlc to 2 and locks the PLC combo. The combo's
-            // displayed selection is not changed here, so indexPlc alone carries the choice to
-            // SetCurrentMode and to confirmation.
+            // Choosing the second model forces indexPlc to 2 and locks the PLC combo, which shows
+            // that PLC. While Load has not filled the combo yet, Load selects indexPlc itself.
             if (cboDeviceModel.SelectedIndex == 1)
             {
                 indexPlc = 2;
+                if (cboPLC_Type.Items.Count > indexPlc) cboPLC_Type.SelectedIndex = indexPlc;
                 cboPLC_Type.Enabled = false;
             }
             else

@@ -128,11 +128,10 @@ namespace Fenmeria.GDPro
         private void FormPassword_Load(object sender, EventArgs e)
         {
             // A password of 0 means no password, so the box is left empty. Other values are shown
-            // without leading zeros, so "000123" appears as "123" and fails the six-digit check
-            // unless it is retyped.
+            // as six digits, so 123 appears as "000123" and passes the six-digit check.
             if (GDHead.Password != 0)
             {
-                textBox19.Text = GDHead.Password.ToString("d");
+                textBox19.Text = GDHead.Password.ToString("D6");
             }
         }
 
@@ -140,8 +139,8 @@ namespace Fenmeria.GDPro
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Enter marks the project as changed even if validation rejected the entry. The OK
-                // button does not mark it at all.
+                // Enter marks the project as changed even if validation rejected the entry. An
+                // accepted entry is marked by DoLoad itself.
                 DoLoad();
                 GDVar.bNeedSaveProject = true;
             }
@@ -166,6 +165,7 @@ namespace Fenmeria.GDPro
                 // fail. A value such as "000123" is stored as 123.
                 int.TryParse(textBox19.Text, out GDHead.Password);
             }
+            GDVar.bNeedSaveProject = true;
             Close();
         }
 

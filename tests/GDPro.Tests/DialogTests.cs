@@ -53,6 +53,32 @@ namespace GDPro.Tests
         }
 
         [Fact]
+        public void LeavingTheSecondModelKeepsThePlcItsListShows()
+        {
+            int shown = -1;
+            string mode = null;
+            var main = Ui.NewProject(
+                Ui.Of<FormSelectDevice>(f =>
+                {
+                    Ui.Choose(f, "cboDeviceModel", 0);
+                    Ui.Choose(f, "cboPLC_Type", 4);
+                    Ui.Choose(f, "cboDeviceModel", 1);
+                    Ui.Choose(f, "cboDeviceModel", 0);
+                    shown = Ui.Get<ComboBox>(f, "cboPLC_Type").SelectedIndex;
+                    mode = Ui.Get<Label>(f, "label22").Text;
+                    return Ui.Ok(f);
+                }),
+                Ui.Of<FormSelectCommNo>(Ui.Ok));
+            try
+            {
+                Assert.Equal(PLCTypeEnum.PLC_ModbusRTU, GDHead.PLCType);
+                Assert.Equal((int)GDHead.PLCType, shown);
+                Assert.Equal("PLC当前功能码：0x03", mode);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
         public void PortDialogTakesAPortOrSaysThereIsNone()
         {
             var main = Ui.NewProject();
@@ -106,6 +132,31 @@ namespace GDPro.Tests
         }
 
         [Fact]
+        public void AlarmStartOnSiemensStopsAtTheLastByteCoilNoHolds()
+        {
+            var main = Ui.NewProject(
+                Ui.Of<FormSelectDevice>(f => { Ui.Choose(f, "cboPLC_Type", 5); return Ui.Ok(f); }),
+                Ui.Of<FormSelectCommNo>(Ui.Ok));
+            try
+            {
+                decimal top = 0;
+                Ui.Answer(Ui.Of<FormAlarmList>(f =>
+                {
+                    var start = Ui.Get<NumericUpDown>(f, "NUDCoilNo");
+                    start.Value = 8191;
+                    Ui.Accept(f);   // queued first, so the dialog closes even if the arrow throws
+                    start.UpButton();
+                    top = start.Value;
+                    return true;
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionAlarmList").PerformClick();
+                Assert.Equal(8191, top);
+                Assert.Equal(8191 * 8, GDHead.AlarmCoil.CoilNo);
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
         public void InteractAndDateTimeDialogsStoreTheirSettings()
         {
             var main = Ui.NewProject();
@@ -141,15 +192,19 @@ namespace GDPro.Tests
             try
             {
                 string[] times = null;
+                bool regGroup = false;
                 Ui.Answer(Ui.Of<FormScreenProtection>(f =>
                 {
                     times = Items(Ui.Get<ComboBox>(f, "tbChangePage"));
                     Ui.Choose(f, "tbChangePage", 5);
+                    Ui.Click(f, "rbShowSoftReg");
+                    regGroup = Ui.Get<GroupBox>(f, "groupBox7").Enabled;
                     Ui.Click(f, "rbShowOpenPage");
                     return Ui.Press("关闭(&C)")(f);
                 }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();
                 Assert.Equal(new[] { "不启用", "1分钟", "2分钟", "3分钟", "5分钟", "15分钟", "30分钟", "60分钟" }, times);
+                Assert.True(regGroup);
                 Assert.Equal(15, GDHead.ScreenSaveTime);
                 Assert.Equal(2, GDHead.ScreenCtrlData);
             }
@@ -157,13 +212,14 @@ namespace GDPro.Tests
         }
 
         [Fact]
-        public void PasswordDialogRefusesAnythingButSixDigits()
+        public void PasswordDialogRefusesAnythingButSixDigitsAndShowsItsOwnAgain()
         {
             var main = Ui.NewProject();
             try
             {
-                string said = null;
+                string said = null, shown = null;
                 TextBox entry = null;
+                GDVar.bNeedSaveProject = false;   // as after a save
                 Ui.Answer(
                     Ui.Of<FormPassword>(f => { entry = Ui.Get<TextBox>(f, "textBox19"); entry.Text = "123"; return Ui.Accept(f); }),
                     Ui.Message(Ui.Ok, t => said = t),
@@ -171,6 +227,17 @@ namespace GDPro.Tests
                 Ui.Get<ToolStripMenuItem>(main, "OptionPassword").PerformClick();
                 Assert.Equal("请输入一个6位密码。", said);
                 Assert.Equal(12345, GDHead.Password);
+                Assert.True(GDVar.bNeedSaveProject);
+
+                Ui.Answer(Ui.Of<FormPassword>(f =>
+                {
+                    entry = Ui.Get<TextBox>(f, "textBox19");
+                    shown = entry.Text;
+                    if (shown.Length != 6) entry.Text = "012345";   // a shorter text is refused and the dialog stays
+                    return Ui.Accept(f);
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionPassword").PerformClick();
+                Assert.Equal("012345", shown);
             }
             finally { main.Dispose(); }
         }
@@ -190,16 +257,36 @@ namespace GDPro.Tests
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "FunctionKeyMenuItem").Available);
                 Assert.Equal(7, GDAppMain.FrmPrj.PrjTree.Nodes[0].Nodes[1].Nodes.Count);
 
+                bool tenKeys = false, regShown = false;
                 Ui.Answer(Ui.Of<FormHFKey>(f =>
                 {
                     var grid = Ui.Get<DataGridView>(f, "DGVHFKey");
+                    tenKeys = !grid.Rows[9].IsNewRow;
                     Ui.Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, 2, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
                     Ui.Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 2, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
                     return Ui.Press("關閉")(f);
                 }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").PerformClick();
+                Assert.True(tenKeys);
                 Assert.True(GDVar.HFKey[2].KeyEnabled);
                 Assert.Equal(KeyFunctionEnum.SetReg, GDVar.HFKey[2].Func);
+
+                // Opened again, the dialog shows F3, the key it writes to, and takes a 32-bit value.
+                Ui.Answer(Ui.Of<FormHFKey>(f =>
+                {
+                    regShown = Ui.Get<GroupBox>(f, "gbReg").Enabled;
+                    Ui.Press("關閉")(f);   // queued first, so the dialog closes even if the value throws
+                    Ui.Get<NumericUpDown>(f, "numRegValue").Value = 3000000000;
+                    return true;
+                }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").PerformClick();
+                Assert.True(regShown);
+                Assert.Equal(unchecked((int)3000000000u), GDVar.HFKey[2].SetValue);
+
+                bool voiceShown = false;
+                Ui.Answer(Ui.Of<FormAlarmList>(f => { voiceShown = Ui.Get<GroupBox>(f, "groupVoice").Visible; return Ui.Accept(f); }));
+                Ui.Get<ToolStripMenuItem>(main, "OptionAlarmList").PerformClick();
+                Assert.True(voiceShown);
 
                 byte voice = GDVar.VoiceConfigBuf[0];
                 Ui.Answer(Ui.Of<FormVoice>(f =>
