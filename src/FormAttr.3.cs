@@ -355,7 +355,9 @@ namespace Fenmeria.GDPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSetValueChanged(object c, EventArgs e)
         {
-            GDVar.CurrentPage.Last.Value.SetValue = (int)this.countUpDown30.Value;
+            // The box runs to the unsigned 32-bit maximum: its 32 bits are kept, as the hardware
+            // keys keep theirs, and a value past the signed maximum no longer overflows.
+            GDVar.CurrentPage.Last.Value.SetValue = unchecked((int)(long)this.countUpDown30.Value);
         }
 
         /// <summary>

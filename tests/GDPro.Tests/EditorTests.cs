@@ -90,6 +90,10 @@ namespace GDPro.Tests
                 Assert.True(hand.Enabled);
                 Ui.Raise(hand, "OnClick", System.EventArgs.Empty);
                 Assert.True(key.WithHand);
+
+                // A set value past the signed 32-bit maximum, which the box allows, keeps its bits.
+                Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown30").Value = 3000000000;
+                Assert.Equal(unchecked((int)3000000000u), key.SetValue);
             }
             finally { main.Dispose(); }
         }
