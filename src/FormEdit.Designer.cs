@@ -110,8 +110,8 @@ namespace Fenmeria.GDPro
                     break;
                 case GDModelEnum.ModelGD815:
                 case GDModelEnum.ModelGD815V:
-                    GDTypeRow = 192;
-                    GDTypeCol = 64;
+                    GDTypeRow = 240;
+                    GDTypeCol = 128;
                     break;
             }
 
@@ -124,6 +124,7 @@ namespace Fenmeria.GDPro
                     for (var j = 1; j <= (GDTypeRow / 8 - 1); j++)
                         c.DrawLine(pen3, j * 8 * 3 - 1, i * 8 * 3, j * 8 * 3 + 1, i * 8 * 3);
                 }
+                pen3.Dispose();
             }
         }
 
@@ -299,6 +300,7 @@ namespace Fenmeria.GDPro
                     }
                     catch (Exception ex)
                     {
+                        bImageAbort = true;
                         MessageBox.Show(ex.Message);
                     }
 
@@ -638,6 +640,7 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitASCIIText:
                 case UnitTypeEnum.UnitReg:
                     {
+                        pUnit.FFont?.Dispose();
                         pUnit.FFont = new Font("微软雅黑", fontSize * 3);
                         switch (pUnit.UnitType)
                         {
@@ -711,6 +714,7 @@ namespace Fenmeria.GDPro
 
                         if (pUnit.UseLampText)
                         {
+                            pUnit.FFont?.Dispose();
                             pUnit.FFont = new Font("微软雅黑", fontSize * 3);
                             DrawTextString(gImage, pUnit.X - deltaX + (fontSize * 4 / 3 * 3), pUnit.Y, pUnit.LampONContent, pUnit.FFont, false);
                         }
@@ -727,11 +731,11 @@ namespace Fenmeria.GDPro
                             strPicName = "key_disp_" + strOrignalPic;
                             if (pUnit.InverseFlag)
                             {
-                                strPicName = strPicName + "_ON.png";
+                                strPicName = strPicName + "_ON";
                             }
                             else
                             {
-                                strPicName = strPicName + "_OFF.png";
+                                strPicName = strPicName + "_OFF";
                             }
 
                             switch (GDHead.GDModel)
@@ -765,12 +769,13 @@ namespace Fenmeria.GDPro
                         }
 
                         strPicName = "key_sub_" + strOrignalPic;
+                        int keyType = pUnit.FuncKeyType;
                         if (GDHead.GDModel == GDModelEnum.ModelGD412)
                         {
-                            if (pUnit.FuncKeyType >= 20)
-                                pUnit.FuncKeyType -= 9;
+                            if (keyType >= 20)
+                                keyType -= 9;
                         }
-                        strPicName += pUnit.FuncKeyType.ToString();
+                        strPicName += keyType.ToString();
 
                         if (pUnit.HiddenFlag)
                         {
@@ -780,11 +785,11 @@ namespace Fenmeria.GDPro
                         {
                             if (pUnit.InverseFlag)
                             {
-                                strPicName += "_ON.png";
+                                strPicName += "_ON";
                             }
                             else
                             {
-                                strPicName += "_OFF.png";
+                                strPicName += "_OFF";
                             }
                         }
                         switch(GDHead.GDModel)
@@ -840,6 +845,7 @@ namespace Fenmeria.GDPro
                             {
                                 Nowbrush = new SolidBrush(Color.SkyBlue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1, destRect.Width - 2, SmallHeight * 2);
+                                Nowbrush.Dispose();
                                 Nowbrush = new SolidBrush(Color.Blue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1 + SmallHeight * 2, destRect.Width - 2, Height - SmallHeight * 2 - 2);
                             }
@@ -847,6 +853,7 @@ namespace Fenmeria.GDPro
                             {
                                 Nowbrush = new SolidBrush(Color.Blue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1, destRect.Width - 2, SmallHeight);
+                                Nowbrush.Dispose();
                                 Nowbrush = new SolidBrush(Color.SkyBlue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1 + SmallHeight, destRect.Width - 2, Height - SmallHeight - 2);
                             }
@@ -864,6 +871,7 @@ namespace Fenmeria.GDPro
                             {
                                 Nowbrush = new SolidBrush(Color.SkyBlue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1, SmallWidth * 2, destRect.Height - 2);
+                                Nowbrush.Dispose();
                                 Nowbrush = new SolidBrush(Color.Blue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1 + SmallWidth * 2, destRect.Top + 1, destRect.Width - SmallWidth * 2 - 2, destRect.Height - 2);
                             }
@@ -871,6 +879,7 @@ namespace Fenmeria.GDPro
                             {
                                 Nowbrush = new SolidBrush(Color.Blue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1, destRect.Top + 1, SmallWidth, destRect.Height - 2);
+                                Nowbrush.Dispose();
                                 Nowbrush = new SolidBrush(Color.SkyBlue);
                                 gImage.FillRectangle(Nowbrush, destRect.Left + 1 + SmallWidth, destRect.Top + 1, destRect.Width - SmallWidth - 2, destRect.Height - 2);
                             }
@@ -925,6 +934,7 @@ namespace Fenmeria.GDPro
                         gImage.DrawLine(sealPen, p7, p8);
                         Nowbrush.Dispose();
                         sealPen.Dispose();
+                        bkPen.Dispose();
                         break;
                     }
 
@@ -956,7 +966,7 @@ namespace Fenmeria.GDPro
 
         public void FindUnit(int X, int Y)
         {
-            for (LinkedListNode<UnitRec> thePrevItr = GDVar.CurrentPage.First; thePrevItr != null; thePrevItr = thePrevItr.Next)
+            for (LinkedListNode<UnitRec> thePrevItr = GDVar.CurrentPage.Last; thePrevItr != null; thePrevItr = thePrevItr.Previous)
             {
                 int tmpX = RectOfUnit(thePrevItr.Value).X;
                 int tmpY = RectOfUnit(thePrevItr.Value).Y;
@@ -984,6 +994,7 @@ namespace Fenmeria.GDPro
             {
                 var txtBrush = new SolidBrush(Color.Black);
                 gImage.DrawString(ss, newFont, txtBrush, X, Y);
+                txtBrush.Dispose();
             }
             else
             {
@@ -1004,6 +1015,7 @@ namespace Fenmeria.GDPro
         {
             var newFont = new Font(strFont.Name, strFont.SizeInPoints, strFont.Style);
             DrawTextString(gImage, X, Y, str, newFont, Inverse);
+            newFont.Dispose();
         }
 
         public void NextReg(ref int RegNo)
@@ -1053,6 +1065,7 @@ namespace Fenmeria.GDPro
                     ItemIndex = Init.TableIndex(FuncKeyType, GDConst.GD815KeyTable, 20);
                     break;
                 case GDModelEnum.ModelGD815:
+                case GDModelEnum.ModelGD815V:
                     ItemIndex = Init.TableIndex(FuncKeyType, GDConst.GD815KeyTable, 30);
                     break;
             }
@@ -1077,6 +1090,7 @@ namespace Fenmeria.GDPro
                     FuncKeyType = GDConst.GD815KeyTable[ItemIndex];
                     break;
                 case GDModelEnum.ModelGD815:
+                case GDModelEnum.ModelGD815V:
                     FuncKeyType = GDConst.GD815KeyTable[ItemIndex];
                     break;
             }
@@ -1124,6 +1138,7 @@ namespace Fenmeria.GDPro
                     Pen pen = new Pen(Color.Blue, 1f);
                     pen.DashStyle = DashStyle.Dash;
                     gImage.DrawRectangle(pen, UnitRectToAdd);
+                    pen.Dispose();
                 }
 
                 // ' 存在此单元且被选中，则显示其边框
@@ -1133,6 +1148,7 @@ namespace Fenmeria.GDPro
                     Pen pen = new Pen(Color.Blue, 1f);
                     pen.DashStyle = DashStyle.Dash;
                     gImage.DrawRectangle(pen, destRect);
+                    pen.Dispose();
                 }
             }
 

@@ -321,7 +321,8 @@ namespace Fenmeria.GDPro
 					ContextMenu_Tree.Items[0].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) == 1 ? false : true;
 					if(PrjTree.SelectedNode.Tag == PrjTree.Nodes[0].Nodes[2].LastNode.Tag)
 					{
-						ContextMenu_Tree.Items[1].Enabled = true;
+						// No page can follow page 50, the last slot of PageArray.
+						ContextMenu_Tree.Items[1].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) < 50;
 					}
 					else
 					{
@@ -342,6 +343,12 @@ namespace Fenmeria.GDPro
 		/// </summary>
 		private void OtherForms(object sender, EventArgs e)
 		{
+			// No page can follow page 50, the last slot of PageArray.
+			if(Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) >= 50)
+			{
+				return;
+			}
+
 			//树图显示加一个子结点
 			TreeNode treenode = new TreeNode();
 
@@ -482,6 +489,8 @@ namespace Fenmeria.GDPro
 					//本页码
 					treenode.Tag = SelectIndex + 1;
 					treenode.Text = "用户图形页面" + treenode.Tag.ToString()+ " ";
+					treenode.ImageKey = "USERPAGE";
+					treenode.SelectedImageKey = "USERPAGE";
 					PrjTree.Nodes[0].Nodes[2].Nodes.Insert(SelectNodeIndex + 1,treenode);
 					PrjTree.SelectedNode = PrjTree.Nodes[0].Nodes[2].Nodes[SelectNodeIndex + 1];
 

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Fenmeria.GDPro;
 using Fenmeria.GDPro.Source;
@@ -7,6 +9,8 @@ namespace GDPro.Tests
 {
     public class EditorTests
     {
+        [DllImport("libc")] static extern int unlink(string path);   // File.Delete: MONO_IOMAP turns a backslash into '/'
+
         [Fact]
         public void ToolbarButtonThenClickPlacesTheElementOnTheGridAndShowsItsTab()
         {
@@ -19,6 +23,35 @@ namespace GDPro.Tests
                 Assert.Equal(48, unit.Y);
                 Assert.Same(Ui.Get<TabPage>(GDAppMain.FrmAttr, "attrTabPage1"), GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
                 Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown11").Value);
+
+                // A picture file that is no image: its error shown, nothing is placed. The dialog
+                // opens in a folder of its own (Mono's file dialog can hang on a folder of images).
+                string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gdpro-pictures")).FullName;
+                var settings = (System.Configuration.SettingsBase)typeof(GDAppMain).Assembly.GetType("Fenmeria.GDPro.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["ImagePath"] = folder;
+                string notImage = System.IO.Path.Combine(folder, "not-an-image.png");
+                System.IO.File.WriteAllText(notImage, "text");
+                Ui.Answer(Ui.FileName(notImage), Ui.Message(Ui.Ok));
+                Ui.Place(main.CtrlBtnPicture, 240, 96);
+                Assert.Single(GDVar.CurrentPage);
+
+                // A function key draws its key picture (GD412 type 2, unpressed), read by the path
+                // the program builds, as libgdiplus takes it.
+                string keyPic = Application.StartupPath + "/弹出菜单/" + @"GD412\key_sub__0x_2_OFF1.png";
+                using (var pic = new Bitmap(8, 8))
+                {
+                    using (Graphics g = Graphics.FromImage(pic)) g.Clear(Color.Red);
+                    pic.SetPixel(0, 0, Color.Blue);   // MakeTransparent takes a corner's colour
+                    pic.SetPixel(0, 7, Color.Blue);
+                    pic.Save(keyPic);
+                }
+                try
+                {
+                    Ui.Place(main.CtrlBtnFuncKey, 0, 96);
+                    using (var shown = new Bitmap(Application.StartupPath + @"\__Env4File.bmp"))
+                        Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(48 + 4, 96 + 4).ToArgb());
+                }
+                finally { unlink(keyPic); }
             }
             finally { main.Dispose(); }
         }
@@ -133,6 +166,18 @@ namespace GDPro.Tests
                 Ui.Get<ToolStripMenuItem>(GDAppMain.FrmPrj, "ToolStripMenuItem_Delete").PerformClick();
                 Assert.Single(pages.Nodes);
                 Assert.Null(GDAppMain.PageArray[0].NextPage);
+
+                // Fifty pages: New adds none, and Insert is not offered on page 50.
+                GDAppMain.PageArray[49].NextPageNo = 1;   // as PageRec makes it; a new project gives 51, over the field's 50
+                var newPage = Ui.Get<ContextMenuStrip>(GDAppMain.FrmPrj, "ContextMenu_Main_CreateNew");
+                for (int i = 0; i < 50; i++) Ui.Raise(newPage, "OnClick", System.EventArgs.Empty);
+                Assert.Equal(50, pages.Nodes.Count);
+                var last = pages.LastNode.Bounds;
+                Ui.Raise(tree, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, last.X + 4, last.Y + 4, 0));
+                var pageMenu = Ui.Get<ContextMenuStrip>(GDAppMain.FrmPrj, "ContextMenu_Tree");
+                pageMenu.Close();
+                Assert.Same(pages.LastNode, tree.SelectedNode);
+                Assert.False(pageMenu.Items[1].Enabled);
             }
             finally { main.Dispose(); }
         }
