@@ -159,13 +159,13 @@ namespace Fenmeria.GDPro
                 GDVar.VoiceConfigBuf[i] = 144;
             }
             // Rebuilds the 50 pages as a numbered chain: page i gets PageNo i+1, PrevPageNo i and
-            // NextPageNo i+2, so page 1 points back to 0 and page 50 points on to 51. NextPage
-            // links are dropped and rebuilt on open from PageNodeTag.
+            // NextPageNo i+2, so page 1 points back to 0 and page 50 wraps to 1, as PageRec sets it.
+            // NextPage links are dropped and rebuilt on open from PageNodeTag.
             for (int i = 0; i < 50; i++)
             {
                 PageArray[i].PrevPageNo = (ushort) i;
                 PageArray[i].PageNo = (ushort) (i + 1);
-                PageArray[i].NextPageNo = (ushort) (i + 2);
+                PageArray[i].NextPageNo = (ushort) ((i == 49) ? 1 : (i + 2));
                 PageArray[i].NextPage = null;
                 PageArray[i].PageDescription = string.Empty;
                 PageArray[i].Clear();

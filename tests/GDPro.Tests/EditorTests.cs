@@ -203,7 +203,6 @@ namespace GDPro.Tests
                 Assert.Null(GDAppMain.PageArray[0].NextPage);
 
                 // Fifty pages: New adds none, and Insert is not offered on page 50.
-                GDAppMain.PageArray[49].NextPageNo = 1;   // as PageRec makes it; a new project gives 51, over the field's 50
                 var newPage = Ui.Get<ContextMenuStrip>(GDAppMain.FrmPrj, "ContextMenu_Main_CreateNew");
                 for (int i = 0; i < 50; i++) Ui.Raise(newPage, "OnClick", System.EventArgs.Empty);
                 Assert.Equal(50, pages.Nodes.Count);
