@@ -93,11 +93,12 @@ namespace Fenmeria.GDPro.Source
         {
             byte i;
             byte j = 0;
+            Encoding gbk = Encoding.GetEncoding("GBK");
             for (i = 0; i < str.Length; i++)
             {
                 // Each character that takes two bytes in GBK counts: ideographs, full-width
                 // punctuation and symbols, and the lamp symbols ●○■□ that lamp strings start with.
-                if (Encoding.GetEncoding("GBK").GetByteCount(str[i].ToString()) == 2) j += 1;
+                if (gbk.GetByteCount(str[i].ToString()) == 2) j += 1;
             }
             return j;
         }
