@@ -97,7 +97,7 @@ namespace Fenmeria.GDPro
 			ContextMenu_Main_CreateNew.ShowImageMargin = false;
 			ContextMenu_Main_CreateNew.ShowItemToolTips = false;
 			resources.ApplyResources(ContextMenu_Main_CreateNew, "ContextMenu_Main_CreateNew");
-			ContextMenu_Main_CreateNew.Click += new EventHandler(OtherForms);
+			ContextMenu_Main_CreateNew.Click += new EventHandler(ContextMenu_Main_CreateNew_Click);
 			//
 			// ToolStripMenuItem_CreateNew
 			//
@@ -142,7 +142,7 @@ namespace Fenmeria.GDPro
 			ShowHint = DockState.DockLeft;
 			ShowIcon = false;
 			ShowInTaskbar = false;
-			Load += new EventHandler(FormFrame_Load);
+			Load += new EventHandler(FormPrj_Load);
 			ContextMenu_Main_CreateNew.ResumeLayout(false);
 			ContextMenu_Tree.ResumeLayout(false);
 			ResumeLayout(false);
@@ -152,7 +152,7 @@ namespace Fenmeria.GDPro
 		/// 窗体加载的时候
 		/// 设置颜色
 		/// </summary>
-		private void FormFrame_Load(object sender, EventArgs e)
+		private void FormPrj_Load(object sender, EventArgs e)
 		{
 			// The first user page starts highlighted in gray, the same color HideAllName gives the
 			// selected page.
@@ -341,7 +341,7 @@ namespace Fenmeria.GDPro
 		/// 新建页
 		/// 
 		/// </summary>
-		private void OtherForms(object sender, EventArgs e)
+		private void ContextMenu_Main_CreateNew_Click(object sender, EventArgs e)
 		{
 			// No page can follow page 50, the last slot of PageArray.
 			if(Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) >= 50)
