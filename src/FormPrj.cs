@@ -154,7 +154,7 @@ namespace Fenmeria.GDPro
 		/// </summary>
 		private void FormPrj_Load(object sender, EventArgs e)
 		{
-			// The first user page starts highlighted in gray, the same color HideAllName gives the
+			// The first user page starts highlighted in gray, the same color HighlightSelectedPage gives the
 			// selected page.
 			PrjTree.Nodes[0].Nodes[2].Nodes[0].BackColor = Color.Gray;
 		}
@@ -286,7 +286,7 @@ namespace Fenmeria.GDPro
 				{
 					if(PrjTree.SelectedNode.Parent.Name == "ROOT_USERPAGE")
 					{
-						HideAllName();
+						HighlightSelectedPage();
 						// The Tag page number counts from 1 while PageArray counts from 0, so page
 						// 1 is slot 0.
 						GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(PrjTree.SelectedNode.Tag)-1];
@@ -370,7 +370,7 @@ namespace Fenmeria.GDPro
 
 
 			//改变低昂颜色为灰色
-			HideAllName();
+			HighlightSelectedPage();
 
 			//前页的下一页指向新增页
 			GDAppMain.PageArray[Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) - 2].NextPage = GDAppMain.PageArray[Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) - 1];
@@ -424,12 +424,12 @@ namespace Fenmeria.GDPro
 				}
 
 				// The predecessor becomes both the selected node and the current page.
-				TreeNode teemnode = PrjTree.SelectedNode.PrevNode;
+				TreeNode prevNode = PrjTree.SelectedNode.PrevNode;
 				PrjTree.SelectedNode.Parent.Nodes.Remove(PrjTree.SelectedNode);
-				PrjTree.SelectedNode = teemnode;
-				HideAllName();
+				PrjTree.SelectedNode = prevNode;
+				HighlightSelectedPage();
 
-				GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(teemnode.Tag)-1];
+				GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(prevNode.Tag)-1];
 				GDAppMain.FrmAttr.SelectPage(0);
 
 				GDAppMain.FrmEdit.PanelForImage_Paint(this,null);
@@ -502,7 +502,7 @@ namespace Fenmeria.GDPro
 				}
 			}
 			// These refresh steps run on every path, including when no page was inserted.
-			HideAllName();
+			HighlightSelectedPage();
 
 			GDAppMain.FrmAttr.SelectPage(0);
 			GDAppMain.FrmEdit.PanelForImage_Paint(this,null);
@@ -512,7 +512,7 @@ namespace Fenmeria.GDPro
 		/// 隐藏颜色
 		/// 
 		/// </summary>
-		private void HideAllName()
+		private void HighlightSelectedPage()
 		{
 			// Only the Index of the selected node is compared, so this assumes the selection is a
 			// user page node.
