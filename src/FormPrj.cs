@@ -442,20 +442,20 @@ namespace Fenmeria.GDPro
                 //右键插入页
                 private void ToolStripMenuItem_InsertPage_Click(object sender, EventArgs e)
 		{
-			byte SelectIndex = Convert.ToByte(PrjTree.SelectedNode.Tag);
-			byte LastIndex = Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag);
+			byte SelectedPageNo = Convert.ToByte(PrjTree.SelectedNode.Tag);
+			byte LastPageNo = Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag);
 
 			TreeNode treenode;
 
 			// When the selected page is the last one, inserting works like appending a page at the
 			// end.
-			if(SelectIndex == LastIndex)
+			if(SelectedPageNo == LastPageNo)
 			{
 				//树图显示加一个子结点
 				treenode = new TreeNode();
 
 				//本页码
-				treenode.Tag = LastIndex + 1;
+				treenode.Tag = LastPageNo + 1;
 				treenode.Text = "用户图形页面" + treenode.Tag.ToString()+ " ";
 
 				//页图标
@@ -479,26 +479,26 @@ namespace Fenmeria.GDPro
 				byte NextNodeTag = Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag);
 
 				// A page is inserted only when the next tag is more than one higher. The new page
-				// takes number SelectIndex+1, which is slot SelectIndex. Without a gap nothing is
+				// takes number SelectedPageNo+1, which is slot SelectedPageNo. Without a gap nothing is
 				// added, but the refresh below still runs.
-				if(NextNodeTag -SelectIndex > 1)
+				if(NextNodeTag -SelectedPageNo > 1)
 				{
 					//树图显示加一个子结点
 					treenode = new TreeNode();
 
 					//本页码
-					treenode.Tag = SelectIndex + 1;
+					treenode.Tag = SelectedPageNo + 1;
 					treenode.Text = "用户图形页面" + treenode.Tag.ToString()+ " ";
 					treenode.ImageKey = "USERPAGE";
 					treenode.SelectedImageKey = "USERPAGE";
 					PrjTree.Nodes[0].Nodes[2].Nodes.Insert(SelectNodeIndex + 1,treenode);
 					PrjTree.SelectedNode = PrjTree.Nodes[0].Nodes[2].Nodes[SelectNodeIndex + 1];
 
-					// Slot SelectIndex-1 is the selected page and slot SelectIndex is the new one.
+					// Slot SelectedPageNo-1 is the selected page and slot SelectedPageNo is the new one.
 					// The new page is spliced in between the selected page and its next page.
-					GDAppMain.PageArray[(byte)(SelectIndex - 1)].NextPage	= GDAppMain.PageArray[SelectIndex];
-					GDAppMain.PageArray[SelectIndex].NextPage				= GDAppMain.PageArray[NextNodeTag - 1];
-					GDVar.CurrentPage										= GDAppMain.PageArray[SelectIndex];
+					GDAppMain.PageArray[SelectedPageNo - 1].NextPage	= GDAppMain.PageArray[SelectedPageNo];
+					GDAppMain.PageArray[SelectedPageNo].NextPage		= GDAppMain.PageArray[NextNodeTag - 1];
+					GDVar.CurrentPage									= GDAppMain.PageArray[SelectedPageNo];
 				}
 			}
 			// These refresh steps run on every path, including when no page was inserted.
