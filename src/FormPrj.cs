@@ -318,17 +318,17 @@ namespace Fenmeria.GDPro
 				if(PrjTree.SelectedNode.Parent != null && PrjTree.SelectedNode.Parent.Name == "ROOT_USERPAGE")
 				{
 					// Page 1 cannot be deleted, so Delete is disabled on it.
-					ContextMenu_Tree.Items[0].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) == 1 ? false : true;
+					ToolStripMenuItem_Delete.Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) == 1 ? false : true;
 					if(PrjTree.SelectedNode.Tag == PrjTree.Nodes[0].Nodes[2].LastNode.Tag)
 					{
 						// No page can follow page 50, the last slot of PageArray.
-						ContextMenu_Tree.Items[1].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) < 50;
+						ToolStripMenuItem_InsertPage.Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) < 50;
 					}
 					else
 					{
 						// Insert is offered only when the numbering has a gap after this page. For
 						// example, tags 3 and 4 leave no free number, while tags 3 and 6 leave 4.
-						ContextMenu_Tree.Items[1].Enabled =(Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag) -
+						ToolStripMenuItem_InsertPage.Enabled =(Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag) -
 															Convert.ToByte(PrjTree.SelectedNode.Tag)) ==1 ? false : true;
 					}
 					pt = new Point(e.X + 8, e.Y);
