@@ -23,8 +23,8 @@ namespace Fenmeria.GDPro
         private byte FFunctionToAdd = 0;
         public bool bGrid = true;
 
-        private byte GDTypeRow = 192;
-        private byte GDTypeCol = 64;
+        private byte GDTypeWidth = GDConst.GD412Width;
+        private byte GDTypeHeight = GDConst.GD412Height;
 
         public bool GDTypeSelected = false;
         public bool DocumentEdited = false;
@@ -105,13 +105,13 @@ namespace Fenmeria.GDPro
                 case GDModelEnum.ModelGD412:
                 case GDModelEnum.ModelHD7201:
                 case GDModelEnum.ModelGD3708:
-                    GDTypeRow = 192;
-                    GDTypeCol = 64;
+                    GDTypeWidth = GDConst.GD412Width;
+                    GDTypeHeight = GDConst.GD412Height;
                     break;
                 case GDModelEnum.ModelGD815:
                 case GDModelEnum.ModelGD815V:
-                    GDTypeRow = 240;
-                    GDTypeCol = 128;
+                    GDTypeWidth = GDConst.GD815Width;
+                    GDTypeHeight = GDConst.GD815Height;
                     break;
             }
 
@@ -119,9 +119,9 @@ namespace Fenmeria.GDPro
             {
                 Pen pen3 = new Pen(Color.Blue, 2);
                 pen3.DashStyle = DashStyle.Dot;
-                for (var i = 1; i <= (GDTypeCol / 8 - 1); i++)
+                for (var i = 1; i <= (GDTypeHeight / 8 - 1); i++)
                 {
-                    for (var j = 1; j <= (GDTypeRow / 8 - 1); j++)
+                    for (var j = 1; j <= (GDTypeWidth / 8 - 1); j++)
                         c.DrawLine(pen3, j * 8 * 3 - 1, i * 8 * 3, j * 8 * 3 + 1, i * 8 * 3);
                 }
                 pen3.Dispose();
