@@ -98,7 +98,7 @@ namespace Fenmeria.GDPro
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
-        private void PutAGDTypeRect(Graphics c)   //根据PLC类型放置一个屏类型背景框
+        private void DrawGrid(Graphics c)   //根据显示器型号画出网格点
         {
             switch (GDHead.GDModel)
             {
@@ -1109,7 +1109,7 @@ namespace Fenmeria.GDPro
 
             if (bGrid)
             {
-                PutAGDTypeRect(gImage);
+                DrawGrid(gImage);
             }
 
             if (GDVar.CurrentPage != null)
