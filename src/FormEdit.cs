@@ -1115,21 +1115,21 @@ namespace Fenmeria.GDPro
             if (GDVar.CurrentPage != null)
             {
                 // ' 画当前选择页上的所有元件
-                LinkedListNode<UnitRec> tmpPage = GDVar.CurrentPage.First;
-                while (tmpPage != null)
+                LinkedListNode<UnitRec> unitNode = GDVar.CurrentPage.First;
+                while (unitNode != null)
                 {
-                    if (tmpPage.Value.X + RectOfUnit(tmpPage.Value).Right - RectOfUnit(tmpPage.Value).Left < 0 | tmpPage.Value.X > PanelForImage.Width - 6)
+                    if (unitNode.Value.X + RectOfUnit(unitNode.Value).Right - RectOfUnit(unitNode.Value).Left < 0 | unitNode.Value.X > PanelForImage.Width - 6)
                     {
-                        tmpPage.Value.X = 0;
+                        unitNode.Value.X = 0;
                     }
 
-                    if (tmpPage.Value.Y + RectOfUnit(tmpPage.Value).Bottom - RectOfUnit(tmpPage.Value).Top < 0 | tmpPage.Value.Y > PanelForImage.Height - 6)
+                    if (unitNode.Value.Y + RectOfUnit(unitNode.Value).Bottom - RectOfUnit(unitNode.Value).Top < 0 | unitNode.Value.Y > PanelForImage.Height - 6)
                     {
-                        tmpPage.Value.Y = 0;
+                        unitNode.Value.Y = 0;
                     }
 
-                    DispUnit(gImage, tmpPage.Value);
-                    tmpPage = tmpPage.Next;
+                    DispUnit(gImage, unitNode.Value);
+                    unitNode = unitNode.Next;
                 }
 
                 // ' 如为选取，表示状态有数据，就要画出表示阴影框了
