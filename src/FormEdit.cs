@@ -20,7 +20,7 @@ namespace Fenmeria.GDPro
 
         public Panel PanelForImage;
         private OpenFileDialog OpenFile;
-        private byte FFunctionToAdd = 0;
+        private byte UnitTypeToAdd = 0;
         public bool bGrid = true;
 
         private byte GDTypeWidth = GDConst.GD412Width;
@@ -92,7 +92,7 @@ namespace Fenmeria.GDPro
         public FormEdit()
         {
             components = null;
-            FFunctionToAdd = 0;
+            UnitTypeToAdd = 0;
             DocumentEdited = false;
             InitializeComponent();
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
@@ -136,7 +136,7 @@ namespace Fenmeria.GDPro
 
             if (((int)_BtnType >= 1) & ((int)_BtnType <= 12) & bImageAbort == false)
             {
-                FFunctionToAdd = (byte)_BtnType;
+                UnitTypeToAdd = (byte)_BtnType;
                 UnitSelecting = true;
                 UnitSelected = false;
                 GDAppMain.FrmAttr.SelectPage(0);
@@ -144,7 +144,7 @@ namespace Fenmeria.GDPro
             }
             else
             {
-                FFunctionToAdd = 0;
+                UnitTypeToAdd = 0;
                 UnitSelecting = false;
             }
         }
@@ -1330,18 +1330,18 @@ namespace Fenmeria.GDPro
                 UnitSelected = true;
             }
 
-            if (FFunctionToAdd != 0)
+            if (UnitTypeToAdd != 0)
             {
                 //' 将 未确定的元件添加到缓存并显示，这样保证缓存里始终只有一个已经确认的元件
-                GDVar.CurrentUnit = CreateUnit(FFunctionToAdd);
+                GDVar.CurrentUnit = CreateUnit(UnitTypeToAdd);
                 
                 GDVar.CurrentPage.AddLast(GDVar.CurrentUnit);
                 // 将元件添加到当前页
 
                 //' 显示属性页，以便编辑该元件的格式和外观
                 PanelForImage_Paint(this, null);
-                GDAppMain.FrmAttr.SelectPage(FFunctionToAdd);
-                FFunctionToAdd = 0;          //’ 重置当前的元件
+                GDAppMain.FrmAttr.SelectPage(UnitTypeToAdd);
+                UnitTypeToAdd = 0;          //’ 重置当前的元件
                 GDVar.bNeedSaveProject = true;
             }
         }
