@@ -955,8 +955,6 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitVarFontText:
                     {
-                        var rect = new Rectangle(RectOfUnit(pUnit).X, RectOfUnit(pUnit).Y, RectOfUnit(pUnit).Width, RectOfUnit(pUnit).Height);
-
                         DrawFontText(gImage, pUnit.X - deltaX, pUnit.Y, pUnit.TextContentArray[0], pUnit.FFont, pUnit.InverseFlag);
 
                         break;
@@ -988,7 +986,7 @@ namespace Fenmeria.GDPro
 
         public void DrawTextString(Graphics gImage, int X, int Y, string ss, Font strFont, bool Inverse)
         {
-            var newFont = new Font(strFont.Name, (float)strFont.SizeInPoints, strFont.Style);
+            var newFont = new Font(strFont.Name, strFont.SizeInPoints, strFont.Style);
 
             if (!Inverse)
             {
