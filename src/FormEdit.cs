@@ -924,16 +924,16 @@ namespace Fenmeria.GDPro
                         Point p6 = new Point(p5.X + deltaX, p5.Y);
                         Point p7 = new Point(p6.X + deltaX, p6.Y - deltaY);
                         Point p8 = new Point(p7.X + deltaX, p7.Y);
-                        var sealPen = new Pen(Color.Blue, 1f);
-                        gImage.DrawLine(sealPen, startPoint, p2);
-                        gImage.DrawLine(sealPen, p2, p3);
-                        gImage.DrawLine(sealPen, p3, p4);
-                        gImage.DrawLine(sealPen, p4, p5);
-                        gImage.DrawLine(sealPen, p5, p6);
-                        gImage.DrawLine(sealPen, p6, p7);
-                        gImage.DrawLine(sealPen, p7, p8);
+                        var curvePen = new Pen(Color.Blue, 1f);
+                        gImage.DrawLine(curvePen, startPoint, p2);
+                        gImage.DrawLine(curvePen, p2, p3);
+                        gImage.DrawLine(curvePen, p3, p4);
+                        gImage.DrawLine(curvePen, p4, p5);
+                        gImage.DrawLine(curvePen, p5, p6);
+                        gImage.DrawLine(curvePen, p6, p7);
+                        gImage.DrawLine(curvePen, p7, p8);
                         Nowbrush.Dispose();
-                        sealPen.Dispose();
+                        curvePen.Dispose();
                         bkPen.Dispose();
                         break;
                     }
