@@ -97,7 +97,7 @@ namespace Fenmeria.GDPro
 			ContextMenu_Main_CreateNew.ShowImageMargin = false;
 			ContextMenu_Main_CreateNew.ShowItemToolTips = false;
 			resources.ApplyResources(ContextMenu_Main_CreateNew, "ContextMenu_Main_CreateNew");
-			ContextMenu_Main_CreateNew.Click += new EventHandler(OtherForms);
+			ContextMenu_Main_CreateNew.Click += new EventHandler(ContextMenu_Main_CreateNew_Click);
 			//
 			// ToolStripMenuItem_CreateNew
 			//
@@ -142,7 +142,7 @@ namespace Fenmeria.GDPro
 			ShowHint = DockState.DockLeft;
 			ShowIcon = false;
 			ShowInTaskbar = false;
-			Load += new EventHandler(FormFrame_Load);
+			Load += new EventHandler(FormPrj_Load);
 			ContextMenu_Main_CreateNew.ResumeLayout(false);
 			ContextMenu_Tree.ResumeLayout(false);
 			ResumeLayout(false);
@@ -152,9 +152,9 @@ namespace Fenmeria.GDPro
 		/// 窗体加载的时候
 		/// 设置颜色
 		/// </summary>
-		private void FormFrame_Load(object sender, EventArgs e)
+		private void FormPrj_Load(object sender, EventArgs e)
 		{
-			// The first user page starts highlighted in gray, the same color HideAllName gives the
+			// The first user page starts highlighted in gray, the same color HighlightSelectedPage gives the
 			// selected page.
 			PrjTree.Nodes[0].Nodes[2].Nodes[0].BackColor = Color.Gray;
 		}
@@ -286,7 +286,7 @@ namespace Fenmeria.GDPro
 				{
 					if(PrjTree.SelectedNode.Parent.Name == "ROOT_USERPAGE")
 					{
-						HideAllName();
+						HighlightSelectedPage();
 						// The Tag page number counts from 1 while PageArray counts from 0, so page
 						// 1 is slot 0.
 						GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(PrjTree.SelectedNode.Tag)-1];
@@ -318,17 +318,17 @@ namespace Fenmeria.GDPro
 				if(PrjTree.SelectedNode.Parent != null && PrjTree.SelectedNode.Parent.Name == "ROOT_USERPAGE")
 				{
 					// Page 1 cannot be deleted, so Delete is disabled on it.
-					ContextMenu_Tree.Items[0].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) == 1 ? false : true;
+					ToolStripMenuItem_Delete.Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) == 1 ? false : true;
 					if(PrjTree.SelectedNode.Tag == PrjTree.Nodes[0].Nodes[2].LastNode.Tag)
 					{
 						// No page can follow page 50, the last slot of PageArray.
-						ContextMenu_Tree.Items[1].Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) < 50;
+						ToolStripMenuItem_InsertPage.Enabled = Convert.ToByte(PrjTree.SelectedNode.Tag) < 50;
 					}
 					else
 					{
 						// Insert is offered only when the numbering has a gap after this page. For
 						// example, tags 3 and 4 leave no free number, while tags 3 and 6 leave 4.
-						ContextMenu_Tree.Items[1].Enabled =(Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag) -
+						ToolStripMenuItem_InsertPage.Enabled =(Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag) -
 															Convert.ToByte(PrjTree.SelectedNode.Tag)) ==1 ? false : true;
 					}
 					pt = new Point(e.X + 8, e.Y);
@@ -341,7 +341,7 @@ namespace Fenmeria.GDPro
 		/// 新建页
 		/// 
 		/// </summary>
-		private void OtherForms(object sender, EventArgs e)
+		private void ContextMenu_Main_CreateNew_Click(object sender, EventArgs e)
 		{
 			// No page can follow page 50, the last slot of PageArray.
 			if(Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) >= 50)
@@ -370,7 +370,7 @@ namespace Fenmeria.GDPro
 
 
 			//改变低昂颜色为灰色
-			HideAllName();
+			HighlightSelectedPage();
 
 			//前页的下一页指向新增页
 			GDAppMain.PageArray[Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) - 2].NextPage = GDAppMain.PageArray[Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag) - 1];
@@ -424,12 +424,12 @@ namespace Fenmeria.GDPro
 				}
 
 				// The predecessor becomes both the selected node and the current page.
-				TreeNode teemnode = PrjTree.SelectedNode.PrevNode;
+				TreeNode prevNode = PrjTree.SelectedNode.PrevNode;
 				PrjTree.SelectedNode.Parent.Nodes.Remove(PrjTree.SelectedNode);
-				PrjTree.SelectedNode = teemnode;
-				HideAllName();
+				PrjTree.SelectedNode = prevNode;
+				HighlightSelectedPage();
 
-				GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(teemnode.Tag)-1];
+				GDVar.CurrentPage = GDAppMain.PageArray[Convert.ToByte(prevNode.Tag)-1];
 				GDAppMain.FrmAttr.SelectPage(0);
 
 				GDAppMain.FrmEdit.PanelForImage_Paint(this,null);
@@ -442,20 +442,20 @@ namespace Fenmeria.GDPro
                 //右键插入页
                 private void ToolStripMenuItem_InsertPage_Click(object sender, EventArgs e)
 		{
-			byte SelectIndex = Convert.ToByte(PrjTree.SelectedNode.Tag);
-			byte LastIndex = Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag);
+			byte SelectedPageNo = Convert.ToByte(PrjTree.SelectedNode.Tag);
+			byte LastPageNo = Convert.ToByte(PrjTree.Nodes[0].Nodes[2].LastNode.Tag);
 
 			TreeNode treenode;
 
 			// When the selected page is the last one, inserting works like appending a page at the
 			// end.
-			if(SelectIndex == LastIndex)
+			if(SelectedPageNo == LastPageNo)
 			{
 				//树图显示加一个子结点
 				treenode = new TreeNode();
 
 				//本页码
-				treenode.Tag = LastIndex + 1;
+				treenode.Tag = LastPageNo + 1;
 				treenode.Text = "用户图形页面" + treenode.Tag.ToString()+ " ";
 
 				//页图标
@@ -479,30 +479,30 @@ namespace Fenmeria.GDPro
 				byte NextNodeTag = Convert.ToByte(PrjTree.SelectedNode.NextNode.Tag);
 
 				// A page is inserted only when the next tag is more than one higher. The new page
-				// takes number SelectIndex+1, which is slot SelectIndex. Without a gap nothing is
+				// takes number SelectedPageNo+1, which is slot SelectedPageNo. Without a gap nothing is
 				// added, but the refresh below still runs.
-				if(NextNodeTag -SelectIndex > 1)
+				if(NextNodeTag -SelectedPageNo > 1)
 				{
 					//树图显示加一个子结点
 					treenode = new TreeNode();
 
 					//本页码
-					treenode.Tag = SelectIndex + 1;
+					treenode.Tag = SelectedPageNo + 1;
 					treenode.Text = "用户图形页面" + treenode.Tag.ToString()+ " ";
 					treenode.ImageKey = "USERPAGE";
 					treenode.SelectedImageKey = "USERPAGE";
 					PrjTree.Nodes[0].Nodes[2].Nodes.Insert(SelectNodeIndex + 1,treenode);
 					PrjTree.SelectedNode = PrjTree.Nodes[0].Nodes[2].Nodes[SelectNodeIndex + 1];
 
-					// Slot SelectIndex-1 is the selected page and slot SelectIndex is the new one.
+					// Slot SelectedPageNo-1 is the selected page and slot SelectedPageNo is the new one.
 					// The new page is spliced in between the selected page and its next page.
-					GDAppMain.PageArray[(byte)(SelectIndex - 1)].NextPage	= GDAppMain.PageArray[SelectIndex];
-					GDAppMain.PageArray[SelectIndex].NextPage				= GDAppMain.PageArray[NextNodeTag - 1];
-					GDVar.CurrentPage										= GDAppMain.PageArray[SelectIndex];
+					GDAppMain.PageArray[SelectedPageNo - 1].NextPage	= GDAppMain.PageArray[SelectedPageNo];
+					GDAppMain.PageArray[SelectedPageNo].NextPage		= GDAppMain.PageArray[NextNodeTag - 1];
+					GDVar.CurrentPage									= GDAppMain.PageArray[SelectedPageNo];
 				}
 			}
 			// These refresh steps run on every path, including when no page was inserted.
-			HideAllName();
+			HighlightSelectedPage();
 
 			GDAppMain.FrmAttr.SelectPage(0);
 			GDAppMain.FrmEdit.PanelForImage_Paint(this,null);
@@ -512,7 +512,7 @@ namespace Fenmeria.GDPro
 		/// 隐藏颜色
 		/// 
 		/// </summary>
-		private void HideAllName()
+		private void HighlightSelectedPage()
 		{
 			// Only the Index of the selected node is compared, so this assumes the selection is a
 			// user page node.

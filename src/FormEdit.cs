@@ -20,11 +20,11 @@ namespace Fenmeria.GDPro
 
         public Panel PanelForImage;
         private OpenFileDialog OpenFile;
-        private byte FFunctionToAdd = 0;
+        private byte UnitTypeToAdd = 0;
         public bool bGrid = true;
 
-        private byte GDTypeRow = 192;
-        private byte GDTypeCol = 64;
+        private byte GDTypeWidth = GDConst.GD412Width;
+        private byte GDTypeHeight = GDConst.GD412Height;
 
         public bool GDTypeSelected = false;
         public bool DocumentEdited = false;
@@ -92,26 +92,26 @@ namespace Fenmeria.GDPro
         public FormEdit()
         {
             components = null;
-            FFunctionToAdd = 0;
+            UnitTypeToAdd = 0;
             DocumentEdited = false;
             InitializeComponent();
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
-        private void PutAGDTypeRect(Graphics c)   //根据PLC类型放置一个屏类型背景框
+        private void DrawGrid(Graphics c)   //根据显示器型号画出网格点
         {
             switch (GDHead.GDModel)
             {
                 case GDModelEnum.ModelGD412:
                 case GDModelEnum.ModelHD7201:
                 case GDModelEnum.ModelGD3708:
-                    GDTypeRow = 192;
-                    GDTypeCol = 64;
+                    GDTypeWidth = GDConst.GD412Width;
+                    GDTypeHeight = GDConst.GD412Height;
                     break;
                 case GDModelEnum.ModelGD815:
                 case GDModelEnum.ModelGD815V:
-                    GDTypeRow = 240;
-                    GDTypeCol = 128;
+                    GDTypeWidth = GDConst.GD815Width;
+                    GDTypeHeight = GDConst.GD815Height;
                     break;
             }
 
@@ -119,9 +119,9 @@ namespace Fenmeria.GDPro
             {
                 Pen pen3 = new Pen(Color.Blue, 2);
                 pen3.DashStyle = DashStyle.Dot;
-                for (var i = 1; i <= (GDTypeCol / 8 - 1); i++)
+                for (var i = 1; i <= (GDTypeHeight / 8 - 1); i++)
                 {
-                    for (var j = 1; j <= (GDTypeRow / 8 - 1); j++)
+                    for (var j = 1; j <= (GDTypeWidth / 8 - 1); j++)
                         c.DrawLine(pen3, j * 8 * 3 - 1, i * 8 * 3, j * 8 * 3 + 1, i * 8 * 3);
                 }
                 pen3.Dispose();
@@ -136,7 +136,7 @@ namespace Fenmeria.GDPro
 
             if (((int)_BtnType >= 1) & ((int)_BtnType <= 12) & bImageAbort == false)
             {
-                FFunctionToAdd = (byte)_BtnType;
+                UnitTypeToAdd = (byte)_BtnType;
                 UnitSelecting = true;
                 UnitSelected = false;
                 GDAppMain.FrmAttr.SelectPage(0);
@@ -144,7 +144,7 @@ namespace Fenmeria.GDPro
             }
             else
             {
-                FFunctionToAdd = 0;
+                UnitTypeToAdd = 0;
                 UnitSelecting = false;
             }
         }
@@ -924,16 +924,16 @@ namespace Fenmeria.GDPro
                         Point p6 = new Point(p5.X + deltaX, p5.Y);
                         Point p7 = new Point(p6.X + deltaX, p6.Y - deltaY);
                         Point p8 = new Point(p7.X + deltaX, p7.Y);
-                        var sealPen = new Pen(Color.Blue, 1f);
-                        gImage.DrawLine(sealPen, startPoint, p2);
-                        gImage.DrawLine(sealPen, p2, p3);
-                        gImage.DrawLine(sealPen, p3, p4);
-                        gImage.DrawLine(sealPen, p4, p5);
-                        gImage.DrawLine(sealPen, p5, p6);
-                        gImage.DrawLine(sealPen, p6, p7);
-                        gImage.DrawLine(sealPen, p7, p8);
+                        var curvePen = new Pen(Color.Blue, 1f);
+                        gImage.DrawLine(curvePen, startPoint, p2);
+                        gImage.DrawLine(curvePen, p2, p3);
+                        gImage.DrawLine(curvePen, p3, p4);
+                        gImage.DrawLine(curvePen, p4, p5);
+                        gImage.DrawLine(curvePen, p5, p6);
+                        gImage.DrawLine(curvePen, p6, p7);
+                        gImage.DrawLine(curvePen, p7, p8);
                         Nowbrush.Dispose();
-                        sealPen.Dispose();
+                        curvePen.Dispose();
                         bkPen.Dispose();
                         break;
                     }
@@ -955,8 +955,6 @@ namespace Fenmeria.GDPro
 
                 case UnitTypeEnum.UnitVarFontText:
                     {
-                        var rect = new Rectangle(RectOfUnit(pUnit).X, RectOfUnit(pUnit).Y, RectOfUnit(pUnit).Width, RectOfUnit(pUnit).Height);
-
                         DrawFontText(gImage, pUnit.X - deltaX, pUnit.Y, pUnit.TextContentArray[0], pUnit.FFont, pUnit.InverseFlag);
 
                         break;
@@ -988,7 +986,7 @@ namespace Fenmeria.GDPro
 
         public void DrawTextString(Graphics gImage, int X, int Y, string ss, Font strFont, bool Inverse)
         {
-            var newFont = new Font(strFont.Name, (float)strFont.SizeInPoints, strFont.Style);
+            var newFont = new Font(strFont.Name, strFont.SizeInPoints, strFont.Style);
 
             if (!Inverse)
             {
@@ -1109,27 +1107,27 @@ namespace Fenmeria.GDPro
 
             if (bGrid)
             {
-                PutAGDTypeRect(gImage);
+                DrawGrid(gImage);
             }
 
             if (GDVar.CurrentPage != null)
             {
                 // ' 画当前选择页上的所有元件
-                LinkedListNode<UnitRec> tmpPage = GDVar.CurrentPage.First;
-                while (tmpPage != null)
+                LinkedListNode<UnitRec> unitNode = GDVar.CurrentPage.First;
+                while (unitNode != null)
                 {
-                    if (tmpPage.Value.X + RectOfUnit(tmpPage.Value).Right - RectOfUnit(tmpPage.Value).Left < 0 | tmpPage.Value.X > PanelForImage.Width - 6)
+                    if (unitNode.Value.X + RectOfUnit(unitNode.Value).Right - RectOfUnit(unitNode.Value).Left < 0 | unitNode.Value.X > PanelForImage.Width - 6)
                     {
-                        tmpPage.Value.X = 0;
+                        unitNode.Value.X = 0;
                     }
 
-                    if (tmpPage.Value.Y + RectOfUnit(tmpPage.Value).Bottom - RectOfUnit(tmpPage.Value).Top < 0 | tmpPage.Value.Y > PanelForImage.Height - 6)
+                    if (unitNode.Value.Y + RectOfUnit(unitNode.Value).Bottom - RectOfUnit(unitNode.Value).Top < 0 | unitNode.Value.Y > PanelForImage.Height - 6)
                     {
-                        tmpPage.Value.Y = 0;
+                        unitNode.Value.Y = 0;
                     }
 
-                    DispUnit(gImage, tmpPage.Value);
-                    tmpPage = tmpPage.Next;
+                    DispUnit(gImage, unitNode.Value);
+                    unitNode = unitNode.Next;
                 }
 
                 // ' 如为选取，表示状态有数据，就要画出表示阴影框了
@@ -1330,18 +1328,18 @@ namespace Fenmeria.GDPro
                 UnitSelected = true;
             }
 
-            if (FFunctionToAdd != 0)
+            if (UnitTypeToAdd != 0)
             {
                 //' 将 未确定的元件添加到缓存并显示，这样保证缓存里始终只有一个已经确认的元件
-                GDVar.CurrentUnit = CreateUnit(FFunctionToAdd);
+                GDVar.CurrentUnit = CreateUnit(UnitTypeToAdd);
                 
                 GDVar.CurrentPage.AddLast(GDVar.CurrentUnit);
                 // 将元件添加到当前页
 
                 //' 显示属性页，以便编辑该元件的格式和外观
                 PanelForImage_Paint(this, null);
-                GDAppMain.FrmAttr.SelectPage(FFunctionToAdd);
-                FFunctionToAdd = 0;          //’ 重置当前的元件
+                GDAppMain.FrmAttr.SelectPage(UnitTypeToAdd);
+                UnitTypeToAdd = 0;          //’ 重置当前的元件
                 GDVar.bNeedSaveProject = true;
             }
         }
