@@ -737,7 +737,7 @@ namespace Fenmeria.GDPro
 			// 
 			this.lblStatus.AutoSize = true;
 			this.lblStatus.Location = new System.Drawing.Point(29, 11);
-			this.lblStatus.Name = "ijd5tRyKk2";
+			this.lblStatus.Name = "lblStatus";
 			this.lblStatus.Size = new System.Drawing.Size(95, 12);
 			this.lblStatus.TabIndex = 2;
 			this.lblStatus.Text = "系统初始化  0%";
@@ -747,7 +747,7 @@ namespace Fenmeria.GDPro
 			this.progressBar.Location = new System.Drawing.Point(29, 35);
 			this.progressBar.MarqueeAnimationSpeed = 0;
 			this.progressBar.Maximum = 0x1b000;
-			this.progressBar.Name = "sD759W0v0a";
+			this.progressBar.Name = "progressBar";
 			this.progressBar.Size = new System.Drawing.Size(435, 20);
 			this.progressBar.Step = 128;
 			this.progressBar.TabIndex = 1;
@@ -755,7 +755,7 @@ namespace Fenmeria.GDPro
 			// btnCancel
 			// 
 			this.btnCancel.Location = new System.Drawing.Point(209, 71);
-			this.btnCancel.Name = "XjF5P7BmYM";
+			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 0;
 			this.btnCancel.Text = "取消";
