@@ -176,7 +176,7 @@ namespace Fenmeria.GDPro
 						this.DialogResult = DialogResult.Abort;
 						break;
 					}
-					progressBar.Maximum -= 0x10000 - Fenmeria.GDPro.Source.GDVar.UserPrjDataLen;
+					progressBar.Maximum -= 0x10000 - GDVar.UserPrjDataLen;
 					if (this.DialogResult == DialogResult.None)
                         this.DialogResult = DialogResult.OK;
 					break;
@@ -329,26 +329,26 @@ namespace Fenmeria.GDPro
 				
 				for (k = 0; k < 12; k++)
 				{
-					Fenmeria.GDPro.Source.GDVar.OrgIDBuf[k] = (byte)(recv_bytes[k + 5] ^ byPD2Key[k]);
+					GDVar.OrgIDBuf[k] = (byte)(recv_bytes[k + 5] ^ byPD2Key[k]);
 				}
 				for (j = 0; j < 8; j++)
 				{
-					sessionKey[j] = (byte)(Fenmeria.GDPro.Source.GDVar.OrgIDBuf[j] ^ Fenmeria.GDPro.Source.GDVar.OrgIDBuf[j + 1]);
+					sessionKey[j] = (byte)(GDVar.OrgIDBuf[j] ^ GDVar.OrgIDBuf[j + 1]);
 				}
-				int alignedLen = ((Fenmeria.GDPro.Source.GDVar.UserPrjDataLen + 3) / 4) * 4;
+				int alignedLen = ((GDVar.UserPrjDataLen + 3) / 4) * 4;
 				alignedLen -= 4;
-				Fenmeria.GDPro.Source.GDVar.DataBuf[0] = (byte)(alignedLen & 0xff);
-				Fenmeria.GDPro.Source.GDVar.DataBuf[1] = (byte)(alignedLen >> 8);
+				GDVar.DataBuf[0] = (byte)(alignedLen & 0xff);
+				GDVar.DataBuf[1] = (byte)(alignedLen >> 8);
 				int sum = 0;
 				int xorVal = 0;
-				for (j = 4; j < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen; j++)
+				for (j = 4; j < GDVar.UserPrjDataLen; j++)
 				{
-					sum += Fenmeria.GDPro.Source.GDVar.DataBuf[j];
-					xorVal ^= Fenmeria.GDPro.Source.GDVar.DataBuf[j];
+					sum += GDVar.DataBuf[j];
+					xorVal ^= GDVar.DataBuf[j];
 				}
-				Fenmeria.GDPro.Source.GDVar.DataBuf[2] = (byte)(sum & 0xff);
-				Fenmeria.GDPro.Source.GDVar.DataBuf[3] = (byte)xorVal;
-				if ((int)Fenmeria.GDPro.Source.GDHead.GDModel != modelId_var && Fenmeria.GDPro.Source.GDHead.GDModel != Fenmeria.GDPro.Source.GDModelEnum.ModelHD7201)
+				GDVar.DataBuf[2] = (byte)(sum & 0xff);
+				GDVar.DataBuf[3] = (byte)xorVal;
+				if ((int)GDHead.GDModel != modelId_var && GDHead.GDModel != GDModelEnum.ModelHD7201)
 				{
 					MessageBox.Show(string.Format(strVersionMismatch, plc_ver_var));
 					UserSerialPort.RtsEnable = false;
@@ -357,7 +357,7 @@ namespace Fenmeria.GDPro
 				}
 				else
 				{
-					if (Fenmeria.GDPro.Source.GDHead.GDModel == Fenmeria.GDPro.Source.GDModelEnum.ModelGD412)
+					if (GDHead.GDModel == GDModelEnum.ModelGD412)
 					{
 						flagNeedDownload = !(plc_id_var == miPage) || plc_ver_var < decPLCVersion | GDAppMain.UserForceDownload;
 					}
@@ -546,12 +546,12 @@ namespace Fenmeria.GDPro
 		private List<byte> BuildUserDataPacket(out int fragmentLen)
 		{
 			List<byte> list1 = new List<byte>();
-			if  (miDataIndex < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen)
+			if  (miDataIndex < GDVar.UserPrjDataLen)
 			{
 				int ld_len = 1;
-				while (miDataIndex < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen)
+				while (miDataIndex < GDVar.UserPrjDataLen)
 				{
-					list1.Add((byte)(Fenmeria.GDPro.Source.GDVar.DataBuf[miDataIndex++] ^ sessionKey[(ld_len - 1) % 8]));
+					list1.Add((byte)(GDVar.DataBuf[miDataIndex++] ^ sessionKey[(ld_len - 1) % 8]));
 					if (ld_len++ >= 128)
 						break;
 				}

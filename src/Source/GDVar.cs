@@ -29,36 +29,31 @@ namespace Fenmeria.GDPro.Source
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static GDVar()
 		{
-			Fenmeria.GDPro.Source.GDVar.bNeedSaveProject = false;
-			Fenmeria.GDPro.Source.GDVar.OrgIDBuf = new byte[12];
+			bNeedSaveProject = false;
+			OrgIDBuf = new byte[12];
 			// 0x10000 is 65536 bytes.
-			byte[] buffer = new byte[0x10000];
-			Fenmeria.GDPro.Source.GDVar.DataBuf = buffer;
+			DataBuf = new byte[0x10000];
 			// 0xffe3 is 65507 bytes, and AlarmDataBuf below is 0xffe4, or 65508 bytes.
-			Fenmeria.GDPro.Source.GDVar.UnitBuf = new byte[0xffe3];
+			UnitBuf = new byte[0xffe3];
 			// Only the outer arrays are made: 500 single-byte and 100 double-byte font slots stay
 			// null until loaded. Each index array has the same length as its font buffer.
-			Fenmeria.GDPro.Source.GDVar.SBCFontBuf = new byte[500][];
-			Fenmeria.GDPro.Source.GDVar.DBCFontBuf = new byte[100][];
-			Fenmeria.GDPro.Source.GDVar.SBCIndex = new ushort[500];
-			Fenmeria.GDPro.Source.GDVar.DBCIndex = new byte[100];
+			SBCFontBuf = new byte[500][];
+			DBCFontBuf = new byte[100][];
+			SBCIndex = new ushort[500];
+			DBCIndex = new byte[100];
 			// AlarmAdrBuf and AlarmList both hold 0xff, or 255, entries.
-			Fenmeria.GDPro.Source.GDVar.AlarmAdrBuf = new int[0xff];
-			Fenmeria.GDPro.Source.GDVar.AlarmDataBuf = new byte[0xffe4];
-			Fenmeria.GDPro.Source.GDVar.AlarmList = new string[0xff];
-			PageAddrRec[] recArray = new PageAddrRec[50];
-			Fenmeria.GDPro.Source.GDVar.PageAddrRecBuf = recArray;
+			AlarmAdrBuf = new int[0xff];
+			AlarmDataBuf = new byte[0xffe4];
+			AlarmList = new string[0xff];
+			PageAddrRecBuf = new PageAddrRec[50];
 			// 0x3e8 is 1000 unit address records.
-			UnitAddrRec[] recArray2 = new UnitAddrRec[0x3e8];
-			Fenmeria.GDPro.Source.GDVar.UnitAddrRecBuf = recArray2;
-			HFKeyRec[] recArray3 = new HFKeyRec[10];
-			Fenmeria.GDPro.Source.GDVar.HFKey = recArray3;
+			UnitAddrRecBuf = new UnitAddrRec[0x3e8];
+			HFKey = new HFKeyRec[10];
 			// 140 bytes over the 10 HFKey records gives 14 bytes per key.
-			Fenmeria.GDPro.Source.GDVar.HFKeyDataBuf = new byte[140];
-			Fenmeria.GDPro.Source.GDVar.VoiceConfigBuf = new byte[2];
+			HFKeyDataBuf = new byte[140];
+			VoiceConfigBuf = new byte[2];
 			Fenmeria.GDPro.Source.GDVar.MakerInfoStr = ResourceStrings.StringTable.RHbkNwEsms(29510);
-			UnitRec rec = new UnitRec();
-			Fenmeria.GDPro.Source.GDVar.CurrentUnit = rec;
+			CurrentUnit = new UnitRec();
 		}
 	}
 }
