@@ -22,25 +22,25 @@ namespace Fenmeria.GDPro
 		const string str_down_err = "串口被占用，未下载成功，请重新尝试！";
 		const string ParamPcPath = "\\ParamPc.ini";
 		const string HDTxtPath = "\\HDTxt\\";
-		static int nCounter;
-		static int miProgramStep;
+		static int nStep;
+		static int miRetryCount;
 		static int miRecvCount;
 		static int miAddress;
 		static int miDataIndex;
-		static List<byte> byList00 = new List<byte>();				// send buf
-		static List<byte> byList02 = new List<byte>();				// recv buf
+		static List<byte> bySendList = new List<byte>();				// send buf
+		static List<byte> byRecvList = new List<byte>();				// recv buf
 		static string strStatusStart = "Downloading data to GD";
 		static string strStatusSending = "请注意：PLC程序必须存放在待下载PC目录的..\\Plc子目录\\plcdown.bin";
-		static int miPage;
+		static int miPlcId;
 		static int decPLCVersion;
 		static bool flagNeedDownload = false;
 		static bool flagNeedParamPC = false;
-		static byte[] aByVRAMData = new byte[45056];
+		static byte[] aByFirmwareData = new byte[45056];
 		static byte[] daysInMonth = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
 		static byte[] byPD2Key = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 		private byte[] sessionKey = new byte[8];
 		[DllImport("kernel32")]
-		private static extern uint GetPrivateProfileInt(string strK, string strS, int iInt, string strU);
+		private static extern uint GetPrivateProfileInt(string section, string key, int defaultValue, string fileName);
 		#endregion
 		
 		public FormDownload()
@@ -49,35 +49,35 @@ namespace Fenmeria.GDPro
 			InitializeComponent();
 		}
 		
-		private static void PLCTypeSelectSpeed(PLCTypeEnum plcType)
+		private static void SelectPlcIdAndVersion(PLCTypeEnum plcType)
 		{
 			switch (plcType)
 			{
 				case PLCTypeEnum.PLC_Schneider:
 				case PLCTypeEnum.PLC_Xinje_XC:
 				case PLCTypeEnum.PLC_Xinje_XD:
-					miPage = 0x0f;
+					miPlcId = 0x0f;
 					break;
 				case PLCTypeEnum.PLC_CZ_HX:
 				case PLCTypeEnum.PLC_CZ_CRAUZ:
 				case PLCTypeEnum.PLC_ModbusRTU:
 				case PLCTypeEnum.Sanch_SMC:
-					miPage = 0x04;
+					miPlcId = 0x04;
 					break;
 				case PLCTypeEnum.PLC_ModbusSlave:
-					miPage = 0x05;
+					miPlcId = 0x05;
 					break;
 				case PLCTypeEnum.PLC_Mitsubishi:
-					miPage = 0x06;
+					miPlcId = 0x06;
 					break;
 				case PLCTypeEnum.PLC_Siemens:
-					miPage = 0x07;
+					miPlcId = 0x07;
 					break;
 				case PLCTypeEnum.PLC_Delta:
-					miPage = 0x08;
+					miPlcId = 0x08;
 					break;
 				default:
-					miPage = 0;
+					miPlcId = 0;
 					break;
 			}
 			decPLCVersion = AboutDialog.AboutForm.ReadIniInt(plcType.ToString());
@@ -151,7 +151,7 @@ namespace Fenmeria.GDPro
 					i = (int)GDHead.PLCType;
 					break;
 			}
-			PLCTypeSelectSpeed((PLCTypeEnum)i);
+			SelectPlcIdAndVersion((PLCTypeEnum)i);
 			if ((byte)GDHead.GDModel == 2)
 				return String.Concat(Application.StartupPath, HDTxtPath, 
 				                     aStrGDModel[ (byte)GDHead.GDModel - 1 ],
@@ -189,7 +189,7 @@ namespace Fenmeria.GDPro
 							break;
 						}
 						UserSerialPort.PortName = GDAppMain.UserSelectedComPortName;
-						nCounter = 0;
+						nStep = 0;
 						UserSerialPort.RtsEnable = true;
 						UserSerialPort.ReadTimeout = 200;
 						UserSerialPort.Open();
@@ -213,18 +213,18 @@ namespace Fenmeria.GDPro
 						int k = 0;
 						for (k = 0; k < GDBinFileLen; k++)
 						{
-							aByVRAMData[k] = ReadBuff[k];
+							aByFirmwareData[k] = ReadBuff[k];
 						}
 						for (k = GDBinFileLen; k < ((11 * 0x1000) - 1); k++)
 						{
-							aByVRAMData[k] = 0xff;
+							aByFirmwareData[k] = 0xff;
 						}
 						int checksum = 0;
 						for (k = 0; k < ((11 * 0x1000) - 1); k++)
 						{
-							checksum += aByVRAMData[k];
+							checksum += aByFirmwareData[k];
 						}
-						aByVRAMData[0xafff] = (byte)((0x100 - checksum) & 0xff);
+						aByFirmwareData[0xafff] = (byte)((0x100 - checksum) & 0xff);
 					}
 					catch (System.Exception ex)
 					{
@@ -240,13 +240,13 @@ namespace Fenmeria.GDPro
 					timerMain.Enabled = true;
 					break;
 				case 11:
-					byList00.Clear();
-					byList00.AddRange(BuildHandshakeCmd());
-					nCounter = 100;
-					byList02.Clear();
+					bySendList.Clear();
+					bySendList.AddRange(BuildHandshakeCmd());
+					nStep = 100;
+					byRecvList.Clear();
 					miRecvCount = 0;
-					byte[] byte_var = new byte[byList00.Count];
-					byte_var = byList00.ToArray();
+					byte[] byte_var = new byte[bySendList.Count];
+					byte_var = bySendList.ToArray();
 					try
 					{
 						UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -255,16 +255,16 @@ namespace Fenmeria.GDPro
 					{
 						MessageBox.Show(ex.Message);
 					}
-					miProgramStep = 0;
+					miRetryCount = 0;
 					timerRetry.Enabled = true;
 					break;
 			}
 		}
 		void timerRetry_Tick(object sender, EventArgs e)
 		{
-			miProgramStep++;
+			miRetryCount++;
 			timerRetry.Enabled = false;
-			if (miProgramStep >= 3)
+			if (miRetryCount >= 3)
 			{
 				MessageBox.Show("通信失败！\n请检查设备电源、或连接线！");
 				UserSerialPort.RtsEnable = false;
@@ -273,10 +273,10 @@ namespace Fenmeria.GDPro
 			}
 			else
 			{
-				byList02.Clear();
+				byRecvList.Clear();
 				miRecvCount = 0;
-				byte[] byte_var = new byte[byList00.Count];
-				byte_var = byList00.ToArray();
+				byte[] byte_var = new byte[bySendList.Count];
+				byte_var = bySendList.ToArray();
 				try
 				{
 					UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -299,7 +299,7 @@ namespace Fenmeria.GDPro
 				BeginInvoke(new System.IO.Ports.SerialDataReceivedEventHandler(UserSerialPort_DataReceived), sender, e);
 				return;
 			}
-			if (nCounter == 0 || !UserSerialPort.IsOpen)
+			if (nStep == 0 || !UserSerialPort.IsOpen)
 				return;
 			byte modelId_var;		// gd recv modelid
 			byte plc_id_var;		// gd recv plcid
@@ -311,17 +311,17 @@ namespace Fenmeria.GDPro
 			int j;
 			for (j = 0; j < i; j++)
 			{
-				byList02.Add(bRead[j]);
+				byRecvList.Add(bRead[j]);
 			}
-			if (nCounter == 100)
+			if (nStep == 100)
 			{
 				if (miRecvCount != 18)
 					return;
-				if (!VerifyChecksum(byList02.ToArray(), miRecvCount))
+				if (!VerifyChecksum(byRecvList.ToArray(), miRecvCount))
 					return;
 				timerRetry.Enabled = false;
-				byte[] recv_bytes = new byte[byList02.Count];
-				recv_bytes = byList02.ToArray();
+				byte[] recv_bytes = new byte[byRecvList.Count];
+				recv_bytes = byRecvList.ToArray();
 				modelId_var = recv_bytes[0];				// store gd model id
 				plc_id_var = recv_bytes[3];
 				plc_ver_var = recv_bytes[4];
@@ -359,11 +359,11 @@ namespace Fenmeria.GDPro
 				{
 					if (GDHead.GDModel == GDModelEnum.ModelGD412)
 					{
-						flagNeedDownload = !(plc_id_var == miPage) || plc_ver_var < decPLCVersion | GDAppMain.UserForceDownload;
+						flagNeedDownload = !(plc_id_var == miPlcId) || plc_ver_var < decPLCVersion | GDAppMain.UserForceDownload;
 					}
 					else
 					{
-						flagNeedDownload = !(plc_id_var == miPage) | GDAppMain.UserForceDownload;
+						flagNeedDownload = !(plc_id_var == miPlcId) | GDAppMain.UserForceDownload;
 					}
 					if (GDAppMain.UserForceDownload)
 					{
@@ -373,22 +373,22 @@ namespace Fenmeria.GDPro
 					{
 						progressBar.Maximum -= 0xB000;
 					}
-					nCounter = 0x3e8;
+					nStep = 0x3e8;
 					SendNextStep();
 				}
 			}
 			else
 			{
-				if (byList02.Count < 8)
+				if (byRecvList.Count < 8)
 					return;
-				if (!(byList02[0] == 0x53) |
-				    !(byList02[1] == 0x75) |
-				    !(byList02[2] == 0x63) |
-				    !(byList02[3] == 0x63) |
-				    !(byList02[4] == 0x65) |
-				    !(byList02[5] == 0x73) |
-				    !(byList02[6] == 0x73) | 
-				    !(byList02[7] == 0x21))
+				if (!(byRecvList[0] == 0x53) |
+				    !(byRecvList[1] == 0x75) |
+				    !(byRecvList[2] == 0x63) |
+				    !(byRecvList[3] == 0x63) |
+				    !(byRecvList[4] == 0x65) |
+				    !(byRecvList[5] == 0x73) |
+				    !(byRecvList[6] == 0x73) | 
+				    !(byRecvList[7] == 0x21))
 					return;
 				timerRetry.Enabled = false;
 				SendNextStep();
@@ -397,85 +397,85 @@ namespace Fenmeria.GDPro
 		
 		private void SendNextStep()
 		{
-			if (nCounter == 0x3e8)
+			if (nStep == 0x3e8)
 			{
 				if (flagNeedDownload)
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildFirmwareStartCmd());
+					bySendList.Clear();
+					bySendList.AddRange(BuildFirmwareStartCmd());
 					miAddress = 0x5000;
 					miDataIndex = 0;
-					nCounter = 0x7d0;
+					nStep = 0x7d0;
 				}
 				else
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildUserDataStartCmd());
+					bySendList.Clear();
+					bySendList.AddRange(BuildUserDataStartCmd());
 					miAddress = 0;
 					miDataIndex = 0;
-					nCounter = 0xfa0;
+					nStep = 0xfa0;
 				}
 				lblStatus.Text = strStatusStart;
 			}
-			if (nCounter == 0x7d1)
+			if (nStep == 0x7d1)
 			{
 				if (flagNeedDownload)
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildFirmwarePacket());
-					if (byList00.Count != 0)
+					bySendList.Clear();
+					bySendList.AddRange(BuildFirmwarePacket());
+					if (bySendList.Count != 0)
 					{
 						progressBar.Value += 128;
-						nCounter = 0x7d0;
+						nStep = 0x7d0;
 					}
 					else
 					{
 						miAddress = 0;
 						miDataIndex = 0;
-						nCounter = 0xfa1;
+						nStep = 0xfa1;
 					}
 					lblStatus.Text = strStatusSending;
 				}
 			}
-			if (nCounter == 0xfa1)
+			if (nStep == 0xfa1)
 			{
 				int fragmentLen = 0;
-				byList00.Clear();
-				byList00.AddRange(BuildUserDataPacket(out fragmentLen));
-				if (byList00.Count != 0)
+				bySendList.Clear();
+				bySendList.AddRange(BuildUserDataPacket(out fragmentLen));
+				if (bySendList.Count != 0)
 				{
 					progressBar.Value += fragmentLen;
-					nCounter = 0xfa0;
+					nStep = 0xfa0;
 				}
 				else
 				{
 					if (GDAppMain.UpdateGDTimeFromPC | flagNeedParamPC)
 					{
-						nCounter = 0x1771;
+						nStep = 0x1771;
 						GDAppMain.UpdateGDTimeFromPC = false;
 					}
 					else
 					{
-						nCounter = 0x1f41;
+						nStep = 0x1f41;
 					}
 				}
 				lblStatus.Text = strStatusSending;
 			}
-			if (nCounter == 0x1771)
+			if (nStep == 0x1771)
 			{
-				byList00.Clear();
-				byList00.AddRange(BuildSetTimeCmd());
-				nCounter = 0x1f40;
+				bySendList.Clear();
+				bySendList.AddRange(BuildSetTimeCmd());
+				nStep = 0x1f40;
 			}
-			if (nCounter == 0x1f41)
+			if (nStep == 0x1f41)
 			{
-				byList00.Clear();
-				byList00.AddRange(BuildFinishCmd());
-				nCounter = 0x2328;
+				bySendList.Clear();
+				bySendList.AddRange(BuildFinishCmd());
+				nStep = 0x2328;
 			}
-			if (nCounter == 0x2329)
+			if (nStep == 0x2329)
 			{
-				nCounter = 0;
+				nStep = 0;
 				UserSerialPort.RtsEnable = false;
 				try
 				{
@@ -491,18 +491,18 @@ namespace Fenmeria.GDPro
 			}
 			else
 			{
-				nCounter++;
-				byList02.Clear();
+				nStep++;
+				byRecvList.Clear();
 				miRecvCount = 0;
 				try
 				{
-					UserSerialPort.Write(byList00.ToArray(), 0, byList00.Count);
+					UserSerialPort.Write(bySendList.ToArray(), 0, bySendList.Count);
 				}
 				catch (System.Exception ex)
 				{
 					MessageBox.Show(ex.Message);
 				}
-				miProgramStep = 0;
+				miRetryCount = 0;
 				timerRetry.Enabled = true;
 			}
 		}
@@ -532,7 +532,7 @@ namespace Fenmeria.GDPro
 			{ 
 				for (int i = 0; i < 128; i++)
 				{
-					list1.Add((byte)(aByVRAMData[miDataIndex++] ^ sessionKey[i % 8]));
+					list1.Add((byte)(aByFirmwareData[miDataIndex++] ^ sessionKey[i % 8]));
 				}
 				return BuildFrame(AddPacketHeader(list1.ToArray(), 1), 0x83);
 			}
@@ -724,7 +724,7 @@ namespace Fenmeria.GDPro
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager Resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDownload));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDownload));
 			this.lblStatus = new System.Windows.Forms.Label();
 			this.progressBar = new System.Windows.Forms.ProgressBar();
 			this.btnCancel = new System.Windows.Forms.Button();
@@ -790,7 +790,7 @@ namespace Fenmeria.GDPro
 			this.Controls.Add(this.progressBar);
 			this.Controls.Add(this.lblStatus);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = ((System.Drawing.Icon)(Resources.GetObject("$this.Icon")));
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FormDownload";
