@@ -106,7 +106,7 @@ namespace Fenmeria.GDPro
 			string PLCParam = Application.StartupPath + ParamPcPath;
 			if (System.IO.File.Exists(PLCParam))
 			{
-				flagNeedParamPC = GetPrivateProfileInt("JG", "NEED", 0, PLCParam) == 1 ? true : false;
+				flagNeedParamPC = GetPrivateProfileInt("JG", "NEED", 0, PLCParam) == 1;
 			}
 			if (string.IsNullOrEmpty(GDAppMain.UserSelectedComPortName))
 			{
@@ -245,8 +245,7 @@ namespace Fenmeria.GDPro
 					nStep = 100;
 					byRecvList.Clear();
 					miRecvCount = 0;
-					byte[] byte_var = new byte[bySendList.Count];
-					byte_var = bySendList.ToArray();
+					byte[] byte_var = bySendList.ToArray();
 					try
 					{
 						UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -275,8 +274,7 @@ namespace Fenmeria.GDPro
 			{
 				byRecvList.Clear();
 				miRecvCount = 0;
-				byte[] byte_var = new byte[bySendList.Count];
-				byte_var = bySendList.ToArray();
+				byte[] byte_var = bySendList.ToArray();
 				try
 				{
 					UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -320,8 +318,7 @@ namespace Fenmeria.GDPro
 				if (!VerifyChecksum(byRecvList.ToArray(), miRecvCount))
 					return;
 				timerRetry.Enabled = false;
-				byte[] recv_bytes = new byte[byRecvList.Count];
-				recv_bytes = byRecvList.ToArray();
+				byte[] recv_bytes = byRecvList.ToArray();
 				modelId_var = recv_bytes[0];				// store gd model id
 				plc_id_var = recv_bytes[3];
 				plc_ver_var = recv_bytes[4];
@@ -693,8 +690,7 @@ namespace Fenmeria.GDPro
 
 		private bool VerifyChecksum(byte[] bbyte, int len)
 		{
-			bool lflag = (CalcChecksum(bbyte, len - 1) == bbyte[len - 1]);
-			return lflag;
+			return CalcChecksum(bbyte, len - 1) == bbyte[len - 1];
 		}
 
 		#region UI_Designer_Settings
