@@ -35,7 +35,7 @@ namespace Fenmeria.GDPro
 		static int decPLCVersion;
 		static bool flagNeedDownload = false;
 		static bool flagNeedParamPC = false;
-		static byte[] aByFirmwareData = new byte[45056];
+		static byte[] aByFirmwareData = new byte[GDConst.FirmwareLen];
 		static byte[] daysInMonth = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
 		static byte[] byPD2Key = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 		private byte[] sessionKey = new byte[8];
@@ -176,7 +176,7 @@ namespace Fenmeria.GDPro
 						this.DialogResult = DialogResult.Abort;
 						break;
 					}
-					progressBar.Maximum -= 0x10000 - GDVar.UserPrjDataLen;
+					progressBar.Maximum -= GDConst.UserSpaceLength - GDVar.UserPrjDataLen;
 					if (this.DialogResult == DialogResult.None)
                         this.DialogResult = DialogResult.OK;
 					break;
@@ -215,16 +215,16 @@ namespace Fenmeria.GDPro
 						{
 							aByFirmwareData[k] = ReadBuff[k];
 						}
-						for (k = GDBinFileLen; k < ((11 * 0x1000) - 1); k++)
+						for (k = GDBinFileLen; k < GDConst.FirmwareLen - 1; k++)
 						{
 							aByFirmwareData[k] = 0xff;
 						}
 						int checksum = 0;
-						for (k = 0; k < ((11 * 0x1000) - 1); k++)
+						for (k = 0; k < GDConst.FirmwareLen - 1; k++)
 						{
 							checksum += aByFirmwareData[k];
 						}
-						aByFirmwareData[0xafff] = (byte)((0x100 - checksum) & 0xff);
+						aByFirmwareData[GDConst.FirmwareLen - 1] = (byte)((0x100 - checksum) & 0xff);
 					}
 					catch (System.Exception ex)
 					{
@@ -368,7 +368,7 @@ namespace Fenmeria.GDPro
 					}
 					if (!flagNeedDownload)
 					{
-						progressBar.Maximum -= 0xB000;
+						progressBar.Maximum -= GDConst.FirmwareLen;
 					}
 					nStep = 0x3e8;
 					SendNextStep();
@@ -400,7 +400,7 @@ namespace Fenmeria.GDPro
 				{
 					bySendList.Clear();
 					bySendList.AddRange(BuildFirmwareStartCmd());
-					miAddress = 0x5000;
+					miAddress = GDConst.FirmwareOffset;
 					miDataIndex = 0;
 					nStep = 0x7d0;
 				}
@@ -525,7 +525,7 @@ namespace Fenmeria.GDPro
 		private List<byte> BuildFirmwarePacket()
 		{
 			List<byte> list1 = new List<byte>();
-			if (miDataIndex < 0xb000)//44k
+			if (miDataIndex < GDConst.FirmwareLen)
 			{ 
 				for (int i = 0; i < 128; i++)
 				{
