@@ -13,21 +13,21 @@ namespace Fenmeria.GDPro
 				// Both Omron families number stations from 0; all other brands from 1.
 				case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
 				case PLCTypeEnum.PLC_Omron_CPM_CQ:
-					Coil.Station = 0;
+					Coil.Station = GDConst.DefaultStation_Omron;
 					break;
 				default:
-					Coil.Station = 1;
+					Coil.Station = GDConst.DefaultStation;
 					break;
 			}
-			Coil.CoilType = 0;
+			Coil.CoilType = GDConst.DefaultCoilType;
 			// Only the CPM/CQ family starts coils at 0x100; every other brand starts at 0.
 			switch (GDHead.PLCType)
 			{
 				case PLCTypeEnum.PLC_Omron_CPM_CQ:
-					Coil.CoilNo = 0x100;
+					Coil.CoilNo = GDConst.DefaultCoilNo_Omron;
 					return;
 			}
-			Coil.CoilNo = 0;
+			Coil.CoilNo = GDConst.DefaultCoilNo;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,21 +37,21 @@ namespace Fenmeria.GDPro
 			{
 				case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
 				case PLCTypeEnum.PLC_Omron_CPM_CQ:
-					Reg.Station = 0;
+					Reg.Station = GDConst.DefaultStation_Omron;
 					break;
 				default:
-					Reg.Station = 1;
+					Reg.Station = GDConst.DefaultStation;
 					break;
 			}
-			Reg.RegType = 0;
+			Reg.RegType = GDConst.DefaultRegType;
 			switch (GDHead.PLCType)
 			{
 				case PLCTypeEnum.PLC_Siemens:
 					// For Siemens, register type 1 is the default unless the VW area is requested.
-					if (!SiemensVW) Reg.RegType = 1;
+					if (!SiemensVW) Reg.RegType = GDConst.DefaultRegType_Siemens;
 					break;
 			}
-			Reg.RegNo = 0;
+			Reg.RegNo = GDConst.DefaultRegNo;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

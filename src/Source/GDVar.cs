@@ -48,7 +48,7 @@ namespace Fenmeria.GDPro.Source
 			PageAddrRecBuf = new PageAddrRec[50];
 			// 0x3e8 is 1000 unit address records.
 			UnitAddrRecBuf = new UnitAddrRec[0x3e8];
-			HFKey = new HFKeyRec[10];
+			HFKey = new HFKeyRec[GDConst.HFKeyNum];
 			// 140 bytes over the 10 HFKey records gives 14 bytes per key.
 			HFKeyDataBuf = new byte[140];
 			VoiceConfigBuf = new byte[2];

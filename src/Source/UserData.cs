@@ -49,22 +49,22 @@ namespace Fenmeria.GDPro.Source
 
             Init.InitReg(ref FormDateTime.UpdateTimeCtrlReg, true);
             // The panel has 10 hot keys; BuildHotKeyData writes the same 10.
-            for (byte i = 0; i < 10; i++)
+            for (byte i = 0; i < GDConst.HFKeyNum; i++)
             {
                 switch (GDHead.PLCType)
                 {
                     case PLCTypeEnum.PLC_Siemens:						//西门子的站号为2
-                        GDVar.HFKey[i].Coil.Station = 2;
-                        GDVar.HFKey[i].Reg.Station = 2;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation_Siemens;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation_Siemens;
                         break;
                     case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
                     case PLCTypeEnum.PLC_Omron_CPM_CQ:			//欧姆龙的站号为0
-                        GDVar.HFKey[i].Coil.Station = 0;
-                        GDVar.HFKey[i].Reg.Station = 0;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation_Omron;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation_Omron;
                         break;
                     default:											//其他PLC的站号为1
-                        GDVar.HFKey[i].Coil.Station = 1;
-                        GDVar.HFKey[i].Reg.Station = 1;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation;
                         break;
                 }
                 GDVar.HFKey[i].KeyEnabled = false;
@@ -73,8 +73,8 @@ namespace Fenmeria.GDPro.Source
                 GDVar.HFKey[i].SetMode = SetCoilModeEnum.SetOn;
                 GDVar.HFKey[i].JumpTarget = JumpTargetEnum.JumpPage;
                 GDVar.HFKey[i].SetValue = 0;
-                GDVar.HFKey[i].PageNo = 1;
-                GDVar.HFKey[i].RegNum = 1;
+                GDVar.HFKey[i].PageNo = GDConst.DefaultPageNo;
+                GDVar.HFKey[i].RegNum = GDConst.DefaultRegNum;
             }
 
             GDHead.ScreenSaveTime = 1;
@@ -1541,7 +1541,7 @@ namespace Fenmeria.GDPro.Source
             int i, j;
             byte TmpValue;
             j = 0;
-            for (i = 0; i < 10; i++)
+            for (i = 0; i < GDConst.HFKeyNum; i++)
             {
                 TmpValue = 0;
                 if (GDVar.HFKey[i].KeyEnabled) TmpValue |= 1;
