@@ -1517,7 +1517,7 @@ namespace Fenmeria.GDPro.Source
                 }
                 GDVar.PageAddrRecBuf[PageNum].UnitNum = j;
                 // Each unit takes 5 bytes in the unit table: a type byte and a 32-bit address.
-                PageDataLen += j * 5;
+                PageDataLen += j * GDConst.BytesOfUnitStruct;
                 PageNum++;
                 pPage = pPage.NextPage;
             }
@@ -1724,9 +1724,9 @@ namespace Fenmeria.GDPro.Source
             // the 815V branch adds the four-byte maker info pointer, the maker info text, the
             // second alarm pointer table and the alarm text. If a section is added or resized in
             // the writer, this sum and the absolute offsets computed below have to change with it.
-            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
-            else DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
-            if (DataSum > 65536)
+            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
+            else DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+            if (DataSum > GDConst.DataMaxLen)
             {
                 MessageBox.Show("GD组态的数据大于65536字节");
                 return false;
@@ -1746,14 +1746,14 @@ namespace Fenmeria.GDPro.Source
                 // header fields are written only after all the section sizes are known. GDHeadLen
                 // points at the page table, which sits just after the header and both glyph
                 // tables.
-                GDHeadLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
+                GDHeadLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
                 // i here is the start of the alarm pointer table, found after the pages (11 bytes
                 // each), the unit records (5 bytes each) and the unit data.
-                i = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen;    //计算指令起始地址
-                int AlarmDataLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
-                int MakerInfoLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
-                int Addr_HZ_16_Dest = 65536 + SaveAddr;
-                int Addr_ZM_16_Dest = 65536 + SaveAddr + Addr_HZ_16;
+                i = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen;    //计算指令起始地址
+                int AlarmDataLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+                int MakerInfoLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
+                int Addr_HZ_16_Dest = GDConst.UserDataOffset + SaveAddr;
+                int Addr_ZM_16_Dest = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16;
                 GDVar.DataBuf[j++] = (byte)(GDHeadLen & 0xFF);
                 GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 8);
                 GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 16);
@@ -1827,7 +1827,7 @@ namespace Fenmeria.GDPro.Source
                     // unit) and is made absolute here. Because the value is changed in place,
                     // running BuildProjectData twice without BuildUnitData in between would add
                     // the base twice.
-                    GDVar.PageAddrRecBuf[i].PageAdr += GDHeadLen + TotalPages * 11;
+                    GDVar.PageAddrRecBuf[i].PageAdr += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 16);
@@ -1838,7 +1838,7 @@ namespace Fenmeria.GDPro.Source
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitType);
                     // The same in-place rebasing applies to the unit records: relative unit-data
                     // offset plus the header, page table and unit table sizes.
-                    GDVar.UnitAddrRecBuf[i].UnitAddr += GDHeadLen + TotalPages * 11 + UnitTotal * 5;
+                    GDVar.UnitAddrRecBuf[i].UnitAddr += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 16);
@@ -1852,7 +1852,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // Alarm offsets are rebased in place to absolute offsets that point into the
                     // alarm text that follows this pointer table.
-                    GDVar.AlarmAdrBuf[i] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4;
+                    GDVar.AlarmAdrBuf[i] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4;
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 16);
@@ -1866,7 +1866,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // MakerInfoAdr starts at 0 and is moved past its own 4-byte pointer, so it
                     // points at the length byte of the maker text.
-                    MakerInfoAdr[0] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
+                    MakerInfoAdr[0] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 8);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 16);
@@ -1882,7 +1882,7 @@ namespace Fenmeria.GDPro.Source
                     {
                         // The second alarm table points into the XOR-ed plain GBK alarm texts,
                         // which follow the maker info.
-                        AlarmTextAdr[i] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
+                        AlarmTextAdr[i] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] & 0xFF);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 8);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 16);
