@@ -193,7 +193,6 @@ namespace Fenmeria.GDPro.Source
             // sl is meant to be the GBK byte count, and the loop relies on it matching the length
             // of the encoded array.
             sl = TextStr.Length + SBCNumInString(TextStr);
-            SBC = new byte[sl];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
             for (i = 0; i < sl; i++)
             {
@@ -210,8 +209,7 @@ namespace Fenmeria.GDPro.Source
         public void CollectSbcString(String SBCStr)
         {
             byte i;
-            byte[] SBC = new byte[SBCStr.Length * 2];
-            SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
+            byte[] SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
             // The pairs are taken from the encoded bytes, so a string with single-byte characters
             // (the key texts of VirFuncKeyStr) does not read past its end.
             for (i = 0; i + 1 < SBC.Length; i += 2)
@@ -225,8 +223,7 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j;
             LinkedListNode<UnitRec> pNode;
-            PageRec pPage = new PageRec();
-            pPage = GDAppMain.PageArray[0];
+            PageRec pPage = GDAppMain.PageArray[0];
             TotalPages = 0;
             UnitTotal = 0;
             // Both sets start out empty, with -1 meaning no entries, before they are collected
@@ -285,12 +282,6 @@ namespace Fenmeria.GDPro.Source
             }
             // Alarm texts are encoded against the same glyph tables, so they are collected too.
             for (j = 0; j < GDHead.AlarmNum; j++) CollectTextChars(GDVar.AlarmList[j]);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int ReturnSameValue(int ObjNo)
-        {
-            return ObjNo;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -569,7 +560,6 @@ namespace Fenmeria.GDPro.Source
                     }
                     break;
             }
-            ValueNo = ReturnSameValue(ValueNo);
             Buf[Adr++] = (byte)(ValueNo & 0xFF);
             Buf[Adr++] = (byte)(ValueNo >> 8);
         }
@@ -715,7 +705,6 @@ namespace Fenmeria.GDPro.Source
                     }
                     break;
             }
-            ValueNo = ReturnSameValue(ValueNo);
             Buf[Adr++] = (byte)(ValueNo & 0xFF);
             Buf[Adr++] = (byte)(ValueNo >> 8);
         }
@@ -932,7 +921,6 @@ namespace Fenmeria.GDPro.Source
             ushort StrNum;
             // The length is a byte, so texts longer than 255 GBK bytes would wrap it.
             Buf[Adr++] = (byte)(TextStr.Length + SBCNumInString(TextStr));
-            SBC = new byte[TextStr.Length + SBCNumInString(TextStr)];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
 
             // The loop counter i is a byte, so text longer than 255 bytes would not end the loop
@@ -962,7 +950,6 @@ namespace Fenmeria.GDPro.Source
             byte i;
             ushort StrNum;
             Buf[Adr++] = (byte)j;
-            SBC = new byte[j];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
             for (i = 0; i < j; i++)						//英文，不用转码，直接发送
             {
@@ -988,7 +975,6 @@ namespace Fenmeria.GDPro.Source
             byte[] SBC;
             ushort StrNum;
 
-            SBC = new byte[SBCStr.Length * 2];
             SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
             // As in CollectSbcString, the count and the pairs come from the encoded bytes.
             Buf[Adr++] = (byte)(SBC.Length & ~1);
@@ -1384,7 +1370,7 @@ namespace Fenmeria.GDPro.Source
         public void WriteLampTexts(byte[] Buf, ref int Adr, UnitRec pUnit)
         {
             byte j;
-            byte[] SBC = new byte[30];
+            byte[] SBC;
             int StrLenON = pUnit.LampONContent.Length + SBCNumInString(pUnit.LampONContent);
             int StrLenOFF = pUnit.LampOFFContent.Length + SBCNumInString(pUnit.LampOFFContent);
             Buf[Adr++] = (byte)StrLenON;
@@ -1401,7 +1387,7 @@ namespace Fenmeria.GDPro.Source
             int i;
             int StrLen;
             byte j;
-            byte[] SBC = new byte[30];
+            byte[] SBC;
             for (i = 0; i < pUnit.TextNum; i++)
             {
                 StrLen = pUnit.TextContentArray[i].Length + SBCNumInString(pUnit.TextContentArray[i]);
@@ -1426,8 +1412,7 @@ namespace Fenmeria.GDPro.Source
             PageDataLen = 0;
             UnitDataLen = 0;
 
-            PageRec pPage = new PageRec();
-            pPage = GDAppMain.PageArray[0];
+            PageRec pPage = GDAppMain.PageArray[0];
             while (pPage != null)
             {
                 GDVar.PageAddrRecBuf[PageNum].PageNo = pPage.PageNo;
@@ -1452,8 +1437,8 @@ namespace Fenmeria.GDPro.Source
                     this.WriteSizeBytes(GDVar.UnitBuf, ref UnitDataLen, pUnit.X, pUnit.Y);
 
                     EncryptVoiceData = 0;
-                    if (pUnit.InverseFlag) EncryptVoiceData |= (byte)((byte)(1));
-                    if (pUnit.DoubleFlag) EncryptVoiceData |= (byte)((byte)(1 << 1));
+                    if (pUnit.InverseFlag) EncryptVoiceData |= (byte)(1);
+                    if (pUnit.DoubleFlag) EncryptVoiceData |= (byte)(1 << 1);
                     switch (pUnit.UnitType)
                     {
                         case UnitTypeEnum.UnitLamp:
@@ -1587,7 +1572,7 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j = 0, CombNum;
             byte StrLen;
-            byte[] BufChk = new byte[30];
+            byte[] BufChk;
             for (i = 0; i < GDHead.AlarmNum; i++) j += GDVar.AlarmList[i].Length + SBCNumInString(GDVar.AlarmList[i]);
             AlarmTextBuf = new byte[j + GDHead.AlarmNum];
             AlarmTextBufLen = 0;
@@ -1614,8 +1599,7 @@ namespace Fenmeria.GDPro.Source
             byte StrLen = (byte)(MakerInfo.Length + SBCNumInString(MakerInfo));
             MakerInfoBuf = new byte[StrLen + 1];
             MakerInfoBuf[MakerInfoBufLen++] = StrLen;
-            byte[] BufChk = new byte[StrLen];
-            BufChk = Encoding.GetEncoding("GBK").GetBytes(MakerInfo);
+            byte[] BufChk = Encoding.GetEncoding("GBK").GetBytes(MakerInfo);
             for (int i = 0; i < StrLen; i++) MakerInfoBuf[MakerInfoBufLen++] = (byte)(BufChk[i] ^ 0xFF);
         }
 
