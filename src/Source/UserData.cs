@@ -1608,8 +1608,8 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j;
             int SaveAddr;
-            int Addr_HZ_16, Addr_ZM_16;
-            int GDHeadLen;
+            int Len_HZ_16, Len_ZM_16;
+            int PageTableAddr;
             int DataSum;
             // The 815V header has two extra 32-bit offsets (alarm text and maker info), so its
             // body starts 8 bytes later.
@@ -1701,15 +1701,15 @@ namespace Fenmeria.GDPro.Source
             GDVar.UserPrjHeadLen = SaveAddr;
             // There are 32 bytes per 16x16 glyph and 16 bytes per 8x16 character; when a table is
             // empty its last index is -1, so its size comes out as 0.
-            Addr_HZ_16 = (SbcLastIndex + 1) * 32;
-            Addr_ZM_16 = (DbcLastIndex + 1) * 16;
+            Len_HZ_16 = (SbcLastIndex + 1) * 32;
+            Len_ZM_16 = (DbcLastIndex + 1) * 16;
 
             // DataSum adds up the sizes of every section in the order they are written below, and
             // the 815V branch adds the four-byte maker info pointer, the maker info text, the
             // second alarm pointer table and the alarm text. If a section is added or resized in
             // the writer, this sum and the absolute offsets computed below have to change with it.
-            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
-            else DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
+            else DataSum = SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
             if (DataSum > GDConst.DataMaxLen)
             {
                 MessageBox.Show("GD组态的数据大于65536字节");
@@ -1727,35 +1727,34 @@ namespace Fenmeria.GDPro.Source
                 GDVar.DataBuf[j++] = 255;
                 GDVar.DataBuf[j++] = 255;
                 // Every offset stored in the image is absolute and starts from 65536, so the first
-                // header fields are written only after all the section sizes are known. GDHeadLen
-                // points at the page table, which sits just after the header and both glyph
-                // tables.
-                GDHeadLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
+                // header fields are written only after all the section sizes are known. The page
+                // table sits just after the header and both glyph tables.
+                PageTableAddr = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
                 // i here is the start of the alarm pointer table, found after the pages (11 bytes
                 // each), the unit records (5 bytes each) and the unit data.
-                i = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen;    //计算指令起始地址
-                int AlarmDataLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
-                int MakerInfoLen = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
+                i = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen;    //计算指令起始地址
+                int AlarmDataEnd = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+                int MakerInfoEnd = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
                 int Addr_HZ_16_Dest = GDConst.UserDataOffset + SaveAddr;
-                int Addr_ZM_16_Dest = GDConst.UserDataOffset + SaveAddr + Addr_HZ_16;
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen & 0xFF);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 8);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 16);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 24);
+                int Addr_ZM_16_Dest = GDConst.UserDataOffset + SaveAddr + Len_HZ_16;
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr & 0xFF);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 8);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 16);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 24);
                 GDVar.DataBuf[j++] = (byte)(i & 0xFF);
                 GDVar.DataBuf[j++] = (byte)(i >> 8);
                 GDVar.DataBuf[j++] = (byte)(i >> 16);
                 GDVar.DataBuf[j++] = (byte)(i >> 24);
                 if (GDHead.GDModel == GDModelEnum.ModelGD815V)
                 {
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen & 0xFF);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 8);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 16);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 24);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen & 0xFF);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 8);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 16);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 24);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd & 0xFF);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 8);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 16);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 24);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd & 0xFF);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 8);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 16);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 24);
                 }
                 GDVar.DataBuf[j++] = (byte)(Addr_HZ_16_Dest & 0xFF);
                 GDVar.DataBuf[j++] = (byte)(Addr_HZ_16_Dest >> 8);
@@ -1811,7 +1810,7 @@ namespace Fenmeria.GDPro.Source
                     // unit) and is made absolute here. Because the value is changed in place,
                     // running BuildProjectData twice without BuildUnitData in between would add
                     // the base twice.
-                    GDVar.PageAddrRecBuf[i].PageAdr += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct;
+                    GDVar.PageAddrRecBuf[i].PageAdr += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 16);
@@ -1822,7 +1821,7 @@ namespace Fenmeria.GDPro.Source
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitType);
                     // The same in-place rebasing applies to the unit records: relative unit-data
                     // offset plus the header, page table and unit table sizes.
-                    GDVar.UnitAddrRecBuf[i].UnitAddr += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct;
+                    GDVar.UnitAddrRecBuf[i].UnitAddr += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 16);
@@ -1836,7 +1835,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // Alarm offsets are rebased in place to absolute offsets that point into the
                     // alarm text that follows this pointer table.
-                    GDVar.AlarmAdrBuf[i] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4;
+                    GDVar.AlarmAdrBuf[i] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4;
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 16);
@@ -1850,7 +1849,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // MakerInfoAdr starts at 0 and is moved past its own 4-byte pointer, so it
                     // points at the length byte of the maker text.
-                    MakerInfoAdr[0] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
+                    MakerInfoAdr[0] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 8);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 16);
@@ -1866,7 +1865,7 @@ namespace Fenmeria.GDPro.Source
                     {
                         // The second alarm table points into the XOR-ed plain GBK alarm texts,
                         // which follow the maker info.
-                        AlarmTextAdr[i] += GDHeadLen + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
+                        AlarmTextAdr[i] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] & 0xFF);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 8);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 16);
