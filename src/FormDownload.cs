@@ -22,25 +22,25 @@ namespace Fenmeria.GDPro
 		const string str_down_err = "串口被占用，未下载成功，请重新尝试！";
 		const string ParamPcPath = "\\ParamPc.ini";
 		const string HDTxtPath = "\\HDTxt\\";
-		static int nCounter;
-		static int miProgramStep;
+		static int nStep;
+		static int miRetryCount;
 		static int miRecvCount;
 		static int miAddress;
 		static int miDataIndex;
-		static List<byte> byList00 = new List<byte>();				// send buf
-		static List<byte> byList02 = new List<byte>();				// recv buf
+		static List<byte> bySendList = new List<byte>();				// send buf
+		static List<byte> byRecvList = new List<byte>();				// recv buf
 		static string strStatusStart = "Downloading data to GD";
 		static string strStatusSending = "请注意：PLC程序必须存放在待下载PC目录的..\\Plc子目录\\plcdown.bin";
-		static int miPage;
+		static int miPlcId;
 		static int decPLCVersion;
 		static bool flagNeedDownload = false;
 		static bool flagNeedParamPC = false;
-		static byte[] aByVRAMData = new byte[45056];
+		static byte[] aByFirmwareData = new byte[GDConst.FirmwareLen];
 		static byte[] daysInMonth = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
 		static byte[] byPD2Key = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 		private byte[] sessionKey = new byte[8];
 		[DllImport("kernel32")]
-		private static extern uint GetPrivateProfileInt(string strK, string strS, int iInt, string strU);
+		private static extern uint GetPrivateProfileInt(string section, string key, int defaultValue, string fileName);
 		#endregion
 		
 		public FormDownload()
@@ -49,35 +49,35 @@ namespace Fenmeria.GDPro
 			InitializeComponent();
 		}
 		
-		private static void PLCTypeSelectSpeed(PLCTypeEnum plcType)
+		private static void SelectPlcIdAndVersion(PLCTypeEnum plcType)
 		{
 			switch (plcType)
 			{
 				case PLCTypeEnum.PLC_Schneider:
 				case PLCTypeEnum.PLC_Xinje_XC:
 				case PLCTypeEnum.PLC_Xinje_XD:
-					miPage = 0x0f;
+					miPlcId = 0x0f;
 					break;
 				case PLCTypeEnum.PLC_CZ_HX:
 				case PLCTypeEnum.PLC_CZ_CRAUZ:
 				case PLCTypeEnum.PLC_ModbusRTU:
 				case PLCTypeEnum.Sanch_SMC:
-					miPage = 0x04;
+					miPlcId = 0x04;
 					break;
 				case PLCTypeEnum.PLC_ModbusSlave:
-					miPage = 0x05;
+					miPlcId = 0x05;
 					break;
 				case PLCTypeEnum.PLC_Mitsubishi:
-					miPage = 0x06;
+					miPlcId = 0x06;
 					break;
 				case PLCTypeEnum.PLC_Siemens:
-					miPage = 0x07;
+					miPlcId = 0x07;
 					break;
 				case PLCTypeEnum.PLC_Delta:
-					miPage = 0x08;
+					miPlcId = 0x08;
 					break;
 				default:
-					miPage = 0;
+					miPlcId = 0;
 					break;
 			}
 			decPLCVersion = AboutDialog.AboutForm.ReadIniInt(plcType.ToString());
@@ -106,7 +106,7 @@ namespace Fenmeria.GDPro
 			string PLCParam = Application.StartupPath + ParamPcPath;
 			if (System.IO.File.Exists(PLCParam))
 			{
-				flagNeedParamPC = GetPrivateProfileInt("JG", "NEED", 0, PLCParam) == 1 ? true : false;
+				flagNeedParamPC = GetPrivateProfileInt("JG", "NEED", 0, PLCParam) == 1;
 			}
 			if (string.IsNullOrEmpty(GDAppMain.UserSelectedComPortName))
 			{
@@ -151,7 +151,7 @@ namespace Fenmeria.GDPro
 					i = (int)GDHead.PLCType;
 					break;
 			}
-			PLCTypeSelectSpeed((PLCTypeEnum)i);
+			SelectPlcIdAndVersion((PLCTypeEnum)i);
 			if ((byte)GDHead.GDModel == 2)
 				return String.Concat(Application.StartupPath, HDTxtPath, 
 				                     aStrGDModel[ (byte)GDHead.GDModel - 1 ],
@@ -176,7 +176,7 @@ namespace Fenmeria.GDPro
 						this.DialogResult = DialogResult.Abort;
 						break;
 					}
-					progressBar.Maximum -= 0x10000 - Fenmeria.GDPro.Source.GDVar.UserPrjDataLen;
+					progressBar.Maximum -= GDConst.UserSpaceLength - GDVar.UserPrjDataLen;
 					if (this.DialogResult == DialogResult.None)
                         this.DialogResult = DialogResult.OK;
 					break;
@@ -189,7 +189,7 @@ namespace Fenmeria.GDPro
 							break;
 						}
 						UserSerialPort.PortName = GDAppMain.UserSelectedComPortName;
-						nCounter = 0;
+						nStep = 0;
 						UserSerialPort.RtsEnable = true;
 						UserSerialPort.ReadTimeout = 200;
 						UserSerialPort.Open();
@@ -213,18 +213,18 @@ namespace Fenmeria.GDPro
 						int k = 0;
 						for (k = 0; k < GDBinFileLen; k++)
 						{
-							aByVRAMData[k] = ReadBuff[k];
+							aByFirmwareData[k] = ReadBuff[k];
 						}
-						for (k = GDBinFileLen; k < ((11 * 0x1000) - 1); k++)
+						for (k = GDBinFileLen; k < GDConst.FirmwareLen - 1; k++)
 						{
-							aByVRAMData[k] = 0xff;
+							aByFirmwareData[k] = 0xff;
 						}
 						int checksum = 0;
-						for (k = 0; k < ((11 * 0x1000) - 1); k++)
+						for (k = 0; k < GDConst.FirmwareLen - 1; k++)
 						{
-							checksum += aByVRAMData[k];
+							checksum += aByFirmwareData[k];
 						}
-						aByVRAMData[0xafff] = (byte)((0x100 - checksum) & 0xff);
+						aByFirmwareData[GDConst.FirmwareLen - 1] = (byte)((0x100 - checksum) & 0xff);
 					}
 					catch (System.Exception ex)
 					{
@@ -240,13 +240,12 @@ namespace Fenmeria.GDPro
 					timerMain.Enabled = true;
 					break;
 				case 11:
-					byList00.Clear();
-					byList00.AddRange(BuildHandshakeCmd());
-					nCounter = 100;
-					byList02.Clear();
+					bySendList.Clear();
+					bySendList.AddRange(BuildHandshakeCmd());
+					nStep = 100;
+					byRecvList.Clear();
 					miRecvCount = 0;
-					byte[] byte_var = new byte[byList00.Count];
-					byte_var = byList00.ToArray();
+					byte[] byte_var = bySendList.ToArray();
 					try
 					{
 						UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -255,16 +254,16 @@ namespace Fenmeria.GDPro
 					{
 						MessageBox.Show(ex.Message);
 					}
-					miProgramStep = 0;
+					miRetryCount = 0;
 					timerRetry.Enabled = true;
 					break;
 			}
 		}
 		void timerRetry_Tick(object sender, EventArgs e)
 		{
-			miProgramStep++;
+			miRetryCount++;
 			timerRetry.Enabled = false;
-			if (miProgramStep >= 3)
+			if (miRetryCount >= 3)
 			{
 				MessageBox.Show("通信失败！\n请检查设备电源、或连接线！");
 				UserSerialPort.RtsEnable = false;
@@ -273,10 +272,9 @@ namespace Fenmeria.GDPro
 			}
 			else
 			{
-				byList02.Clear();
+				byRecvList.Clear();
 				miRecvCount = 0;
-				byte[] byte_var = new byte[byList00.Count];
-				byte_var = byList00.ToArray();
+				byte[] byte_var = bySendList.ToArray();
 				try
 				{
 					UserSerialPort.Write(byte_var, 0, byte_var.Length);
@@ -299,7 +297,7 @@ namespace Fenmeria.GDPro
 				BeginInvoke(new System.IO.Ports.SerialDataReceivedEventHandler(UserSerialPort_DataReceived), sender, e);
 				return;
 			}
-			if (nCounter == 0 || !UserSerialPort.IsOpen)
+			if (nStep == 0 || !UserSerialPort.IsOpen)
 				return;
 			byte modelId_var;		// gd recv modelid
 			byte plc_id_var;		// gd recv plcid
@@ -311,17 +309,16 @@ namespace Fenmeria.GDPro
 			int j;
 			for (j = 0; j < i; j++)
 			{
-				byList02.Add(bRead[j]);
+				byRecvList.Add(bRead[j]);
 			}
-			if (nCounter == 100)
+			if (nStep == 100)
 			{
 				if (miRecvCount != 18)
 					return;
-				if (!VerifyChecksum(byList02.ToArray(), miRecvCount))
+				if (!VerifyChecksum(byRecvList.ToArray(), miRecvCount))
 					return;
 				timerRetry.Enabled = false;
-				byte[] recv_bytes = new byte[byList02.Count];
-				recv_bytes = byList02.ToArray();
+				byte[] recv_bytes = byRecvList.ToArray();
 				modelId_var = recv_bytes[0];				// store gd model id
 				plc_id_var = recv_bytes[3];
 				plc_ver_var = recv_bytes[4];
@@ -329,26 +326,26 @@ namespace Fenmeria.GDPro
 				
 				for (k = 0; k < 12; k++)
 				{
-					Fenmeria.GDPro.Source.GDVar.OrgIDBuf[k] = (byte)(recv_bytes[k + 5] ^ byPD2Key[k]);
+					GDVar.OrgIDBuf[k] = (byte)(recv_bytes[k + 5] ^ byPD2Key[k]);
 				}
 				for (j = 0; j < 8; j++)
 				{
-					sessionKey[j] = (byte)(Fenmeria.GDPro.Source.GDVar.OrgIDBuf[j] ^ Fenmeria.GDPro.Source.GDVar.OrgIDBuf[j + 1]);
+					sessionKey[j] = (byte)(GDVar.OrgIDBuf[j] ^ GDVar.OrgIDBuf[j + 1]);
 				}
-				int alignedLen = ((Fenmeria.GDPro.Source.GDVar.UserPrjDataLen + 3) / 4) * 4;
+				int alignedLen = ((GDVar.UserPrjDataLen + 3) / 4) * 4;
 				alignedLen -= 4;
-				Fenmeria.GDPro.Source.GDVar.DataBuf[0] = (byte)(alignedLen & 0xff);
-				Fenmeria.GDPro.Source.GDVar.DataBuf[1] = (byte)(alignedLen >> 8);
+				GDVar.DataBuf[0] = (byte)(alignedLen & 0xff);
+				GDVar.DataBuf[1] = (byte)(alignedLen >> 8);
 				int sum = 0;
 				int xorVal = 0;
-				for (j = 4; j < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen; j++)
+				for (j = 4; j < GDVar.UserPrjDataLen; j++)
 				{
-					sum += Fenmeria.GDPro.Source.GDVar.DataBuf[j];
-					xorVal ^= Fenmeria.GDPro.Source.GDVar.DataBuf[j];
+					sum += GDVar.DataBuf[j];
+					xorVal ^= GDVar.DataBuf[j];
 				}
-				Fenmeria.GDPro.Source.GDVar.DataBuf[2] = (byte)(sum & 0xff);
-				Fenmeria.GDPro.Source.GDVar.DataBuf[3] = (byte)xorVal;
-				if ((int)Fenmeria.GDPro.Source.GDHead.GDModel != modelId_var && Fenmeria.GDPro.Source.GDHead.GDModel != Fenmeria.GDPro.Source.GDModelEnum.ModelHD7201)
+				GDVar.DataBuf[2] = (byte)(sum & 0xff);
+				GDVar.DataBuf[3] = (byte)xorVal;
+				if ((int)GDHead.GDModel != modelId_var && GDHead.GDModel != GDModelEnum.ModelHD7201)
 				{
 					MessageBox.Show(string.Format(strVersionMismatch, plc_ver_var));
 					UserSerialPort.RtsEnable = false;
@@ -357,13 +354,13 @@ namespace Fenmeria.GDPro
 				}
 				else
 				{
-					if (Fenmeria.GDPro.Source.GDHead.GDModel == Fenmeria.GDPro.Source.GDModelEnum.ModelGD412)
+					if (GDHead.GDModel == GDModelEnum.ModelGD412)
 					{
-						flagNeedDownload = !(plc_id_var == miPage) || plc_ver_var < decPLCVersion | GDAppMain.UserForceDownload;
+						flagNeedDownload = !(plc_id_var == miPlcId) || plc_ver_var < decPLCVersion | GDAppMain.UserForceDownload;
 					}
 					else
 					{
-						flagNeedDownload = !(plc_id_var == miPage) | GDAppMain.UserForceDownload;
+						flagNeedDownload = !(plc_id_var == miPlcId) | GDAppMain.UserForceDownload;
 					}
 					if (GDAppMain.UserForceDownload)
 					{
@@ -371,24 +368,24 @@ namespace Fenmeria.GDPro
 					}
 					if (!flagNeedDownload)
 					{
-						progressBar.Maximum -= 0xB000;
+						progressBar.Maximum -= GDConst.FirmwareLen;
 					}
-					nCounter = 0x3e8;
+					nStep = 0x3e8;
 					SendNextStep();
 				}
 			}
 			else
 			{
-				if (byList02.Count < 8)
+				if (byRecvList.Count < 8)
 					return;
-				if (!(byList02[0] == 0x53) |
-				    !(byList02[1] == 0x75) |
-				    !(byList02[2] == 0x63) |
-				    !(byList02[3] == 0x63) |
-				    !(byList02[4] == 0x65) |
-				    !(byList02[5] == 0x73) |
-				    !(byList02[6] == 0x73) | 
-				    !(byList02[7] == 0x21))
+				if (!(byRecvList[0] == 0x53) |
+				    !(byRecvList[1] == 0x75) |
+				    !(byRecvList[2] == 0x63) |
+				    !(byRecvList[3] == 0x63) |
+				    !(byRecvList[4] == 0x65) |
+				    !(byRecvList[5] == 0x73) |
+				    !(byRecvList[6] == 0x73) | 
+				    !(byRecvList[7] == 0x21))
 					return;
 				timerRetry.Enabled = false;
 				SendNextStep();
@@ -397,85 +394,85 @@ namespace Fenmeria.GDPro
 		
 		private void SendNextStep()
 		{
-			if (nCounter == 0x3e8)
+			if (nStep == 0x3e8)
 			{
 				if (flagNeedDownload)
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildFirmwareStartCmd());
-					miAddress = 0x5000;
+					bySendList.Clear();
+					bySendList.AddRange(BuildFirmwareStartCmd());
+					miAddress = GDConst.FirmwareOffset;
 					miDataIndex = 0;
-					nCounter = 0x7d0;
+					nStep = 0x7d0;
 				}
 				else
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildUserDataStartCmd());
+					bySendList.Clear();
+					bySendList.AddRange(BuildUserDataStartCmd());
 					miAddress = 0;
 					miDataIndex = 0;
-					nCounter = 0xfa0;
+					nStep = 0xfa0;
 				}
 				lblStatus.Text = strStatusStart;
 			}
-			if (nCounter == 0x7d1)
+			if (nStep == 0x7d1)
 			{
 				if (flagNeedDownload)
 				{
-					byList00.Clear();
-					byList00.AddRange(BuildFirmwarePacket());
-					if (byList00.Count != 0)
+					bySendList.Clear();
+					bySendList.AddRange(BuildFirmwarePacket());
+					if (bySendList.Count != 0)
 					{
 						progressBar.Value += 128;
-						nCounter = 0x7d0;
+						nStep = 0x7d0;
 					}
 					else
 					{
 						miAddress = 0;
 						miDataIndex = 0;
-						nCounter = 0xfa1;
+						nStep = 0xfa1;
 					}
 					lblStatus.Text = strStatusSending;
 				}
 			}
-			if (nCounter == 0xfa1)
+			if (nStep == 0xfa1)
 			{
 				int fragmentLen = 0;
-				byList00.Clear();
-				byList00.AddRange(BuildUserDataPacket(out fragmentLen));
-				if (byList00.Count != 0)
+				bySendList.Clear();
+				bySendList.AddRange(BuildUserDataPacket(out fragmentLen));
+				if (bySendList.Count != 0)
 				{
 					progressBar.Value += fragmentLen;
-					nCounter = 0xfa0;
+					nStep = 0xfa0;
 				}
 				else
 				{
 					if (GDAppMain.UpdateGDTimeFromPC | flagNeedParamPC)
 					{
-						nCounter = 0x1771;
+						nStep = 0x1771;
 						GDAppMain.UpdateGDTimeFromPC = false;
 					}
 					else
 					{
-						nCounter = 0x1f41;
+						nStep = 0x1f41;
 					}
 				}
 				lblStatus.Text = strStatusSending;
 			}
-			if (nCounter == 0x1771)
+			if (nStep == 0x1771)
 			{
-				byList00.Clear();
-				byList00.AddRange(BuildSetTimeCmd());
-				nCounter = 0x1f40;
+				bySendList.Clear();
+				bySendList.AddRange(BuildSetTimeCmd());
+				nStep = 0x1f40;
 			}
-			if (nCounter == 0x1f41)
+			if (nStep == 0x1f41)
 			{
-				byList00.Clear();
-				byList00.AddRange(BuildFinishCmd());
-				nCounter = 0x2328;
+				bySendList.Clear();
+				bySendList.AddRange(BuildFinishCmd());
+				nStep = 0x2328;
 			}
-			if (nCounter == 0x2329)
+			if (nStep == 0x2329)
 			{
-				nCounter = 0;
+				nStep = 0;
 				UserSerialPort.RtsEnable = false;
 				try
 				{
@@ -491,18 +488,18 @@ namespace Fenmeria.GDPro
 			}
 			else
 			{
-				nCounter++;
-				byList02.Clear();
+				nStep++;
+				byRecvList.Clear();
 				miRecvCount = 0;
 				try
 				{
-					UserSerialPort.Write(byList00.ToArray(), 0, byList00.Count);
+					UserSerialPort.Write(bySendList.ToArray(), 0, bySendList.Count);
 				}
 				catch (System.Exception ex)
 				{
 					MessageBox.Show(ex.Message);
 				}
-				miProgramStep = 0;
+				miRetryCount = 0;
 				timerRetry.Enabled = true;
 			}
 		}
@@ -528,11 +525,11 @@ namespace Fenmeria.GDPro
 		private List<byte> BuildFirmwarePacket()
 		{
 			List<byte> list1 = new List<byte>();
-			if (miDataIndex < 0xb000)//44k
+			if (miDataIndex < GDConst.FirmwareLen)
 			{ 
 				for (int i = 0; i < 128; i++)
 				{
-					list1.Add((byte)(aByVRAMData[miDataIndex++] ^ sessionKey[i % 8]));
+					list1.Add((byte)(aByFirmwareData[miDataIndex++] ^ sessionKey[i % 8]));
 				}
 				return BuildFrame(AddPacketHeader(list1.ToArray(), 1), 0x83);
 			}
@@ -546,12 +543,12 @@ namespace Fenmeria.GDPro
 		private List<byte> BuildUserDataPacket(out int fragmentLen)
 		{
 			List<byte> list1 = new List<byte>();
-			if  (miDataIndex < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen)
+			if  (miDataIndex < GDVar.UserPrjDataLen)
 			{
 				int ld_len = 1;
-				while (miDataIndex < Fenmeria.GDPro.Source.GDVar.UserPrjDataLen)
+				while (miDataIndex < GDVar.UserPrjDataLen)
 				{
-					list1.Add((byte)(Fenmeria.GDPro.Source.GDVar.DataBuf[miDataIndex++] ^ sessionKey[(ld_len - 1) % 8]));
+					list1.Add((byte)(GDVar.DataBuf[miDataIndex++] ^ sessionKey[(ld_len - 1) % 8]));
 					if (ld_len++ >= 128)
 						break;
 				}
@@ -693,8 +690,7 @@ namespace Fenmeria.GDPro
 
 		private bool VerifyChecksum(byte[] bbyte, int len)
 		{
-			bool lflag = (CalcChecksum(bbyte, len - 1) == bbyte[len - 1]);
-			return lflag;
+			return CalcChecksum(bbyte, len - 1) == bbyte[len - 1];
 		}
 
 		#region UI_Designer_Settings
@@ -724,7 +720,7 @@ namespace Fenmeria.GDPro
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager Resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDownload));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDownload));
 			this.lblStatus = new System.Windows.Forms.Label();
 			this.progressBar = new System.Windows.Forms.ProgressBar();
 			this.btnCancel = new System.Windows.Forms.Button();
@@ -737,7 +733,7 @@ namespace Fenmeria.GDPro
 			// 
 			this.lblStatus.AutoSize = true;
 			this.lblStatus.Location = new System.Drawing.Point(29, 11);
-			this.lblStatus.Name = "ijd5tRyKk2";
+			this.lblStatus.Name = "lblStatus";
 			this.lblStatus.Size = new System.Drawing.Size(95, 12);
 			this.lblStatus.TabIndex = 2;
 			this.lblStatus.Text = "系统初始化  0%";
@@ -747,7 +743,7 @@ namespace Fenmeria.GDPro
 			this.progressBar.Location = new System.Drawing.Point(29, 35);
 			this.progressBar.MarqueeAnimationSpeed = 0;
 			this.progressBar.Maximum = 0x1b000;
-			this.progressBar.Name = "sD759W0v0a";
+			this.progressBar.Name = "progressBar";
 			this.progressBar.Size = new System.Drawing.Size(435, 20);
 			this.progressBar.Step = 128;
 			this.progressBar.TabIndex = 1;
@@ -755,7 +751,7 @@ namespace Fenmeria.GDPro
 			// btnCancel
 			// 
 			this.btnCancel.Location = new System.Drawing.Point(209, 71);
-			this.btnCancel.Name = "XjF5P7BmYM";
+			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 0;
 			this.btnCancel.Text = "取消";
@@ -790,7 +786,7 @@ namespace Fenmeria.GDPro
 			this.Controls.Add(this.progressBar);
 			this.Controls.Add(this.lblStatus);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = ((System.Drawing.Icon)(Resources.GetObject("$this.Icon")));
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FormDownload";

@@ -49,22 +49,22 @@ namespace Fenmeria.GDPro.Source
 
             Init.InitReg(ref FormDateTime.UpdateTimeCtrlReg, true);
             // The panel has 10 hot keys; BuildHotKeyData writes the same 10.
-            for (byte i = 0; i < 10; i++)
+            for (byte i = 0; i < GDConst.HFKeyNum; i++)
             {
                 switch (GDHead.PLCType)
                 {
                     case PLCTypeEnum.PLC_Siemens:						//西门子的站号为2
-                        GDVar.HFKey[i].Coil.Station = 2;
-                        GDVar.HFKey[i].Reg.Station = 2;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation_Siemens;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation_Siemens;
                         break;
                     case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
                     case PLCTypeEnum.PLC_Omron_CPM_CQ:			//欧姆龙的站号为0
-                        GDVar.HFKey[i].Coil.Station = 0;
-                        GDVar.HFKey[i].Reg.Station = 0;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation_Omron;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation_Omron;
                         break;
                     default:											//其他PLC的站号为1
-                        GDVar.HFKey[i].Coil.Station = 1;
-                        GDVar.HFKey[i].Reg.Station = 1;
+                        GDVar.HFKey[i].Coil.Station = GDConst.DefaultStation;
+                        GDVar.HFKey[i].Reg.Station = GDConst.DefaultStation;
                         break;
                 }
                 GDVar.HFKey[i].KeyEnabled = false;
@@ -73,8 +73,8 @@ namespace Fenmeria.GDPro.Source
                 GDVar.HFKey[i].SetMode = SetCoilModeEnum.SetOn;
                 GDVar.HFKey[i].JumpTarget = JumpTargetEnum.JumpPage;
                 GDVar.HFKey[i].SetValue = 0;
-                GDVar.HFKey[i].PageNo = 1;
-                GDVar.HFKey[i].RegNum = 1;
+                GDVar.HFKey[i].PageNo = GDConst.DefaultPageNo;
+                GDVar.HFKey[i].RegNum = GDConst.DefaultRegNum;
             }
 
             GDHead.ScreenSaveTime = 1;
@@ -193,7 +193,6 @@ namespace Fenmeria.GDPro.Source
             // sl is meant to be the GBK byte count, and the loop relies on it matching the length
             // of the encoded array.
             sl = TextStr.Length + SBCNumInString(TextStr);
-            SBC = new byte[sl];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
             for (i = 0; i < sl; i++)
             {
@@ -210,8 +209,7 @@ namespace Fenmeria.GDPro.Source
         public void CollectSbcString(String SBCStr)
         {
             byte i;
-            byte[] SBC = new byte[SBCStr.Length * 2];
-            SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
+            byte[] SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
             // The pairs are taken from the encoded bytes, so a string with single-byte characters
             // (the key texts of VirFuncKeyStr) does not read past its end.
             for (i = 0; i + 1 < SBC.Length; i += 2)
@@ -225,8 +223,7 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j;
             LinkedListNode<UnitRec> pNode;
-            PageRec pPage = new PageRec();
-            pPage = GDAppMain.PageArray[0];
+            PageRec pPage = GDAppMain.PageArray[0];
             TotalPages = 0;
             UnitTotal = 0;
             // Both sets start out empty, with -1 meaning no entries, before they are collected
@@ -285,12 +282,6 @@ namespace Fenmeria.GDPro.Source
             }
             // Alarm texts are encoded against the same glyph tables, so they are collected too.
             for (j = 0; j < GDHead.AlarmNum; j++) CollectTextChars(GDVar.AlarmList[j]);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int ReturnSameValue(int ObjNo)
-        {
-            return ObjNo;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -569,7 +560,6 @@ namespace Fenmeria.GDPro.Source
                     }
                     break;
             }
-            ValueNo = ReturnSameValue(ValueNo);
             Buf[Adr++] = (byte)(ValueNo & 0xFF);
             Buf[Adr++] = (byte)(ValueNo >> 8);
         }
@@ -715,7 +705,6 @@ namespace Fenmeria.GDPro.Source
                     }
                     break;
             }
-            ValueNo = ReturnSameValue(ValueNo);
             Buf[Adr++] = (byte)(ValueNo & 0xFF);
             Buf[Adr++] = (byte)(ValueNo >> 8);
         }
@@ -932,7 +921,6 @@ namespace Fenmeria.GDPro.Source
             ushort StrNum;
             // The length is a byte, so texts longer than 255 GBK bytes would wrap it.
             Buf[Adr++] = (byte)(TextStr.Length + SBCNumInString(TextStr));
-            SBC = new byte[TextStr.Length + SBCNumInString(TextStr)];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
 
             // The loop counter i is a byte, so text longer than 255 bytes would not end the loop
@@ -962,7 +950,6 @@ namespace Fenmeria.GDPro.Source
             byte i;
             ushort StrNum;
             Buf[Adr++] = (byte)j;
-            SBC = new byte[j];
             SBC = Encoding.GetEncoding("GBK").GetBytes(TextStr);
             for (i = 0; i < j; i++)						//英文，不用转码，直接发送
             {
@@ -988,7 +975,6 @@ namespace Fenmeria.GDPro.Source
             byte[] SBC;
             ushort StrNum;
 
-            SBC = new byte[SBCStr.Length * 2];
             SBC = Encoding.GetEncoding("GBK").GetBytes(SBCStr);
             // As in CollectSbcString, the count and the pairs come from the encoded bytes.
             Buf[Adr++] = (byte)(SBC.Length & ~1);
@@ -1384,7 +1370,7 @@ namespace Fenmeria.GDPro.Source
         public void WriteLampTexts(byte[] Buf, ref int Adr, UnitRec pUnit)
         {
             byte j;
-            byte[] SBC = new byte[30];
+            byte[] SBC;
             int StrLenON = pUnit.LampONContent.Length + SBCNumInString(pUnit.LampONContent);
             int StrLenOFF = pUnit.LampOFFContent.Length + SBCNumInString(pUnit.LampOFFContent);
             Buf[Adr++] = (byte)StrLenON;
@@ -1401,7 +1387,7 @@ namespace Fenmeria.GDPro.Source
             int i;
             int StrLen;
             byte j;
-            byte[] SBC = new byte[30];
+            byte[] SBC;
             for (i = 0; i < pUnit.TextNum; i++)
             {
                 StrLen = pUnit.TextContentArray[i].Length + SBCNumInString(pUnit.TextContentArray[i]);
@@ -1426,8 +1412,7 @@ namespace Fenmeria.GDPro.Source
             PageDataLen = 0;
             UnitDataLen = 0;
 
-            PageRec pPage = new PageRec();
-            pPage = GDAppMain.PageArray[0];
+            PageRec pPage = GDAppMain.PageArray[0];
             while (pPage != null)
             {
                 GDVar.PageAddrRecBuf[PageNum].PageNo = pPage.PageNo;
@@ -1452,8 +1437,8 @@ namespace Fenmeria.GDPro.Source
                     this.WriteSizeBytes(GDVar.UnitBuf, ref UnitDataLen, pUnit.X, pUnit.Y);
 
                     EncryptVoiceData = 0;
-                    if (pUnit.InverseFlag) EncryptVoiceData |= (byte)((byte)(1));
-                    if (pUnit.DoubleFlag) EncryptVoiceData |= (byte)((byte)(1 << 1));
+                    if (pUnit.InverseFlag) EncryptVoiceData |= (byte)(1);
+                    if (pUnit.DoubleFlag) EncryptVoiceData |= (byte)(1 << 1);
                     switch (pUnit.UnitType)
                     {
                         case UnitTypeEnum.UnitLamp:
@@ -1517,7 +1502,7 @@ namespace Fenmeria.GDPro.Source
                 }
                 GDVar.PageAddrRecBuf[PageNum].UnitNum = j;
                 // Each unit takes 5 bytes in the unit table: a type byte and a 32-bit address.
-                PageDataLen += j * 5;
+                PageDataLen += j * GDConst.BytesOfUnitStruct;
                 PageNum++;
                 pPage = pPage.NextPage;
             }
@@ -1541,7 +1526,7 @@ namespace Fenmeria.GDPro.Source
             int i, j;
             byte TmpValue;
             j = 0;
-            for (i = 0; i < 10; i++)
+            for (i = 0; i < GDConst.HFKeyNum; i++)
             {
                 TmpValue = 0;
                 if (GDVar.HFKey[i].KeyEnabled) TmpValue |= 1;
@@ -1587,7 +1572,7 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j = 0, CombNum;
             byte StrLen;
-            byte[] BufChk = new byte[30];
+            byte[] BufChk;
             for (i = 0; i < GDHead.AlarmNum; i++) j += GDVar.AlarmList[i].Length + SBCNumInString(GDVar.AlarmList[i]);
             AlarmTextBuf = new byte[j + GDHead.AlarmNum];
             AlarmTextBufLen = 0;
@@ -1614,8 +1599,7 @@ namespace Fenmeria.GDPro.Source
             byte StrLen = (byte)(MakerInfo.Length + SBCNumInString(MakerInfo));
             MakerInfoBuf = new byte[StrLen + 1];
             MakerInfoBuf[MakerInfoBufLen++] = StrLen;
-            byte[] BufChk = new byte[StrLen];
-            BufChk = Encoding.GetEncoding("GBK").GetBytes(MakerInfo);
+            byte[] BufChk = Encoding.GetEncoding("GBK").GetBytes(MakerInfo);
             for (int i = 0; i < StrLen; i++) MakerInfoBuf[MakerInfoBufLen++] = (byte)(BufChk[i] ^ 0xFF);
         }
 
@@ -1624,8 +1608,8 @@ namespace Fenmeria.GDPro.Source
         {
             int i, j;
             int SaveAddr;
-            int Addr_HZ_16, Addr_ZM_16;
-            int GDHeadLen;
+            int Len_HZ_16, Len_ZM_16;
+            int PageTableAddr;
             int DataSum;
             // The 815V header has two extra 32-bit offsets (alarm text and maker info), so its
             // body starts 8 bytes later.
@@ -1717,16 +1701,16 @@ namespace Fenmeria.GDPro.Source
             GDVar.UserPrjHeadLen = SaveAddr;
             // There are 32 bytes per 16x16 glyph and 16 bytes per 8x16 character; when a table is
             // empty its last index is -1, so its size comes out as 0.
-            Addr_HZ_16 = (SbcLastIndex + 1) * 32;
-            Addr_ZM_16 = (DbcLastIndex + 1) * 16;
+            Len_HZ_16 = (SbcLastIndex + 1) * 32;
+            Len_ZM_16 = (DbcLastIndex + 1) * 16;
 
             // DataSum adds up the sizes of every section in the order they are written below, and
             // the 815V branch adds the four-byte maker info pointer, the maker info text, the
             // second alarm pointer table and the alarm text. If a section is added or resized in
             // the writer, this sum and the absolute offsets computed below have to change with it.
-            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
-            else DataSum = SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
-            if (DataSum > 65536)
+            if (GDHead.GDModel == GDModelEnum.ModelGD815V) DataSum = SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4 + AlarmTextBufLen;
+            else DataSum = SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+            if (DataSum > GDConst.DataMaxLen)
             {
                 MessageBox.Show("GD组态的数据大于65536字节");
                 return false;
@@ -1743,35 +1727,34 @@ namespace Fenmeria.GDPro.Source
                 GDVar.DataBuf[j++] = 255;
                 GDVar.DataBuf[j++] = 255;
                 // Every offset stored in the image is absolute and starts from 65536, so the first
-                // header fields are written only after all the section sizes are known. GDHeadLen
-                // points at the page table, which sits just after the header and both glyph
-                // tables.
-                GDHeadLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
+                // header fields are written only after all the section sizes are known. The page
+                // table sits just after the header and both glyph tables.
+                PageTableAddr = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16;                //页面起始地址转为组态文件中的绝对偏移地址
                 // i here is the start of the alarm pointer table, found after the pages (11 bytes
                 // each), the unit records (5 bytes each) and the unit data.
-                i = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen;    //计算指令起始地址
-                int AlarmDataLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
-                int MakerInfoLen = 65536 + SaveAddr + Addr_HZ_16 + Addr_ZM_16 + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
-                int Addr_HZ_16_Dest = 65536 + SaveAddr;
-                int Addr_ZM_16_Dest = 65536 + SaveAddr + Addr_HZ_16;
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen & 0xFF);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 8);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 16);
-                GDVar.DataBuf[j++] = (byte)(GDHeadLen >> 24);
+                i = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen;    //计算指令起始地址
+                int AlarmDataEnd = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen;
+                int MakerInfoEnd = GDConst.UserDataOffset + SaveAddr + Len_HZ_16 + Len_ZM_16 + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen;
+                int Addr_HZ_16_Dest = GDConst.UserDataOffset + SaveAddr;
+                int Addr_ZM_16_Dest = GDConst.UserDataOffset + SaveAddr + Len_HZ_16;
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr & 0xFF);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 8);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 16);
+                GDVar.DataBuf[j++] = (byte)(PageTableAddr >> 24);
                 GDVar.DataBuf[j++] = (byte)(i & 0xFF);
                 GDVar.DataBuf[j++] = (byte)(i >> 8);
                 GDVar.DataBuf[j++] = (byte)(i >> 16);
                 GDVar.DataBuf[j++] = (byte)(i >> 24);
                 if (GDHead.GDModel == GDModelEnum.ModelGD815V)
                 {
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen & 0xFF);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 8);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 16);
-                    GDVar.DataBuf[j++] = (byte)(AlarmDataLen >> 24);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen & 0xFF);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 8);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 16);
-                    GDVar.DataBuf[j++] = (byte)(MakerInfoLen >> 24);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd & 0xFF);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 8);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 16);
+                    GDVar.DataBuf[j++] = (byte)(AlarmDataEnd >> 24);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd & 0xFF);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 8);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 16);
+                    GDVar.DataBuf[j++] = (byte)(MakerInfoEnd >> 24);
                 }
                 GDVar.DataBuf[j++] = (byte)(Addr_HZ_16_Dest & 0xFF);
                 GDVar.DataBuf[j++] = (byte)(Addr_HZ_16_Dest >> 8);
@@ -1827,7 +1810,7 @@ namespace Fenmeria.GDPro.Source
                     // unit) and is made absolute here. Because the value is changed in place,
                     // running BuildProjectData twice without BuildUnitData in between would add
                     // the base twice.
-                    GDVar.PageAddrRecBuf[i].PageAdr += GDHeadLen + TotalPages * 11;
+                    GDVar.PageAddrRecBuf[i].PageAdr += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.PageAddrRecBuf[i].PageAdr >> 16);
@@ -1838,7 +1821,7 @@ namespace Fenmeria.GDPro.Source
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitType);
                     // The same in-place rebasing applies to the unit records: relative unit-data
                     // offset plus the header, page table and unit table sizes.
-                    GDVar.UnitAddrRecBuf[i].UnitAddr += GDHeadLen + TotalPages * 11 + UnitTotal * 5;
+                    GDVar.UnitAddrRecBuf[i].UnitAddr += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct;
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.UnitAddrRecBuf[i].UnitAddr >> 16);
@@ -1852,7 +1835,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // Alarm offsets are rebased in place to absolute offsets that point into the
                     // alarm text that follows this pointer table.
-                    GDVar.AlarmAdrBuf[i] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4;
+                    GDVar.AlarmAdrBuf[i] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4;
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 8);
                     GDVar.DataBuf[j++] = (byte)(GDVar.AlarmAdrBuf[i] >> 16);
@@ -1866,7 +1849,7 @@ namespace Fenmeria.GDPro.Source
                 {
                     // MakerInfoAdr starts at 0 and is moved past its own 4-byte pointer, so it
                     // points at the length byte of the maker text.
-                    MakerInfoAdr[0] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
+                    MakerInfoAdr[0] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4;
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] & 0xFF);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 8);
                     GDVar.DataBuf[j++] = (byte)(MakerInfoAdr[0] >> 16);
@@ -1882,7 +1865,7 @@ namespace Fenmeria.GDPro.Source
                     {
                         // The second alarm table points into the XOR-ed plain GBK alarm texts,
                         // which follow the maker info.
-                        AlarmTextAdr[i] += GDHeadLen + TotalPages * 11 + UnitTotal * 5 + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
+                        AlarmTextAdr[i] += PageTableAddr + TotalPages * GDConst.BytesOfPageStruct + UnitTotal * GDConst.BytesOfUnitStruct + UnitDataLen + GDHead.AlarmNum * 4 + AlarmBufLen + 4 + MakerInfoBufLen + GDHead.AlarmNum * 4;
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] & 0xFF);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 8);
                         GDVar.DataBuf[j++] = (byte)(AlarmTextAdr[i] >> 16);
