@@ -35,8 +35,8 @@ namespace Fenmeria.GDPro
             TabPageVarText = new System.Windows.Forms.TabPage();
             optionsGroup46 = new System.Windows.Forms.GroupBox();
             VarHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
-            VarVoicerManRadio = new System.Windows.Forms.RadioButton();
             VarVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            VarVoicerManRadio = new System.Windows.Forms.RadioButton();
             VarUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup4 = new System.Windows.Forms.GroupBox();
             DGVVarText = new System.Windows.Forms.DataGridView();
@@ -75,8 +75,8 @@ namespace Fenmeria.GDPro
             valueLabel8 = new System.Windows.Forms.Label();
             TabPageVarFontText = new System.Windows.Forms.TabPage();
             optionsGroup47 = new System.Windows.Forms.GroupBox();
-            FontVoicerManRadio = new System.Windows.Forms.RadioButton();
             FontVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            FontVoicerManRadio = new System.Windows.Forms.RadioButton();
             FontUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup10 = new System.Windows.Forms.GroupBox();
             DGVVarFontText = new System.Windows.Forms.DataGridView();
@@ -89,8 +89,8 @@ namespace Fenmeria.GDPro
             VarFontTextRegTypeComboBox = new System.Windows.Forms.ComboBox();
             VarFontRegNoNumUpDown = new System.Windows.Forms.NumericUpDown();
             VarFontTextRegStationNumUpDown = new System.Windows.Forms.NumericUpDown();
-            VarFontDecModeRadio = new System.Windows.Forms.RadioButton();
             VarFontHexModeRadio = new System.Windows.Forms.RadioButton();
+            VarFontDecModeRadio = new System.Windows.Forms.RadioButton();
             valueLabel15 = new System.Windows.Forms.Label();
             VarFontTextRegStationLabel = new System.Windows.Forms.Label();
             optionsGroup12 = new System.Windows.Forms.GroupBox();
@@ -124,8 +124,8 @@ namespace Fenmeria.GDPro
             attrTabPage6 = new System.Windows.Forms.TabPage();
             optionsGroup48 = new System.Windows.Forms.GroupBox();
             AsciiHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
-            AsciiVoicerManRadio = new System.Windows.Forms.RadioButton();
             AsciiVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            AsciiVoicerManRadio = new System.Windows.Forms.RadioButton();
             AsciiUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup49 = new System.Windows.Forms.GroupBox();
             enableCheckBox34 = new System.Windows.Forms.CheckBox();
@@ -573,8 +573,8 @@ namespace Fenmeria.GDPro
             this.TabPageVarText.UseVisualStyleBackColor = true;
             // optionsGroup46
             this.optionsGroup46.Controls.Add(this.VarHiddenWhenUseVoiceBox);
-            this.optionsGroup46.Controls.Add(this.VarVoicerManRadio);
             this.optionsGroup46.Controls.Add(this.VarVoicerWomanRadio);
+            this.optionsGroup46.Controls.Add(this.VarVoicerManRadio);
             this.optionsGroup46.Controls.Add(this.VarUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup46, "optionsGroup46");
             this.optionsGroup46.Name = "optionsGroup46";
@@ -584,18 +584,18 @@ namespace Fenmeria.GDPro
             this.VarHiddenWhenUseVoiceBox.Name = "VarHiddenWhenUseVoiceBox";
             this.VarHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
             this.VarHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnVarHiddenWhenUseVoiceChanged);
-            // VarVoicerManRadio
-            resources.ApplyResources(this.VarVoicerManRadio, "VarVoicerManRadio");
-            this.VarVoicerManRadio.Name = "VarVoicerManRadio";
-            this.VarVoicerManRadio.TabStop = true;
-            this.VarVoicerManRadio.UseVisualStyleBackColor = true;
-            this.VarVoicerManRadio.Click += new System.EventHandler(this.OnVarVoicerWomanChecked);
             // VarVoicerWomanRadio
             resources.ApplyResources(this.VarVoicerWomanRadio, "VarVoicerWomanRadio");
             this.VarVoicerWomanRadio.Name = "VarVoicerWomanRadio";
             this.VarVoicerWomanRadio.TabStop = true;
             this.VarVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.VarVoicerWomanRadio.Click += new System.EventHandler(this.OnVarVoicerManChecked);
+            this.VarVoicerWomanRadio.Click += new System.EventHandler(this.OnVarVoicerWomanChecked);
+            // VarVoicerManRadio
+            resources.ApplyResources(this.VarVoicerManRadio, "VarVoicerManRadio");
+            this.VarVoicerManRadio.Name = "VarVoicerManRadio";
+            this.VarVoicerManRadio.TabStop = true;
+            this.VarVoicerManRadio.UseVisualStyleBackColor = true;
+            this.VarVoicerManRadio.Click += new System.EventHandler(this.OnVarVoicerManChecked);
             // VarUseUnitVoiceBox
             resources.ApplyResources(this.VarUseUnitVoiceBox, "VarUseUnitVoiceBox");
             this.VarUseUnitVoiceBox.Name = "VarUseUnitVoiceBox";
@@ -802,24 +802,24 @@ namespace Fenmeria.GDPro
             this.TabPageVarFontText.Name = "TabPageVarFontText";
             this.TabPageVarFontText.UseVisualStyleBackColor = true;
             // optionsGroup47
-            this.optionsGroup47.Controls.Add(this.FontVoicerManRadio);
             this.optionsGroup47.Controls.Add(this.FontVoicerWomanRadio);
+            this.optionsGroup47.Controls.Add(this.FontVoicerManRadio);
             this.optionsGroup47.Controls.Add(this.FontUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup47, "optionsGroup47");
             this.optionsGroup47.Name = "optionsGroup47";
             this.optionsGroup47.TabStop = false;
-            // FontVoicerManRadio
-            resources.ApplyResources(this.FontVoicerManRadio, "FontVoicerManRadio");
-            this.FontVoicerManRadio.Name = "FontVoicerManRadio";
-            this.FontVoicerManRadio.TabStop = true;
-            this.FontVoicerManRadio.UseVisualStyleBackColor = true;
-            this.FontVoicerManRadio.Click += new System.EventHandler(this.OnVarFontVoicerWomanChecked);
             // FontVoicerWomanRadio
             resources.ApplyResources(this.FontVoicerWomanRadio, "FontVoicerWomanRadio");
             this.FontVoicerWomanRadio.Name = "FontVoicerWomanRadio";
             this.FontVoicerWomanRadio.TabStop = true;
             this.FontVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.FontVoicerWomanRadio.Click += new System.EventHandler(this.OnVarFontVoicerManChecked);
+            this.FontVoicerWomanRadio.Click += new System.EventHandler(this.OnVarFontVoicerWomanChecked);
+            // FontVoicerManRadio
+            resources.ApplyResources(this.FontVoicerManRadio, "FontVoicerManRadio");
+            this.FontVoicerManRadio.Name = "FontVoicerManRadio";
+            this.FontVoicerManRadio.TabStop = true;
+            this.FontVoicerManRadio.UseVisualStyleBackColor = true;
+            this.FontVoicerManRadio.Click += new System.EventHandler(this.OnVarFontVoicerManChecked);
             // FontUseUnitVoiceBox
             resources.ApplyResources(this.FontUseUnitVoiceBox, "FontUseUnitVoiceBox");
             this.FontUseUnitVoiceBox.Name = "FontUseUnitVoiceBox";
@@ -878,8 +878,8 @@ namespace Fenmeria.GDPro
             this.optionsGroup11.Controls.Add(this.VarFontTextRegTypeComboBox);
             this.optionsGroup11.Controls.Add(this.VarFontRegNoNumUpDown);
             this.optionsGroup11.Controls.Add(this.VarFontTextRegStationNumUpDown);
-            this.optionsGroup11.Controls.Add(this.VarFontDecModeRadio);
             this.optionsGroup11.Controls.Add(this.VarFontHexModeRadio);
+            this.optionsGroup11.Controls.Add(this.VarFontDecModeRadio);
             this.optionsGroup11.Controls.Add(this.valueLabel15);
             this.optionsGroup11.Controls.Add(this.VarFontTextRegStationLabel);
             resources.ApplyResources(this.optionsGroup11, "optionsGroup11");
@@ -907,18 +907,18 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.VarFontTextRegStationNumUpDown, "VarFontTextRegStationNumUpDown");
             this.VarFontTextRegStationNumUpDown.Name = "VarFontTextRegStationNumUpDown";
             this.VarFontTextRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnVarFontStationChanged);
-            // VarFontDecModeRadio
-            resources.ApplyResources(this.VarFontDecModeRadio, "VarFontDecModeRadio");
-            this.VarFontDecModeRadio.Name = "VarFontDecModeRadio";
-            this.VarFontDecModeRadio.TabStop = true;
-            this.VarFontDecModeRadio.UseVisualStyleBackColor = true;
-            this.VarFontDecModeRadio.Click += new System.EventHandler(this.OnVarFontHexModeChecked);
             // VarFontHexModeRadio
             resources.ApplyResources(this.VarFontHexModeRadio, "VarFontHexModeRadio");
             this.VarFontHexModeRadio.Name = "VarFontHexModeRadio";
             this.VarFontHexModeRadio.TabStop = true;
             this.VarFontHexModeRadio.UseVisualStyleBackColor = true;
-            this.VarFontHexModeRadio.Click += new System.EventHandler(this.OnVarFontDecModeChecked);
+            this.VarFontHexModeRadio.Click += new System.EventHandler(this.OnVarFontHexModeChecked);
+            // VarFontDecModeRadio
+            resources.ApplyResources(this.VarFontDecModeRadio, "VarFontDecModeRadio");
+            this.VarFontDecModeRadio.Name = "VarFontDecModeRadio";
+            this.VarFontDecModeRadio.TabStop = true;
+            this.VarFontDecModeRadio.UseVisualStyleBackColor = true;
+            this.VarFontDecModeRadio.Click += new System.EventHandler(this.OnVarFontDecModeChecked);
             // valueLabel15
             resources.ApplyResources(this.valueLabel15, "valueLabel15");
             this.valueLabel15.Name = "valueLabel15";
@@ -1108,8 +1108,8 @@ namespace Fenmeria.GDPro
             this.attrTabPage6.UseVisualStyleBackColor = true;
             // optionsGroup48
             this.optionsGroup48.Controls.Add(this.AsciiHiddenWhenUseVoiceBox);
-            this.optionsGroup48.Controls.Add(this.AsciiVoicerManRadio);
             this.optionsGroup48.Controls.Add(this.AsciiVoicerWomanRadio);
+            this.optionsGroup48.Controls.Add(this.AsciiVoicerManRadio);
             this.optionsGroup48.Controls.Add(this.AsciiUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup48, "optionsGroup48");
             this.optionsGroup48.Name = "optionsGroup48";
@@ -1119,18 +1119,18 @@ namespace Fenmeria.GDPro
             this.AsciiHiddenWhenUseVoiceBox.Name = "AsciiHiddenWhenUseVoiceBox";
             this.AsciiHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
             this.AsciiHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnAsciiHiddenWhenUseVoiceChanged);
-            // AsciiVoicerManRadio
-            resources.ApplyResources(this.AsciiVoicerManRadio, "AsciiVoicerManRadio");
-            this.AsciiVoicerManRadio.Name = "AsciiVoicerManRadio";
-            this.AsciiVoicerManRadio.TabStop = true;
-            this.AsciiVoicerManRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerManRadio.Click += new System.EventHandler(this.OnAsciiVoicerWomanChecked);
             // AsciiVoicerWomanRadio
             resources.ApplyResources(this.AsciiVoicerWomanRadio, "AsciiVoicerWomanRadio");
             this.AsciiVoicerWomanRadio.Name = "AsciiVoicerWomanRadio";
             this.AsciiVoicerWomanRadio.TabStop = true;
             this.AsciiVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerWomanRadio.Click += new System.EventHandler(this.OnAsciiVoicerManChecked);
+            this.AsciiVoicerWomanRadio.Click += new System.EventHandler(this.OnAsciiVoicerWomanChecked);
+            // AsciiVoicerManRadio
+            resources.ApplyResources(this.AsciiVoicerManRadio, "AsciiVoicerManRadio");
+            this.AsciiVoicerManRadio.Name = "AsciiVoicerManRadio";
+            this.AsciiVoicerManRadio.TabStop = true;
+            this.AsciiVoicerManRadio.UseVisualStyleBackColor = true;
+            this.AsciiVoicerManRadio.Click += new System.EventHandler(this.OnAsciiVoicerManChecked);
             // AsciiUseUnitVoiceBox
             resources.ApplyResources(this.AsciiUseUnitVoiceBox, "AsciiUseUnitVoiceBox");
             this.AsciiUseUnitVoiceBox.Name = "AsciiUseUnitVoiceBox";

@@ -35,8 +35,8 @@ namespace Fenmeria.GDPro
 			// The voice options apply only while unit voice is on, so they are enabled together
 			// with it.
 			VarHiddenWhenUseVoiceBox.Enabled = VarUseUnitVoiceBox.Checked;
-			VarVoicerWomanRadio.Enabled = VarUseUnitVoiceBox.Checked;
 			VarVoicerManRadio.Enabled = VarUseUnitVoiceBox.Checked;
+			VarVoicerWomanRadio.Enabled = VarUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarHiddenWhenUseVoiceChanged(object c, EventArgs e)
@@ -47,13 +47,13 @@ namespace Fenmeria.GDPro
 		private void OnVarVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			VarVoicerManRadio.Checked = false;
+			VarVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			VarVoicerWomanRadio.Checked = false;
+			VarVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarTextStationChanged(object c, EventArgs e)
@@ -317,20 +317,20 @@ namespace Fenmeria.GDPro
 		{
 			GDVar.CurrentPage.Last.Value.UseUnitVoice = FontUseUnitVoiceBox.Checked;
 			// Same rule as the other voice box. This panel has no hide-when-voiced option.
-			FontVoicerWomanRadio.Enabled = FontUseUnitVoiceBox.Checked;
 			FontVoicerManRadio.Enabled = FontUseUnitVoiceBox.Checked;
+			FontVoicerWomanRadio.Enabled = FontUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			FontVoicerManRadio.Checked = false;
+			FontVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			FontVoicerWomanRadio.Checked = false;
+			FontVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontStationChanged(object c, EventArgs e)
@@ -362,13 +362,13 @@ namespace Fenmeria.GDPro
 		private void OnVarFontDecModeChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.DispMode = RegValueTypeEnum.DEC;
-			VarFontDecModeRadio.Checked = false;
+			VarFontHexModeRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontHexModeChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.DispMode = RegValueTypeEnum.HEX;
-			VarFontHexModeRadio.Checked = false;
+			VarFontDecModeRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontMouseDown(object c, MouseEventArgs e)
@@ -582,8 +582,8 @@ namespace Fenmeria.GDPro
 		{
 			GDVar.CurrentPage.Last.Value.UseUnitVoice = AsciiUseUnitVoiceBox.Checked;
 			AsciiHiddenWhenUseVoiceBox.Enabled = AsciiUseUnitVoiceBox.Checked;
-			AsciiVoicerWomanRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
 			AsciiVoicerManRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
+			AsciiVoicerWomanRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnAsciiHiddenWhenUseVoiceChanged(object c, EventArgs e)
@@ -594,13 +594,13 @@ namespace Fenmeria.GDPro
 		private void OnAsciiVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			AsciiVoicerManRadio.Checked = false;
+			AsciiVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnAsciiVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			AsciiVoicerWomanRadio.Checked = false;
+			AsciiVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnLampCoilStationChanged(object c, EventArgs e)

@@ -42,11 +42,11 @@ namespace Fenmeria.GDPro
                     // The voice sub-options are usable only while unit voice is on. This state is
                     // set here from the stored flag, not from the checkbox events.
                     VarHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
-                    VarVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    VarVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-
-                    VarVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    VarVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     VarVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+
+                    VarVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    VarVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     // The voice group is enabled only for the ModelGD815V panel model, whatever
                     // the unit's own voice flag says.
                     optionsGroup46.Enabled = GDHead.GDModel == GDModelEnum.ModelGD815V;
@@ -126,10 +126,10 @@ namespace Fenmeria.GDPro
                     valueLabel65.Text = (pUnit.Y / 3).ToString();
                     FontInverseFlagBox.Checked = pUnit.InverseFlag;
                     FontUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
-                    FontVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    FontVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-                    FontVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    FontVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     FontVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    FontVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    FontVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     optionsGroup47.Enabled = GDHead.GDModel == GDModelEnum.ModelGD815V;
 
                     VarFontTextRegStationNumUpDown.Value = pUnit.Reg.Station;
@@ -142,8 +142,8 @@ namespace Fenmeria.GDPro
                     {
                         VarFontRegNoNumUpDown.Value = pUnit.Reg.RegNo;
                     }
-                    VarFontHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
-                    VarFontDecModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
+                    VarFontDecModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
+                    VarFontHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
                     i8Loop2 = DGVVarFontText.RowCount - 2;
                     while (i8Loop2 > 0)
                     {
@@ -208,10 +208,10 @@ namespace Fenmeria.GDPro
                     AsciiUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
                     AsciiHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
                     AsciiHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    AsciiVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    AsciiVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     AsciiVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    AsciiVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    AsciiVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     // Voice options for a lamp need both lamp text turned on and the ModelGD815V
                     // model.
                     optionsGroup48.Enabled = pUnit.UseLampText == true && GDHead.GDModel == GDModelEnum.ModelGD815V;
