@@ -118,7 +118,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup1;
         private GroupBox optionsGroup2;
         private GroupBox optionsGroup3;
-        private TextBox VarTextContentBox;
+        private TextBox TextContentBox;
         private Label valueLabel1;
         private CheckBox enableCheckBox1;
         private CheckBox enableCheckBox2;
@@ -135,11 +135,11 @@ namespace Fenmeria.GDPro
         private RadioButton VarHexModeRadio;
         private NumericUpDown VarTextRegNoNumUpDown;
         private GroupBox optionsGroup7;
-        private TextBox VarFontTextBox;
+        private TextBox FontTextContentBox;
         private Label valueLabel6;
         private GroupBox optionsGroup8;
         private Button actionButton1;
-        private CheckBox VarFontInverseFlagBox;
+        private CheckBox FontInverseFlagBox;
         private GroupBox fontInfoGroup;
         private Label valueLabel7, valueLabel8;
         private TextBox valueTextBox3;
@@ -153,7 +153,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup11;
         private GroupBox optionsGroup12;
         private Button actionButton2;
-        private CheckBox FontInverseFlagBox;
+        private CheckBox VarFontInverseFlagBox;
         private GroupBox optionsGroup13;
         private Label valueLabel12;
         private Label valueLabel13;

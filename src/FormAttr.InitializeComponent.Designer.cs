@@ -22,7 +22,7 @@ namespace Fenmeria.GDPro
             headerLabel2 = new System.Windows.Forms.Label();
             TabPageText = new System.Windows.Forms.TabPage();
             optionsGroup1 = new System.Windows.Forms.GroupBox();
-            VarTextContentBox = new System.Windows.Forms.TextBox();
+            TextContentBox = new System.Windows.Forms.TextBox();
             valueLabel1 = new System.Windows.Forms.Label();
             optionsGroup2 = new System.Windows.Forms.GroupBox();
             enableCheckBox1 = new System.Windows.Forms.CheckBox();
@@ -63,11 +63,11 @@ namespace Fenmeria.GDPro
             valueLabel58 = new System.Windows.Forms.Label();
             TabPageFontText = new System.Windows.Forms.TabPage();
             optionsGroup7 = new System.Windows.Forms.GroupBox();
-            VarFontTextBox = new System.Windows.Forms.TextBox();
+            FontTextContentBox = new System.Windows.Forms.TextBox();
             valueLabel6 = new System.Windows.Forms.Label();
             optionsGroup8 = new System.Windows.Forms.GroupBox();
             actionButton1 = new System.Windows.Forms.Button();
-            VarFontInverseFlagBox = new System.Windows.Forms.CheckBox();
+            FontInverseFlagBox = new System.Windows.Forms.CheckBox();
             fontInfoGroup = new System.Windows.Forms.GroupBox();
             valueLabel63 = new System.Windows.Forms.Label();
             valueLabel64 = new System.Windows.Forms.Label();
@@ -95,7 +95,7 @@ namespace Fenmeria.GDPro
             VarFontTextRegStationLabel = new System.Windows.Forms.Label();
             optionsGroup12 = new System.Windows.Forms.GroupBox();
             actionButton2 = new System.Windows.Forms.Button();
-            FontInverseFlagBox = new System.Windows.Forms.CheckBox();
+            VarFontInverseFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup13 = new System.Windows.Forms.GroupBox();
             valueLabel65 = new System.Windows.Forms.Label();
             valueLabel66 = new System.Windows.Forms.Label();
@@ -514,15 +514,15 @@ namespace Fenmeria.GDPro
             this.TabPageText.Name = "TabPageText";
             this.TabPageText.UseVisualStyleBackColor = true;
             // optionsGroup1
-            this.optionsGroup1.Controls.Add(this.VarTextContentBox);
+            this.optionsGroup1.Controls.Add(this.TextContentBox);
             this.optionsGroup1.Controls.Add(this.valueLabel1);
             resources.ApplyResources(this.optionsGroup1, "optionsGroup1");
             this.optionsGroup1.Name = "optionsGroup1";
             this.optionsGroup1.TabStop = false;
-            // VarTextContentBox
-            resources.ApplyResources(this.VarTextContentBox, "VarTextContentBox");
-            this.VarTextContentBox.Name = "VarTextContentBox";
-            this.VarTextContentBox.TextChanged += new System.EventHandler(this.OnVarTextChanged);
+            // TextContentBox
+            resources.ApplyResources(this.TextContentBox, "TextContentBox");
+            this.TextContentBox.Name = "TextContentBox";
+            this.TextContentBox.TextChanged += new System.EventHandler(this.OnTextContentChanged);
             // valueLabel1
             resources.ApplyResources(this.valueLabel1, "valueLabel1");
             this.valueLabel1.Name = "valueLabel1";
@@ -744,21 +744,21 @@ namespace Fenmeria.GDPro
             this.TabPageFontText.Name = "TabPageFontText";
             this.TabPageFontText.UseVisualStyleBackColor = true;
             // optionsGroup7
-            this.optionsGroup7.Controls.Add(this.VarFontTextBox);
+            this.optionsGroup7.Controls.Add(this.FontTextContentBox);
             this.optionsGroup7.Controls.Add(this.valueLabel6);
             resources.ApplyResources(this.optionsGroup7, "optionsGroup7");
             this.optionsGroup7.Name = "optionsGroup7";
             this.optionsGroup7.TabStop = false;
-            // VarFontTextBox
-            resources.ApplyResources(this.VarFontTextBox, "VarFontTextBox");
-            this.VarFontTextBox.Name = "VarFontTextBox";
-            this.VarFontTextBox.TextChanged += new System.EventHandler(this.OnVarFontTextChanged);
+            // FontTextContentBox
+            resources.ApplyResources(this.FontTextContentBox, "FontTextContentBox");
+            this.FontTextContentBox.Name = "FontTextContentBox";
+            this.FontTextContentBox.TextChanged += new System.EventHandler(this.OnFontTextContentChanged);
             // valueLabel6
             resources.ApplyResources(this.valueLabel6, "valueLabel6");
             this.valueLabel6.Name = "valueLabel6";
             // optionsGroup8
             this.optionsGroup8.Controls.Add(this.actionButton1);
-            this.optionsGroup8.Controls.Add(this.VarFontInverseFlagBox);
+            this.optionsGroup8.Controls.Add(this.FontInverseFlagBox);
             resources.ApplyResources(this.optionsGroup8, "optionsGroup8");
             this.optionsGroup8.Name = "optionsGroup8";
             this.optionsGroup8.TabStop = false;
@@ -767,11 +767,11 @@ namespace Fenmeria.GDPro
             this.actionButton1.Name = "actionButton1";
             this.actionButton1.UseVisualStyleBackColor = true;
             this.actionButton1.Click += new System.EventHandler(this.OnVarFontSelectClicked);
-            // VarFontInverseFlagBox
-            resources.ApplyResources(this.VarFontInverseFlagBox, "VarFontInverseFlagBox");
-            this.VarFontInverseFlagBox.Name = "VarFontInverseFlagBox";
-            this.VarFontInverseFlagBox.UseVisualStyleBackColor = true;
-            this.VarFontInverseFlagBox.Click += new System.EventHandler(this.OnVarFontInverseFlagChanged);
+            // FontInverseFlagBox
+            resources.ApplyResources(this.FontInverseFlagBox, "FontInverseFlagBox");
+            this.FontInverseFlagBox.Name = "FontInverseFlagBox";
+            this.FontInverseFlagBox.UseVisualStyleBackColor = true;
+            this.FontInverseFlagBox.Click += new System.EventHandler(this.OnFontInverseFlagChanged);
             // fontInfoGroup
             this.fontInfoGroup.Controls.Add(this.valueLabel63);
             this.fontInfoGroup.Controls.Add(this.valueLabel64);
@@ -927,7 +927,7 @@ namespace Fenmeria.GDPro
             this.VarFontTextRegStationLabel.Name = "VarFontTextRegStationLabel";
             // optionsGroup12
             this.optionsGroup12.Controls.Add(this.actionButton2);
-            this.optionsGroup12.Controls.Add(this.FontInverseFlagBox);
+            this.optionsGroup12.Controls.Add(this.VarFontInverseFlagBox);
             resources.ApplyResources(this.optionsGroup12, "optionsGroup12");
             this.optionsGroup12.Name = "optionsGroup12";
             this.optionsGroup12.TabStop = false;
@@ -936,11 +936,11 @@ namespace Fenmeria.GDPro
             this.actionButton2.Name = "actionButton2";
             this.actionButton2.UseVisualStyleBackColor = true;
             this.actionButton2.Click += new System.EventHandler(this.OnVarFontSelectClicked);
-            // FontInverseFlagBox
-            resources.ApplyResources(this.FontInverseFlagBox, "FontInverseFlagBox");
-            this.FontInverseFlagBox.Name = "FontInverseFlagBox";
-            this.FontInverseFlagBox.UseVisualStyleBackColor = true;
-            this.FontInverseFlagBox.Click += new System.EventHandler(this.OnFontInverseFlagChanged);
+            // VarFontInverseFlagBox
+            resources.ApplyResources(this.VarFontInverseFlagBox, "VarFontInverseFlagBox");
+            this.VarFontInverseFlagBox.Name = "VarFontInverseFlagBox";
+            this.VarFontInverseFlagBox.UseVisualStyleBackColor = true;
+            this.VarFontInverseFlagBox.Click += new System.EventHandler(this.OnVarFontInverseFlagChanged);
             // optionsGroup13
             this.optionsGroup13.Controls.Add(this.valueLabel65);
             this.optionsGroup13.Controls.Add(this.valueLabel66);

@@ -9,11 +9,11 @@ namespace Fenmeria.GDPro
 	public partial class FormAttr : DockContent
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarTextChanged(object c, EventArgs e)
+		private void OnTextContentChanged(object c, EventArgs e)
 		{
 			// Every edit writes to the last element of the current page, which is treated as the
 			// selected element, and then repaints the preview.
-			GDVar.CurrentPage.Last.Value.TextContent = VarTextContentBox.Text;
+			GDVar.CurrentPage.Last.Value.TextContent = TextContentBox.Text;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -280,9 +280,9 @@ namespace Fenmeria.GDPro
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarFontInverseFlagChanged(object c, EventArgs e)
+		private void OnFontInverseFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.InverseFlag = VarFontInverseFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.InverseFlag = FontInverseFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -301,15 +301,15 @@ namespace Fenmeria.GDPro
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarFontTextChanged(object c, EventArgs e)
+		private void OnFontTextContentChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.TextContent = VarFontTextBox.Text;
+			GDVar.CurrentPage.Last.Value.TextContent = FontTextContentBox.Text;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnFontInverseFlagChanged(object c, EventArgs e)
+		private void OnVarFontInverseFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.InverseFlag = FontInverseFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.InverseFlag = VarFontInverseFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

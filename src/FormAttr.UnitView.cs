@@ -26,7 +26,7 @@ namespace Fenmeria.GDPro
                     valueLabel59.Text = (pUnit.Y / 3).ToString();
                     enableCheckBox2.Checked = pUnit.DoubleFlag;
                     enableCheckBox1.Checked = pUnit.InverseFlag;
-                    VarTextContentBox.Text = pUnit.TextContent;
+                    TextContentBox.Text = pUnit.TextContent;
                     break;
                 #endregion
 
@@ -114,8 +114,8 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitFontText:
                     valueLabel64.Text = (pUnit.X / 3).ToString();
                     valueLabel63.Text = (pUnit.Y / 3).ToString();
-                    VarFontInverseFlagBox.Checked = GDVar.CurrentPage.Last.Value.InverseFlag;
-                    VarFontTextBox.Text = GDVar.CurrentPage.Last.Value.TextContent;
+                    FontInverseFlagBox.Checked = GDVar.CurrentPage.Last.Value.InverseFlag;
+                    FontTextContentBox.Text = GDVar.CurrentPage.Last.Value.TextContent;
                     break;
                 #endregion
 
@@ -124,7 +124,7 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitVarFontText:
                     valueLabel66.Text = (pUnit.X / 3).ToString();
                     valueLabel65.Text = (pUnit.Y / 3).ToString();
-                    FontInverseFlagBox.Checked = pUnit.InverseFlag;
+                    VarFontInverseFlagBox.Checked = pUnit.InverseFlag;
                     FontUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
                     FontVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     FontVoicerManRadio.Enabled = pUnit.UseUnitVoice;

@@ -30,7 +30,7 @@ namespace GDPro.Tests
             try
             {
                 Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "温度：25";   // a full-width colon
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "温度：25";   // a full-width colon
                 var buttons = new[] { main.CtrlBtnVarText, main.CtrlBtnFontText, main.CtrlBtnVarFontText, main.CtrlBtnASCIIText,
                     main.CtrlBtnLamp, main.CtrlBtnRegister, main.CtrlBtnBar, main.CtrlBtnTrend, main.CtrlBtnFuncKey };
                 foreach (var button in buttons) Ui.Place(button, 0, 0);
@@ -124,7 +124,7 @@ namespace GDPro.Tests
             try
             {
                 Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "温度压力流量";   // 6 glyphs of 32 bytes
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "温度压力流量";   // 6 glyphs of 32 bytes
                 for (int i = 0; i < 8; i++)   // eight pictures of 255 x 255 dots, added as in the first test
                     GDVar.CurrentPage.AddLast(new UnitRec((byte)UnitTypeEnum.UnitPic) { MyPic = new Bitmap(255, 255), Width = 765, Height = 765 });
                 GDAppMain.UserSelectedComPortName = "/dev/ttyS0";

@@ -87,7 +87,7 @@ namespace GDPro.Tests
             try
             {
                 UnitRec text = Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "TEMP";
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "TEMP";
                 Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "enableCheckBox2"), "OnClick", System.EventArgs.Empty);
                 Assert.Equal("TEMP", text.TextContent);
                 Assert.True(text.DoubleFlag);
@@ -163,7 +163,7 @@ namespace GDPro.Tests
                 Panel page = GDAppMain.FrmEdit.PanelForImage;
                 TabPage pageTab = Ui.Get<TabPage>(GDAppMain.FrmAttr, "TabPagePageAttr");
                 Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Select();
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Select();
                 Ui.Mouse(page, "OnMouseDown", 400, 150);
                 Assert.Same(pageTab, GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
 

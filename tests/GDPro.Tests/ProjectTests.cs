@@ -25,7 +25,7 @@ namespace GDPro.Tests
             try
             {
                 Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "TEMP";
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "TEMP";
                 UnitRec reg = Ui.Place(main.CtrlBtnRegister, 240, 48);
                 Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown7").Value = 123;
                 Ui.Place(main.CtrlBtnBar, 480, 0);
