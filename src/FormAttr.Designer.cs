@@ -69,10 +69,10 @@ namespace Fenmeria.GDPro
         private CheckBox VarHiddenWhenUseVoiceBox;
         private TabPage attrTabPage6;
         private GroupBox optionsGroup48;
-        private CheckBox AsciiHiddenWhenUseVoiceBox;
-        private RadioButton AsciiVoicerWomanRadio;
-        private RadioButton AsciiVoicerManRadio;
-        private CheckBox AsciiUseUnitVoiceBox;
+        private CheckBox LampHiddenWhenUseVoiceBox;
+        private RadioButton LampVoicerWomanRadio;
+        private RadioButton LampVoicerManRadio;
+        private CheckBox LampUseUnitVoiceBox;
         private GroupBox optionsGroup49;
         private CheckBox enableCheckBox34;
         private Label valueLabel80;
@@ -89,7 +89,7 @@ namespace Fenmeria.GDPro
         public NumericUpDown LampCoilStationNumUpDown;
         public Label LampCoilStationLabel;
         private GroupBox optionsGroup51;
-        private CheckBox CharDoubleFlagBox;
+        private CheckBox LampDoubleFlagBox;
         private GroupBox optionsGroup52;
         private Label lampInfoLabel;
         private Label valueLabel84;

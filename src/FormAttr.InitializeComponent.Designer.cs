@@ -123,10 +123,10 @@ namespace Fenmeria.GDPro
             valueLabel17 = new System.Windows.Forms.Label();
             attrTabPage6 = new System.Windows.Forms.TabPage();
             optionsGroup48 = new System.Windows.Forms.GroupBox();
-            AsciiHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
-            AsciiVoicerWomanRadio = new System.Windows.Forms.RadioButton();
-            AsciiVoicerManRadio = new System.Windows.Forms.RadioButton();
-            AsciiUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
+            LampHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
+            LampVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            LampVoicerManRadio = new System.Windows.Forms.RadioButton();
+            LampUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup49 = new System.Windows.Forms.GroupBox();
             enableCheckBox34 = new System.Windows.Forms.CheckBox();
             valueLabel80 = new System.Windows.Forms.Label();
@@ -143,7 +143,7 @@ namespace Fenmeria.GDPro
             LampCoilStationNumUpDown = new System.Windows.Forms.NumericUpDown();
             LampCoilStationLabel = new System.Windows.Forms.Label();
             optionsGroup51 = new System.Windows.Forms.GroupBox();
-            CharDoubleFlagBox = new System.Windows.Forms.CheckBox();
+            LampDoubleFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup52 = new System.Windows.Forms.GroupBox();
             lampInfoLabel = new System.Windows.Forms.Label();
             valueLabel84 = new System.Windows.Forms.Label();
@@ -1107,35 +1107,35 @@ namespace Fenmeria.GDPro
             this.attrTabPage6.Name = "attrTabPage6";
             this.attrTabPage6.UseVisualStyleBackColor = true;
             // optionsGroup48
-            this.optionsGroup48.Controls.Add(this.AsciiHiddenWhenUseVoiceBox);
-            this.optionsGroup48.Controls.Add(this.AsciiVoicerWomanRadio);
-            this.optionsGroup48.Controls.Add(this.AsciiVoicerManRadio);
-            this.optionsGroup48.Controls.Add(this.AsciiUseUnitVoiceBox);
+            this.optionsGroup48.Controls.Add(this.LampHiddenWhenUseVoiceBox);
+            this.optionsGroup48.Controls.Add(this.LampVoicerWomanRadio);
+            this.optionsGroup48.Controls.Add(this.LampVoicerManRadio);
+            this.optionsGroup48.Controls.Add(this.LampUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup48, "optionsGroup48");
             this.optionsGroup48.Name = "optionsGroup48";
             this.optionsGroup48.TabStop = false;
-            // AsciiHiddenWhenUseVoiceBox
-            resources.ApplyResources(this.AsciiHiddenWhenUseVoiceBox, "AsciiHiddenWhenUseVoiceBox");
-            this.AsciiHiddenWhenUseVoiceBox.Name = "AsciiHiddenWhenUseVoiceBox";
-            this.AsciiHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
-            this.AsciiHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnAsciiHiddenWhenUseVoiceChanged);
-            // AsciiVoicerWomanRadio
-            resources.ApplyResources(this.AsciiVoicerWomanRadio, "AsciiVoicerWomanRadio");
-            this.AsciiVoicerWomanRadio.Name = "AsciiVoicerWomanRadio";
-            this.AsciiVoicerWomanRadio.TabStop = true;
-            this.AsciiVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerWomanRadio.Click += new System.EventHandler(this.OnAsciiVoicerWomanChecked);
-            // AsciiVoicerManRadio
-            resources.ApplyResources(this.AsciiVoicerManRadio, "AsciiVoicerManRadio");
-            this.AsciiVoicerManRadio.Name = "AsciiVoicerManRadio";
-            this.AsciiVoicerManRadio.TabStop = true;
-            this.AsciiVoicerManRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerManRadio.Click += new System.EventHandler(this.OnAsciiVoicerManChecked);
-            // AsciiUseUnitVoiceBox
-            resources.ApplyResources(this.AsciiUseUnitVoiceBox, "AsciiUseUnitVoiceBox");
-            this.AsciiUseUnitVoiceBox.Name = "AsciiUseUnitVoiceBox";
-            this.AsciiUseUnitVoiceBox.UseVisualStyleBackColor = true;
-            this.AsciiUseUnitVoiceBox.Click += new System.EventHandler(this.OnAsciiUseUnitVoiceChanged);
+            // LampHiddenWhenUseVoiceBox
+            resources.ApplyResources(this.LampHiddenWhenUseVoiceBox, "LampHiddenWhenUseVoiceBox");
+            this.LampHiddenWhenUseVoiceBox.Name = "LampHiddenWhenUseVoiceBox";
+            this.LampHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
+            this.LampHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnLampHiddenWhenUseVoiceChanged);
+            // LampVoicerWomanRadio
+            resources.ApplyResources(this.LampVoicerWomanRadio, "LampVoicerWomanRadio");
+            this.LampVoicerWomanRadio.Name = "LampVoicerWomanRadio";
+            this.LampVoicerWomanRadio.TabStop = true;
+            this.LampVoicerWomanRadio.UseVisualStyleBackColor = true;
+            this.LampVoicerWomanRadio.Click += new System.EventHandler(this.OnLampVoicerWomanChecked);
+            // LampVoicerManRadio
+            resources.ApplyResources(this.LampVoicerManRadio, "LampVoicerManRadio");
+            this.LampVoicerManRadio.Name = "LampVoicerManRadio";
+            this.LampVoicerManRadio.TabStop = true;
+            this.LampVoicerManRadio.UseVisualStyleBackColor = true;
+            this.LampVoicerManRadio.Click += new System.EventHandler(this.OnLampVoicerManChecked);
+            // LampUseUnitVoiceBox
+            resources.ApplyResources(this.LampUseUnitVoiceBox, "LampUseUnitVoiceBox");
+            this.LampUseUnitVoiceBox.Name = "LampUseUnitVoiceBox";
+            this.LampUseUnitVoiceBox.UseVisualStyleBackColor = true;
+            this.LampUseUnitVoiceBox.Click += new System.EventHandler(this.OnLampUseUnitVoiceChanged);
             // optionsGroup49
             this.optionsGroup49.Controls.Add(this.enableCheckBox34);
             this.optionsGroup49.Controls.Add(this.valueLabel80);
@@ -1223,7 +1223,7 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.countUpDown32.Name = "countUpDown32";
-            this.countUpDown32.ValueChanged += new System.EventHandler(this.OnCoilNoChanged);
+            this.countUpDown32.ValueChanged += new System.EventHandler(this.OnLampCoilNoChanged);
             // LampCoilStationNumUpDown
             resources.ApplyResources(this.LampCoilStationNumUpDown, "LampCoilStationNumUpDown");
             this.LampCoilStationNumUpDown.Maximum = new decimal(new int[] {
@@ -1237,15 +1237,15 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.LampCoilStationLabel, "LampCoilStationLabel");
             this.LampCoilStationLabel.Name = "LampCoilStationLabel";
             // optionsGroup51
-            this.optionsGroup51.Controls.Add(this.CharDoubleFlagBox);
+            this.optionsGroup51.Controls.Add(this.LampDoubleFlagBox);
             resources.ApplyResources(this.optionsGroup51, "optionsGroup51");
             this.optionsGroup51.Name = "optionsGroup51";
             this.optionsGroup51.TabStop = false;
-            // CharDoubleFlagBox
-            resources.ApplyResources(this.CharDoubleFlagBox, "CharDoubleFlagBox");
-            this.CharDoubleFlagBox.Name = "CharDoubleFlagBox";
-            this.CharDoubleFlagBox.UseVisualStyleBackColor = true;
-            this.CharDoubleFlagBox.Click += new System.EventHandler(this.OnCharDoubleFlagChanged);
+            // LampDoubleFlagBox
+            resources.ApplyResources(this.LampDoubleFlagBox, "LampDoubleFlagBox");
+            this.LampDoubleFlagBox.Name = "LampDoubleFlagBox";
+            this.LampDoubleFlagBox.UseVisualStyleBackColor = true;
+            this.LampDoubleFlagBox.Click += new System.EventHandler(this.OnLampDoubleFlagChanged);
             // optionsGroup52
             this.optionsGroup52.Controls.Add(this.lampInfoLabel);
             this.optionsGroup52.Controls.Add(this.valueLabel84);

@@ -6,7 +6,7 @@ namespace Fenmeria.GDPro
         #region Event Handlers
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnCoilNoChanged(object c, EventArgs e)
+        void OnLampCoilNoChanged(object c, EventArgs e)
         {
             int i = 0;
             switch (Source.GDHead.PLCType)

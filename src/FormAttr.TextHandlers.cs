@@ -572,35 +572,35 @@ namespace Fenmeria.GDPro
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCharDoubleFlagChanged(object c, EventArgs e)
+		private void OnLampDoubleFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.DoubleFlag = CharDoubleFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.DoubleFlag = LampDoubleFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiUseUnitVoiceChanged(object c, EventArgs e)
+		private void OnLampUseUnitVoiceChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.UseUnitVoice = AsciiUseUnitVoiceBox.Checked;
-			AsciiHiddenWhenUseVoiceBox.Enabled = AsciiUseUnitVoiceBox.Checked;
-			AsciiVoicerManRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
-			AsciiVoicerWomanRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
+			GDVar.CurrentPage.Last.Value.UseUnitVoice = LampUseUnitVoiceBox.Checked;
+			LampHiddenWhenUseVoiceBox.Enabled = LampUseUnitVoiceBox.Checked;
+			LampVoicerManRadio.Enabled = LampUseUnitVoiceBox.Checked;
+			LampVoicerWomanRadio.Enabled = LampUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiHiddenWhenUseVoiceChanged(object c, EventArgs e)
+		private void OnLampHiddenWhenUseVoiceChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.HiddenWhenUseVoice = AsciiHiddenWhenUseVoiceBox.Checked;
+			GDVar.CurrentPage.Last.Value.HiddenWhenUseVoice = LampHiddenWhenUseVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiVoicerManChecked(object c, EventArgs e)
+		private void OnLampVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			AsciiVoicerWomanRadio.Checked = false;
+			LampVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiVoicerWomanChecked(object c, EventArgs e)
+		private void OnLampVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			AsciiVoicerManRadio.Checked = false;
+			LampVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnLampCoilStationChanged(object c, EventArgs e)

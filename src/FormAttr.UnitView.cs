@@ -204,14 +204,14 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitLamp:
                     valueLabel84.Text = (pUnit.X / 3).ToString();
                     lampInfoLabel.Text = (pUnit.Y / 3).ToString();
-                    CharDoubleFlagBox.Checked = pUnit.DoubleFlag;
-                    AsciiUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
-                    AsciiHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
-                    AsciiHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    AsciiVoicerManRadio.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
-                    AsciiVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
+                    LampDoubleFlagBox.Checked = pUnit.DoubleFlag;
+                    LampUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
+                    LampHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
+                    LampHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
+                    LampVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
+                    LampVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    LampVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    LampVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     // Voice options for a lamp need both lamp text turned on and the ModelGD815V
                     // model.
                     optionsGroup48.Enabled = pUnit.UseLampText == true && GDHead.GDModel == GDModelEnum.ModelGD815V;
