@@ -13,7 +13,7 @@ namespace Fenmeria.GDPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ViewUnitAttr(UnitRec pUnit)
         {
-            int i8Loop2, i8Loop3, i8Loop4;
+            int removeRow, slot, row;
 
             switch (pUnit.UnitType)
             {
@@ -70,36 +70,36 @@ namespace Fenmeria.GDPro
                     VarHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
                     // Rows are removed from the end toward index 1 so the remaining indexes stay
                     // valid while deleting. Row 0 is never removed by this loop.
-                    i8Loop2 = DGVVarText.RowCount - 2;
-                    while (i8Loop2 > 0)
+                    removeRow = DGVVarText.RowCount - 2;
+                    while (removeRow > 0)
                     {
-                        DGVVarText.Rows.RemoveAt(i8Loop2);
-                        i8Loop2--;
+                        DGVVarText.Rows.RemoveAt(removeRow);
+                        removeRow--;
                     }
                     // This trims the grid to a single row before the non-empty texts are appended.
                     DGVVarText.RowCount = 1;
-                    i8Loop3 = 0;
-                    i8Loop4 = 0;
-                    // i8Loop3 walks every text slot up to TextNum, while i8Loop4 counts only the
+                    slot = 0;
+                    row = 0;
+                    // slot walks every text slot up to TextNum, while row counts only the
                     // grid rows filled. Slots holding "" are skipped, so they get no row.
-                    while (i8Loop3 < pUnit.TextNum)
+                    while (slot < pUnit.TextNum)
                     {
-                        if (pUnit.TextContentArray[i8Loop3] != "")
+                        if (pUnit.TextContentArray[slot] != "")
                         {
-                            // Growing RowCount first makes sure row i8Loop4 exists before its
-                            // cells are written.
+                            // Growing RowCount first makes sure grid row [row] exists before
+                            // its cells are written.
                             DGVVarText.RowCount = DGVVarText.RowCount + 1;
                             // The first cell keeps the slot index rather than the row number, so
                             // gaps stay visible. For example, texts in slots 0 and 3 give rows
                             // showing 0 and 3.
-                            DGVVarText.Rows[i8Loop4].Cells[0].Value = i8Loop3;
-                            DGVVarText.Rows[i8Loop4].Cells[1].Value = pUnit.TextContentArray[i8Loop3];
-                            i8Loop3++;
-                            i8Loop4++;
+                            DGVVarText.Rows[row].Cells[0].Value = slot;
+                            DGVVarText.Rows[row].Cells[1].Value = pUnit.TextContentArray[slot];
+                            slot++;
+                            row++;
                         }
                         else
                         {
-                            i8Loop3++;
+                            slot++;
                         }
                     }
                     // The index cell of the first row cannot be edited, so the slot numbering
@@ -144,28 +144,28 @@ namespace Fenmeria.GDPro
                     }
                     VarFontDecModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
                     VarFontHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
-                    i8Loop2 = DGVVarFontText.RowCount - 2;
-                    while (i8Loop2 > 0)
+                    removeRow = DGVVarFontText.RowCount - 2;
+                    while (removeRow > 0)
                     {
-                        DGVVarFontText.Rows.RemoveAt(i8Loop2);
-                        i8Loop2--;
+                        DGVVarFontText.Rows.RemoveAt(removeRow);
+                        removeRow--;
                     }
                     DGVVarFontText.RowCount = 1;
-                    i8Loop3 = 0;
-                    i8Loop4 = 0;
-                    while (i8Loop3 < pUnit.TextNum)
+                    slot = 0;
+                    row = 0;
+                    while (slot < pUnit.TextNum)
                     {
-                        if (pUnit.TextContentArray[i8Loop3] != "")
+                        if (pUnit.TextContentArray[slot] != "")
                         {
                             DGVVarFontText.RowCount = DGVVarFontText.RowCount + 1;
-                            DGVVarFontText.Rows[i8Loop4].Cells[0].Value = i8Loop3;
-                            DGVVarFontText.Rows[i8Loop4].Cells[1].Value = pUnit.TextContentArray[i8Loop3];
-                            i8Loop3++;
-                            i8Loop4++;
+                            DGVVarFontText.Rows[row].Cells[0].Value = slot;
+                            DGVVarFontText.Rows[row].Cells[1].Value = pUnit.TextContentArray[slot];
+                            slot++;
+                            row++;
                         }
                         else
                         {
-                            i8Loop3++;
+                            slot++;
                         }
                     }
                     DGVVarFontText.Rows[0].Cells[0].ReadOnly = true;
