@@ -536,12 +536,12 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox1, "enableCheckBox1");
             this.enableCheckBox1.Name = "enableCheckBox1";
             this.enableCheckBox1.UseVisualStyleBackColor = true;
-            this.enableCheckBox1.Click += new System.EventHandler(this.OnInverseFlagChanged3);
+            this.enableCheckBox1.Click += new System.EventHandler(this.OnTextInverseFlagChanged);
             // enableCheckBox2
             resources.ApplyResources(this.enableCheckBox2, "enableCheckBox2");
             this.enableCheckBox2.Name = "enableCheckBox2";
             this.enableCheckBox2.UseVisualStyleBackColor = true;
-            this.enableCheckBox2.Click += new System.EventHandler(this.OnDoubleFlagChanged3);
+            this.enableCheckBox2.Click += new System.EventHandler(this.OnTextDoubleFlagChanged);
             // optionsGroup3
             this.optionsGroup3.Controls.Add(this.valueLabel59);
             this.optionsGroup3.Controls.Add(this.valueLabel60);
@@ -1443,7 +1443,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.RegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged2);
+            this.RegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged);
             // RegNumLabel
             resources.ApplyResources(this.RegNumLabel, "RegNumLabel");
             this.RegNumLabel.Name = "RegNumLabel";
@@ -1461,7 +1461,7 @@ namespace Fenmeria.GDPro
             this.RegTypeComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.RegTypeComboBox, "RegTypeComboBox");
             this.RegTypeComboBox.Name = "RegTypeComboBox";
-            this.RegTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegTypeChanged2);
+            this.RegTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegTypeChanged);
             // valueLabel22
             resources.ApplyResources(this.valueLabel22, "valueLabel22");
             this.valueLabel22.Name = "valueLabel22";
@@ -1473,7 +1473,7 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.RegStationNumUpDown.Name = "RegStationNumUpDown";
-            this.RegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged2);
+            this.RegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged);
             // RegStationLabel
             resources.ApplyResources(this.RegStationLabel, "RegStationLabel");
             this.RegStationLabel.Name = "RegStationLabel";
@@ -1487,12 +1487,12 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox11, "enableCheckBox11");
             this.enableCheckBox11.Name = "enableCheckBox11";
             this.enableCheckBox11.UseVisualStyleBackColor = true;
-            this.enableCheckBox11.Click += new System.EventHandler(this.OnInverseFlagChanged);
+            this.enableCheckBox11.Click += new System.EventHandler(this.OnRegInverseFlagChanged);
             // doubleFlagCheckBox
             resources.ApplyResources(this.doubleFlagCheckBox, "doubleFlagCheckBox");
             this.doubleFlagCheckBox.Name = "doubleFlagCheckBox";
             this.doubleFlagCheckBox.UseVisualStyleBackColor = true;
-            this.doubleFlagCheckBox.Click += new System.EventHandler(this.OnDoubleFlagChanged);
+            this.doubleFlagCheckBox.Click += new System.EventHandler(this.OnRegDoubleFlagChanged);
             // optionsGroup21
             this.optionsGroup21.Controls.Add(this.valueLabel69);
             this.optionsGroup21.Controls.Add(this.valueLabel70);
@@ -1718,7 +1718,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown12.ValueChanged += new System.EventHandler(this.OnHeightChanged2);
+            this.countUpDown12.ValueChanged += new System.EventHandler(this.OnBarHeightChanged);
             // countUpDown13
             resources.ApplyResources(this.countUpDown13, "countUpDown13");
             this.countUpDown13.Maximum = new decimal(new int[] {
@@ -1737,7 +1737,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown13.ValueChanged += new System.EventHandler(this.OnWidthChanged);
+            this.countUpDown13.ValueChanged += new System.EventHandler(this.OnBarWidthChanged);
             // valueLabel29
             resources.ApplyResources(this.valueLabel29, "valueLabel29");
             this.valueLabel29.Name = "valueLabel29";
@@ -1808,13 +1808,13 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox19, "enableCheckBox19");
             this.enableCheckBox19.Name = "enableCheckBox19";
             this.enableCheckBox19.UseVisualStyleBackColor = true;
-            this.enableCheckBox19.Click += new System.EventHandler(this.OnUnsignedCheckedChanged);
+            this.enableCheckBox19.Click += new System.EventHandler(this.OnTrendSignedChanged);
             // modeRadio9
             resources.ApplyResources(this.modeRadio9, "modeRadio9");
             this.modeRadio9.Name = "modeRadio9";
             this.modeRadio9.TabStop = true;
             this.modeRadio9.UseVisualStyleBackColor = true;
-            this.modeRadio9.Click += new System.EventHandler(this.OnDispModeHexChanged);
+            this.modeRadio9.Click += new System.EventHandler(this.OnTrendHexDisplaySelected);
             // trendDecDisplayRadio
             resources.ApplyResources(this.trendDecDisplayRadio, "trendDecDisplayRadio");
             this.trendDecDisplayRadio.Name = "trendDecDisplayRadio";
@@ -2001,7 +2001,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown20.ValueChanged += new System.EventHandler(this.OnBarHeightChanged);
+            this.countUpDown20.ValueChanged += new System.EventHandler(this.OnTrendHeightChanged);
             // countUpDown21
             resources.ApplyResources(this.countUpDown21, "countUpDown21");
             this.countUpDown21.Maximum = new decimal(new int[] {
@@ -2020,7 +2020,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown21.ValueChanged += new System.EventHandler(this.OnBarWidthChanged);
+            this.countUpDown21.ValueChanged += new System.EventHandler(this.OnTrendWidthChanged);
             // valueLabel39
             resources.ApplyResources(this.valueLabel39, "valueLabel39");
             this.valueLabel39.Name = "valueLabel39";
@@ -2090,7 +2090,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown26.ValueChanged += new System.EventHandler(this.OnHeightChanged);
+            this.countUpDown26.ValueChanged += new System.EventHandler(this.OnPicHeightChanged);
             // countUpDown27
             resources.ApplyResources(this.countUpDown27, "countUpDown27");
             this.countUpDown27.Maximum = new decimal(new int[] {
@@ -2109,7 +2109,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown27.ValueChanged += new System.EventHandler(this.OnWidthChanged2);
+            this.countUpDown27.ValueChanged += new System.EventHandler(this.OnPicWidthChanged);
             // valueLabel46
             resources.ApplyResources(this.valueLabel46, "valueLabel46");
             this.valueLabel46.Name = "valueLabel46";
@@ -2206,7 +2206,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.FuncKeyRegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged);
+            this.FuncKeyRegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegNumChanged);
             // FuncKeyRegNumLabel
             resources.ApplyResources(this.FuncKeyRegNumLabel, "FuncKeyRegNumLabel");
             this.FuncKeyRegNumLabel.Name = "FuncKeyRegNumLabel";
@@ -2218,13 +2218,13 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.funcKeyRegNoUpDown.Name = "funcKeyRegNoUpDown";
-            this.funcKeyRegNoUpDown.ValueChanged += new System.EventHandler(this.OnRegNoNumericChanged);
+            this.funcKeyRegNoUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegNoChanged);
             // FuncKeyRegTypeComboBox
             this.FuncKeyRegTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FuncKeyRegTypeComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.FuncKeyRegTypeComboBox, "FuncKeyRegTypeComboBox");
             this.FuncKeyRegTypeComboBox.Name = "FuncKeyRegTypeComboBox";
-            this.FuncKeyRegTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnRegTypeChanged);
+            this.FuncKeyRegTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFuncKeyRegTypeChanged);
             // valueLabel54
             resources.ApplyResources(this.valueLabel54, "valueLabel54");
             this.valueLabel54.Name = "valueLabel54";
@@ -2236,7 +2236,7 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.FuncKeyRegStationNumUpDown.Name = "FuncKeyRegStationNumUpDown";
-            this.FuncKeyRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged);
+            this.FuncKeyRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegStationChanged);
             // FuncKeyRegStationLabel
             resources.ApplyResources(this.FuncKeyRegStationLabel, "FuncKeyRegStationLabel");
             this.FuncKeyRegStationLabel.Name = "FuncKeyRegStationLabel";
@@ -2427,12 +2427,12 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox21, "enableCheckBox21");
             this.enableCheckBox21.Name = "enableCheckBox21";
             this.enableCheckBox21.UseVisualStyleBackColor = true;
-            this.enableCheckBox21.Click += new System.EventHandler(this.OnInverseFlagChanged2);
+            this.enableCheckBox21.Click += new System.EventHandler(this.OnFuncKeyInverseFlagChanged);
             // doubleCheckBox
             resources.ApplyResources(this.doubleCheckBox, "doubleCheckBox");
             this.doubleCheckBox.Name = "doubleCheckBox";
             this.doubleCheckBox.UseVisualStyleBackColor = true;
-            this.doubleCheckBox.Click += new System.EventHandler(this.OnDoubleFlagChanged2);
+            this.doubleCheckBox.Click += new System.EventHandler(this.OnFuncKeyDoubleFlagChanged);
             // optionsGroup38
             this.optionsGroup38.Controls.Add(this.rangeLabel);
             this.optionsGroup38.Controls.Add(this.valueLabel78);

@@ -93,27 +93,27 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnDoubleFlagChanged(object c, EventArgs e)
+        void OnRegDoubleFlagChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.DoubleFlag = doubleFlagCheckBox.Checked;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnInverseFlagChanged(object c, EventArgs e)
+        void OnRegInverseFlagChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.InverseFlag = enableCheckBox11.Checked;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegStationChanged2(object c, EventArgs e)
+        void OnRegStationChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Reg.Station = (byte)RegStationNumUpDown.Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegTypeChanged2(object c, EventArgs e)
+        void OnRegTypeChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Reg.RegType = (byte)(RegTypeComboBox.SelectedIndex);
             if (Source.GDHead.PLCType == Source.PLCTypeEnum.PLC_Siemens)
@@ -144,7 +144,7 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegNumChanged2(object c, EventArgs e)
+        void OnRegNumChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.RegNum = (byte)RegNumNumUpDown.Value;
         }
@@ -270,14 +270,14 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnWidthChanged(object c, EventArgs e)
+        void OnBarWidthChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Width = (int)countUpDown13.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnHeightChanged2(object c, EventArgs e)
+        void OnBarHeightChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Height = (int)countUpDown12.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
@@ -412,14 +412,14 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnBarWidthChanged(object c, EventArgs e)
+        void OnTrendWidthChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Width = (int)countUpDown21.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnBarHeightChanged(object c, EventArgs e)
+        void OnTrendHeightChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Height = (int)countUpDown20.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);

@@ -13,7 +13,7 @@ namespace Fenmeria.GDPro
         /// that it cannot contradict this.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnDispModeHexChanged(object c, EventArgs e)
+        private void OnTrendHexDisplaySelected(object c, EventArgs e)
         {
             // Every handler edits the last element of the current page, so that list must not be
             // empty while this panel is active.
@@ -21,20 +21,20 @@ namespace Fenmeria.GDPro
             this.trendDecDisplayRadio.Checked = false;
             GDVar.CurrentPage.Last.Value.UnSigned = true;
             // This runs after UnSigned is set, so the model already holds its final state if
-            // clearing the box raises OnUnsignedCheckedChanged.
+            // clearing the box raises OnTrendSignedChanged.
             this.enableCheckBox19.Checked = false;
             this.enableCheckBox19.Enabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnUnsignedCheckedChanged(object c, EventArgs e)
+        private void OnTrendSignedChanged(object c, EventArgs e)
         {
             // The box is inverted: checked means signed.
             GDVar.CurrentPage.Last.Value.UnSigned = !this.enableCheckBox19.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnWidthChanged2(object c, EventArgs e)
+        private void OnPicWidthChanged(object c, EventArgs e)
         {
             // The up-down value is in units of 3 stored pixels, so 10 is stored as a width of 30.
             GDVar.CurrentPage.Last.Value.Width
@@ -43,7 +43,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnHeightChanged(object c, EventArgs e)
+        private void OnPicHeightChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Height
                  = (int)this.countUpDown26.Value * 3;
@@ -60,7 +60,7 @@ namespace Fenmeria.GDPro
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnDoubleFlagChanged2(object c, EventArgs e)
+        private void OnFuncKeyDoubleFlagChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.DoubleFlag 
                 = this.doubleCheckBox.Checked;
@@ -68,7 +68,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnInverseFlagChanged2(object c, EventArgs e)
+        private void OnFuncKeyInverseFlagChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.InverseFlag 
                 = this.enableCheckBox21.Checked;
@@ -301,14 +301,14 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRegStationChanged(object c, EventArgs e)
+        private void OnFuncKeyRegStationChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Reg.Station 
                 = (byte) this.FuncKeyRegStationNumUpDown.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRegTypeChanged(object c, EventArgs e)
+        private void OnFuncKeyRegTypeChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Reg.RegType 
                 = (byte) this.FuncKeyRegTypeComboBox.SelectedIndex;
@@ -320,7 +320,7 @@ namespace Fenmeria.GDPro
         /// so 7 becomes 6 and RegNo becomes 48.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRegNoNumericChanged(object c, EventArgs e)
+        private void OnFuncKeyRegNoChanged(object c, EventArgs e)
         {
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
@@ -346,7 +346,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRegNumChanged(object c, EventArgs e)
+        private void OnFuncKeyRegNumChanged(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.RegNum 
                 = (byte) this.FuncKeyRegNumNumUpDown.Value;

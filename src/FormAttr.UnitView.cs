@@ -591,7 +591,7 @@ namespace Fenmeria.GDPro
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnDoubleFlagChanged3(object sender, EventArgs e)
+        private void OnTextDoubleFlagChanged(object sender, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.DoubleFlag = enableCheckBox2.Checked;
             // Repaints the edit panel directly so the change shows at once. A null PaintEventArgs
@@ -601,7 +601,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnInverseFlagChanged3(object sender, EventArgs e)
+        private void OnTextInverseFlagChanged(object sender, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.InverseFlag = enableCheckBox1.Checked;
 
