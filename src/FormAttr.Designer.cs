@@ -91,8 +91,8 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup51;
         private CheckBox LampDoubleFlagBox;
         private GroupBox optionsGroup52;
-        private Label lampInfoLabel;
-        private Label valueLabel84;
+        private Label lampYLabel;
+        private Label lampXLabel;
         private Label valueLabel85;
         private Label valueLabel86;
         private DataGridViewTextBoxColumn gridColumn1;
@@ -309,7 +309,7 @@ namespace Fenmeria.GDPro
         private Label valueLabel74;
         private Label valueLabel75;
         private Label valueLabel76;
-        private Label rangeLabel;
-        private Label valueLabel78;
+        private Label funcKeyYLabel;
+        private Label funcKeyXLabel;
     }
 }

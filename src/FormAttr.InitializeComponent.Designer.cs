@@ -145,8 +145,8 @@ namespace Fenmeria.GDPro
             optionsGroup51 = new System.Windows.Forms.GroupBox();
             LampDoubleFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup52 = new System.Windows.Forms.GroupBox();
-            lampInfoLabel = new System.Windows.Forms.Label();
-            valueLabel84 = new System.Windows.Forms.Label();
+            lampYLabel = new System.Windows.Forms.Label();
+            lampXLabel = new System.Windows.Forms.Label();
             valueLabel85 = new System.Windows.Forms.Label();
             valueLabel86 = new System.Windows.Forms.Label();
             attrTabPage1 = new System.Windows.Forms.TabPage();
@@ -310,8 +310,8 @@ namespace Fenmeria.GDPro
             enableCheckBox21 = new System.Windows.Forms.CheckBox();
             doubleCheckBox = new System.Windows.Forms.CheckBox();
             optionsGroup38 = new System.Windows.Forms.GroupBox();
-            rangeLabel = new System.Windows.Forms.Label();
-            valueLabel78 = new System.Windows.Forms.Label();
+            funcKeyYLabel = new System.Windows.Forms.Label();
+            funcKeyXLabel = new System.Windows.Forms.Label();
             valueLabel50 = new System.Windows.Forms.Label();
             valueLabel51 = new System.Windows.Forms.Label();
             valueTextBox3 = new System.Windows.Forms.TextBox();
@@ -1247,19 +1247,19 @@ namespace Fenmeria.GDPro
             this.LampDoubleFlagBox.UseVisualStyleBackColor = true;
             this.LampDoubleFlagBox.Click += new System.EventHandler(this.OnLampDoubleFlagChanged);
             // optionsGroup52
-            this.optionsGroup52.Controls.Add(this.lampInfoLabel);
-            this.optionsGroup52.Controls.Add(this.valueLabel84);
+            this.optionsGroup52.Controls.Add(this.lampYLabel);
+            this.optionsGroup52.Controls.Add(this.lampXLabel);
             this.optionsGroup52.Controls.Add(this.valueLabel85);
             this.optionsGroup52.Controls.Add(this.valueLabel86);
             resources.ApplyResources(this.optionsGroup52, "optionsGroup52");
             this.optionsGroup52.Name = "optionsGroup52";
             this.optionsGroup52.TabStop = false;
-            // lampInfoLabel
-            resources.ApplyResources(this.lampInfoLabel, "lampInfoLabel");
-            this.lampInfoLabel.Name = "lampInfoLabel";
-            // valueLabel84
-            resources.ApplyResources(this.valueLabel84, "valueLabel84");
-            this.valueLabel84.Name = "valueLabel84";
+            // lampYLabel
+            resources.ApplyResources(this.lampYLabel, "lampYLabel");
+            this.lampYLabel.Name = "lampYLabel";
+            // lampXLabel
+            resources.ApplyResources(this.lampXLabel, "lampXLabel");
+            this.lampXLabel.Name = "lampXLabel";
             // valueLabel85
             resources.ApplyResources(this.valueLabel85, "valueLabel85");
             this.valueLabel85.Name = "valueLabel85";
@@ -2434,19 +2434,19 @@ namespace Fenmeria.GDPro
             this.doubleCheckBox.UseVisualStyleBackColor = true;
             this.doubleCheckBox.Click += new System.EventHandler(this.OnFuncKeyDoubleFlagChanged);
             // optionsGroup38
-            this.optionsGroup38.Controls.Add(this.rangeLabel);
-            this.optionsGroup38.Controls.Add(this.valueLabel78);
+            this.optionsGroup38.Controls.Add(this.funcKeyYLabel);
+            this.optionsGroup38.Controls.Add(this.funcKeyXLabel);
             this.optionsGroup38.Controls.Add(this.valueLabel50);
             this.optionsGroup38.Controls.Add(this.valueLabel51);
             resources.ApplyResources(this.optionsGroup38, "optionsGroup38");
             this.optionsGroup38.Name = "optionsGroup38";
             this.optionsGroup38.TabStop = false;
-            // rangeLabel
-            resources.ApplyResources(this.rangeLabel, "rangeLabel");
-            this.rangeLabel.Name = "rangeLabel";
-            // valueLabel78
-            resources.ApplyResources(this.valueLabel78, "valueLabel78");
-            this.valueLabel78.Name = "valueLabel78";
+            // funcKeyYLabel
+            resources.ApplyResources(this.funcKeyYLabel, "funcKeyYLabel");
+            this.funcKeyYLabel.Name = "funcKeyYLabel";
+            // funcKeyXLabel
+            resources.ApplyResources(this.funcKeyXLabel, "funcKeyXLabel");
+            this.funcKeyXLabel.Name = "funcKeyXLabel";
             // valueLabel50
             resources.ApplyResources(this.valueLabel50, "valueLabel50");
             this.valueLabel50.Name = "valueLabel50";

@@ -202,8 +202,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitLamp:
-                    valueLabel84.Text = (pUnit.X / 3).ToString();
-                    lampInfoLabel.Text = (pUnit.Y / 3).ToString();
+                    lampXLabel.Text = (pUnit.X / 3).ToString();
+                    lampYLabel.Text = (pUnit.Y / 3).ToString();
                     LampDoubleFlagBox.Checked = pUnit.DoubleFlag;
                     LampUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
                     LampHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
@@ -424,8 +424,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitFuncKey:
-                    valueLabel78.Text = (pUnit.X / 3).ToString();
-                    rangeLabel.Text = (pUnit.Y / 3).ToString();
+                    funcKeyXLabel.Text = (pUnit.X / 3).ToString();
+                    funcKeyYLabel.Text = (pUnit.Y / 3).ToString();
                     doubleCheckBox.Checked = pUnit.DoubleFlag;
                     enableCheckBox21.Checked = pUnit.InverseFlag;
                     FuncKeyTypeComboBox.SelectedIndex = (pUnit.FuncKeyType <= (FuncKeyTypeComboBox.Items.Count - 1)) ? pUnit.FuncKeyType : -1;
@@ -560,8 +560,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitLamp:
-                    valueLabel84.Text = sTmpX;
-                    lampInfoLabel.Text = sTmpY;
+                    lampXLabel.Text = sTmpX;
+                    lampYLabel.Text = sTmpY;
                     break;
 
                 case UnitTypeEnum.UnitReg:
@@ -585,8 +585,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitFuncKey:
-                    valueLabel78.Text = sTmpX;
-                    rangeLabel.Text = sTmpY;
+                    funcKeyXLabel.Text = sTmpX;
+                    funcKeyYLabel.Text = sTmpY;
                     break;
             }
         }
