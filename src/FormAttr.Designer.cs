@@ -263,7 +263,7 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup38;
         private GroupBox optionsGroup39;
         private GroupBox optionsGroup40;
-        private GroupBox optionsGroup41;
+        private GroupBox regOptionsGroup;
         private GroupBox jumpOptionsGroup;
         private GroupBox coilOptionsGroup;
         private CheckBox enableCheckBox21;
@@ -271,9 +271,9 @@ namespace Fenmeria.GDPro
         private Label valueLabel50, valueLabel51;
         private CheckBox enableCheckBox23, enableCheckBox24, enableCheckBox25;
         private Label valueLabel52;
-        private RadioButton modeRadio11;
+        private RadioButton setRegRadio;
         private RadioButton jumpObjRadio;
-        private RadioButton modeRadio13;
+        private RadioButton setCoilRadio;
         private RadioButton modeRadio14;
         private RadioButton modeRadio15;
         private RadioButton modeRadio16;

@@ -270,7 +270,7 @@ namespace Fenmeria.GDPro
             valueLabel49 = new System.Windows.Forms.Label();
             attrTabPage5 = new System.Windows.Forms.TabPage();
             optionsGroup40 = new System.Windows.Forms.GroupBox();
-            optionsGroup41 = new System.Windows.Forms.GroupBox();
+            regOptionsGroup = new System.Windows.Forms.GroupBox();
             countUpDown30 = new System.Windows.Forms.NumericUpDown();
             valueLabel55 = new System.Windows.Forms.Label();
             FuncKeyRegNumNumUpDown = new System.Windows.Forms.NumericUpDown();
@@ -280,9 +280,9 @@ namespace Fenmeria.GDPro
             valueLabel54 = new System.Windows.Forms.Label();
             FuncKeyRegStationNumUpDown = new System.Windows.Forms.NumericUpDown();
             FuncKeyRegStationLabel = new System.Windows.Forms.Label();
-            modeRadio11 = new System.Windows.Forms.RadioButton();
+            setRegRadio = new System.Windows.Forms.RadioButton();
             jumpObjRadio = new System.Windows.Forms.RadioButton();
-            modeRadio13 = new System.Windows.Forms.RadioButton();
+            setCoilRadio = new System.Windows.Forms.RadioButton();
             enableCheckBox23 = new System.Windows.Forms.CheckBox();
             enableCheckBox24 = new System.Windows.Forms.CheckBox();
             enableCheckBox25 = new System.Windows.Forms.CheckBox();
@@ -425,7 +425,7 @@ namespace Fenmeria.GDPro
             optionsGroup37.SuspendLayout();
             attrTabPage5.SuspendLayout();
             optionsGroup40.SuspendLayout();
-            optionsGroup41.SuspendLayout();
+            regOptionsGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(countUpDown30)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(FuncKeyRegNumNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(funcKeyRegNoUpDown)).BeginInit();
@@ -2144,10 +2144,10 @@ namespace Fenmeria.GDPro
             this.attrTabPage5.Name = "attrTabPage5";
             this.attrTabPage5.UseVisualStyleBackColor = true;
             // optionsGroup40
-            this.optionsGroup40.Controls.Add(this.optionsGroup41);
-            this.optionsGroup40.Controls.Add(this.modeRadio11);
+            this.optionsGroup40.Controls.Add(this.regOptionsGroup);
+            this.optionsGroup40.Controls.Add(this.setRegRadio);
             this.optionsGroup40.Controls.Add(this.jumpObjRadio);
-            this.optionsGroup40.Controls.Add(this.modeRadio13);
+            this.optionsGroup40.Controls.Add(this.setCoilRadio);
             this.optionsGroup40.Controls.Add(this.enableCheckBox23);
             this.optionsGroup40.Controls.Add(this.enableCheckBox24);
             this.optionsGroup40.Controls.Add(this.enableCheckBox25);
@@ -2158,19 +2158,19 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.optionsGroup40, "optionsGroup40");
             this.optionsGroup40.Name = "optionsGroup40";
             this.optionsGroup40.TabStop = false;
-            // optionsGroup41
-            this.optionsGroup41.Controls.Add(this.countUpDown30);
-            this.optionsGroup41.Controls.Add(this.valueLabel55);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegNumNumUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegNumLabel);
-            this.optionsGroup41.Controls.Add(this.funcKeyRegNoUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegTypeComboBox);
-            this.optionsGroup41.Controls.Add(this.valueLabel54);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegStationNumUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegStationLabel);
-            resources.ApplyResources(this.optionsGroup41, "optionsGroup41");
-            this.optionsGroup41.Name = "optionsGroup41";
-            this.optionsGroup41.TabStop = false;
+            // regOptionsGroup
+            this.regOptionsGroup.Controls.Add(this.countUpDown30);
+            this.regOptionsGroup.Controls.Add(this.valueLabel55);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegNumNumUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegNumLabel);
+            this.regOptionsGroup.Controls.Add(this.funcKeyRegNoUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegTypeComboBox);
+            this.regOptionsGroup.Controls.Add(this.valueLabel54);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegStationNumUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegStationLabel);
+            resources.ApplyResources(this.regOptionsGroup, "regOptionsGroup");
+            this.regOptionsGroup.Name = "regOptionsGroup";
+            this.regOptionsGroup.TabStop = false;
             // countUpDown30
             resources.ApplyResources(this.countUpDown30, "countUpDown30");
             this.countUpDown30.Maximum = new decimal(new int[] {
@@ -2240,21 +2240,21 @@ namespace Fenmeria.GDPro
             // FuncKeyRegStationLabel
             resources.ApplyResources(this.FuncKeyRegStationLabel, "FuncKeyRegStationLabel");
             this.FuncKeyRegStationLabel.Name = "FuncKeyRegStationLabel";
-            // modeRadio11
-            resources.ApplyResources(this.modeRadio11, "modeRadio11");
-            this.modeRadio11.Name = "modeRadio11";
-            this.modeRadio11.UseVisualStyleBackColor = true;
-            this.modeRadio11.Click += new System.EventHandler(this.OnSetRegSelected);
+            // setRegRadio
+            resources.ApplyResources(this.setRegRadio, "setRegRadio");
+            this.setRegRadio.Name = "setRegRadio";
+            this.setRegRadio.UseVisualStyleBackColor = true;
+            this.setRegRadio.Click += new System.EventHandler(this.OnSetRegSelected);
             // jumpObjRadio
             resources.ApplyResources(this.jumpObjRadio, "jumpObjRadio");
             this.jumpObjRadio.Name = "jumpObjRadio";
             this.jumpObjRadio.UseVisualStyleBackColor = true;
             this.jumpObjRadio.Click += new System.EventHandler(this.OnJumpObjSelected);
-            // modeRadio13
-            resources.ApplyResources(this.modeRadio13, "modeRadio13");
-            this.modeRadio13.Name = "modeRadio13";
-            this.modeRadio13.UseVisualStyleBackColor = true;
-            this.modeRadio13.Click += new System.EventHandler(this.OnSetCoilSelected);
+            // setCoilRadio
+            resources.ApplyResources(this.setCoilRadio, "setCoilRadio");
+            this.setCoilRadio.Name = "setCoilRadio";
+            this.setCoilRadio.UseVisualStyleBackColor = true;
+            this.setCoilRadio.Click += new System.EventHandler(this.OnSetCoilSelected);
             // enableCheckBox23
             resources.ApplyResources(this.enableCheckBox23, "enableCheckBox23");
             this.enableCheckBox23.Name = "enableCheckBox23";
@@ -2641,8 +2641,8 @@ namespace Fenmeria.GDPro
             this.attrTabPage5.ResumeLayout(false);
             this.optionsGroup40.ResumeLayout(false);
             this.optionsGroup40.PerformLayout();
-            this.optionsGroup41.ResumeLayout(false);
-            this.optionsGroup41.PerformLayout();
+            this.regOptionsGroup.ResumeLayout(false);
+            this.regOptionsGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.countUpDown30)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.FuncKeyRegNumNumUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.funcKeyRegNoUpDown)).EndInit();

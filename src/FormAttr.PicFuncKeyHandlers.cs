@@ -138,10 +138,10 @@ namespace Fenmeria.GDPro
         private void OnSetCoilSelected(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Func = KeyFunctionEnum.SetCoil;
-            this.modeRadio11.Checked = false;
+            this.setRegRadio.Checked = false;
             this.jumpObjRadio.Checked = false;
-            this.coilOptionsGroup.Enabled = this.modeRadio13.Checked;
-            this.optionsGroup41.Enabled = this.modeRadio11.Checked;
+            this.coilOptionsGroup.Enabled = this.setCoilRadio.Checked;
+            this.regOptionsGroup.Enabled = this.setRegRadio.Checked;
             this.jumpOptionsGroup.Enabled = this.jumpObjRadio.Checked;
         }
 
@@ -149,10 +149,10 @@ namespace Fenmeria.GDPro
         private void OnSetRegSelected(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Func = KeyFunctionEnum.SetReg;
-            this.modeRadio13.Checked = false;
+            this.setCoilRadio.Checked = false;
             this.jumpObjRadio.Checked = false;
-            this.coilOptionsGroup.Enabled = this.modeRadio13.Checked;
-            this.optionsGroup41.Enabled = this.modeRadio11.Checked;
+            this.coilOptionsGroup.Enabled = this.setCoilRadio.Checked;
+            this.regOptionsGroup.Enabled = this.setRegRadio.Checked;
             this.jumpOptionsGroup.Enabled = this.jumpObjRadio.Checked;
         }
 
@@ -160,10 +160,10 @@ namespace Fenmeria.GDPro
         private void OnJumpObjSelected(object c, EventArgs e)
         {
             GDVar.CurrentPage.Last.Value.Func = KeyFunctionEnum.JumpObj;
-            this.modeRadio13.Checked = false;
-            this.modeRadio11.Checked = false;
-            this.coilOptionsGroup.Enabled = this.modeRadio13.Checked;
-            this.optionsGroup41.Enabled = this.modeRadio11.Checked;
+            this.setCoilRadio.Checked = false;
+            this.setRegRadio.Checked = false;
+            this.coilOptionsGroup.Enabled = this.setCoilRadio.Checked;
+            this.regOptionsGroup.Enabled = this.setRegRadio.Checked;
             this.jumpOptionsGroup.Enabled = this.jumpObjRadio.Checked;
         }
 

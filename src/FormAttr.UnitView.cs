@@ -433,15 +433,15 @@ namespace Fenmeria.GDPro
                     enableCheckBox25.Checked = pUnit.WithHand;
                     enableCheckBox24.Checked = pUnit.HiddenFlag;
                     enableCheckBox23.Checked = pUnit.EncryptFlag;
-                    modeRadio13.Checked = pUnit.Func == KeyFunctionEnum.SetCoil;
-                    modeRadio11.Checked = pUnit.Func == KeyFunctionEnum.SetReg;
+                    setCoilRadio.Checked = pUnit.Func == KeyFunctionEnum.SetCoil;
+                    setRegRadio.Checked = pUnit.Func == KeyFunctionEnum.SetReg;
                     jumpObjRadio.Checked = pUnit.Func == KeyFunctionEnum.JumpObj;
 
                     // Only the options group of the selected key function is enabled. The settings
                     // for coil, register and jump are still all loaded, so they are kept if the
                     // user switches function.
-                    coilOptionsGroup.Enabled = modeRadio13.Checked;
-                    optionsGroup41.Enabled = modeRadio11.Checked;
+                    coilOptionsGroup.Enabled = setCoilRadio.Checked;
+                    regOptionsGroup.Enabled = setRegRadio.Checked;
                     jumpOptionsGroup.Enabled = jumpObjRadio.Checked;
 
                     // The double, inverse and with-hand checkboxes are locked while the key is
