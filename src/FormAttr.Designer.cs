@@ -195,8 +195,8 @@ namespace Fenmeria.GDPro
         private RadioButton modeRadio6;
         private CheckBox enableCheckBox16;
         private CheckBox enableCheckBox17;
-        private NumericUpDown countUpDown10;
-        private NumericUpDown countUpDown11;
+        private NumericUpDown decimalDigitsNumUpDown;
+        private NumericUpDown digitsNumUpDown;
         private GroupBox optionsGroup22;
         private GroupBox optionsGroup23;
         private GroupBox optionsGroup24;

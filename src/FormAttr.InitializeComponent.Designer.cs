@@ -151,7 +151,7 @@ namespace Fenmeria.GDPro
             valueLabel86 = new System.Windows.Forms.Label();
             attrTabPage1 = new System.Windows.Forms.TabPage();
             optionsGroup18 = new System.Windows.Forms.GroupBox();
-            countUpDown10 = new System.Windows.Forms.NumericUpDown();
+            decimalDigitsNumUpDown = new System.Windows.Forms.NumericUpDown();
             valueLabel25 = new System.Windows.Forms.Label();
             optionsGroup28 = new System.Windows.Forms.GroupBox();
             hexDisplayRadio = new System.Windows.Forms.RadioButton();
@@ -161,7 +161,7 @@ namespace Fenmeria.GDPro
             enableCheckBox28 = new System.Windows.Forms.CheckBox();
             valueLabel26 = new System.Windows.Forms.Label();
             enableCheckBox17 = new System.Windows.Forms.CheckBox();
-            countUpDown11 = new System.Windows.Forms.NumericUpDown();
+            digitsNumUpDown = new System.Windows.Forms.NumericUpDown();
             optionsGroup19 = new System.Windows.Forms.GroupBox();
             valueLabel23 = new System.Windows.Forms.Label();
             valueLabel24 = new System.Windows.Forms.Label();
@@ -373,10 +373,10 @@ namespace Fenmeria.GDPro
             optionsGroup52.SuspendLayout();
             attrTabPage1.SuspendLayout();
             optionsGroup18.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(countUpDown10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(decimalDigitsNumUpDown)).BeginInit();
             optionsGroup28.SuspendLayout();
             floatOptionsGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(countUpDown11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(digitsNumUpDown)).BeginInit();
             optionsGroup19.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(countUpDown8)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(countUpDown9)).BeginInit();
@@ -1275,25 +1275,25 @@ namespace Fenmeria.GDPro
             this.attrTabPage1.Name = "attrTabPage1";
             this.attrTabPage1.UseVisualStyleBackColor = true;
             // optionsGroup18
-            this.optionsGroup18.Controls.Add(this.countUpDown10);
+            this.optionsGroup18.Controls.Add(this.decimalDigitsNumUpDown);
             this.optionsGroup18.Controls.Add(this.valueLabel25);
             this.optionsGroup18.Controls.Add(this.optionsGroup28);
             this.optionsGroup18.Controls.Add(this.floatOptionsGroup);
             this.optionsGroup18.Controls.Add(this.valueLabel26);
             this.optionsGroup18.Controls.Add(this.enableCheckBox17);
-            this.optionsGroup18.Controls.Add(this.countUpDown11);
+            this.optionsGroup18.Controls.Add(this.digitsNumUpDown);
             resources.ApplyResources(this.optionsGroup18, "optionsGroup18");
             this.optionsGroup18.Name = "optionsGroup18";
             this.optionsGroup18.TabStop = false;
-            // countUpDown10
-            resources.ApplyResources(this.countUpDown10, "countUpDown10");
-            this.countUpDown10.Maximum = new decimal(new int[] {
+            // decimalDigitsNumUpDown
+            resources.ApplyResources(this.decimalDigitsNumUpDown, "decimalDigitsNumUpDown");
+            this.decimalDigitsNumUpDown.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.countUpDown10.Name = "countUpDown10";
-            this.countUpDown10.ValueChanged += new System.EventHandler(this.OnDecimalDigitsNumChanged);
+            this.decimalDigitsNumUpDown.Name = "decimalDigitsNumUpDown";
+            this.decimalDigitsNumUpDown.ValueChanged += new System.EventHandler(this.OnDecimalDigitsNumChanged);
             // valueLabel25
             resources.ApplyResources(this.valueLabel25, "valueLabel25");
             this.valueLabel25.Name = "valueLabel25";
@@ -1339,25 +1339,25 @@ namespace Fenmeria.GDPro
             this.enableCheckBox17.Name = "enableCheckBox17";
             this.enableCheckBox17.UseVisualStyleBackColor = true;
             this.enableCheckBox17.Click += new System.EventHandler(this.OnPrev0FlagChanged);
-            // countUpDown11
-            resources.ApplyResources(this.countUpDown11, "countUpDown11");
-            this.countUpDown11.Maximum = new decimal(new int[] {
+            // digitsNumUpDown
+            resources.ApplyResources(this.digitsNumUpDown, "digitsNumUpDown");
+            this.digitsNumUpDown.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.countUpDown11.Minimum = new decimal(new int[] {
+            this.digitsNumUpDown.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.countUpDown11.Name = "countUpDown11";
-            this.countUpDown11.Value = new decimal(new int[] {
+            this.digitsNumUpDown.Name = "digitsNumUpDown";
+            this.digitsNumUpDown.Value = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.countUpDown11.ValueChanged += new System.EventHandler(this.OnDigitsNumChanged);
+            this.digitsNumUpDown.ValueChanged += new System.EventHandler(this.OnDigitsNumChanged);
             // optionsGroup19
             this.optionsGroup19.Controls.Add(this.valueLabel23);
             this.optionsGroup19.Controls.Add(this.valueLabel24);
@@ -2568,12 +2568,12 @@ namespace Fenmeria.GDPro
             this.attrTabPage1.ResumeLayout(false);
             this.optionsGroup18.ResumeLayout(false);
             this.optionsGroup18.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.countUpDown10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.decimalDigitsNumUpDown)).EndInit();
             this.optionsGroup28.ResumeLayout(false);
             this.optionsGroup28.PerformLayout();
             this.floatOptionsGroup.ResumeLayout(false);
             this.floatOptionsGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.countUpDown11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.digitsNumUpDown)).EndInit();
             this.optionsGroup19.ResumeLayout(false);
             this.optionsGroup19.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.countUpDown8)).EndInit();

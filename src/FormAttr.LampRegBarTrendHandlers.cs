@@ -195,10 +195,10 @@ namespace Fenmeria.GDPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDigitsNumChanged(object c, EventArgs e)
         {
-            Source.GDVar.CurrentPage.Last.Value.DigitsNum = (byte)countUpDown11.Value;
-            if (countUpDown11.Value < countUpDown10.Value)
+            Source.GDVar.CurrentPage.Last.Value.DigitsNum = (byte)digitsNumUpDown.Value;
+            if (digitsNumUpDown.Value < decimalDigitsNumUpDown.Value)
             {
-                countUpDown10.Value = countUpDown11.Value;
+                decimalDigitsNumUpDown.Value = digitsNumUpDown.Value;
             }
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
@@ -206,10 +206,10 @@ namespace Fenmeria.GDPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDecimalDigitsNumChanged(object c, EventArgs e)
         {
-            Source.GDVar.CurrentPage.Last.Value.DecimalDigitsNum = (byte)countUpDown10.Value;
-            if (countUpDown10.Value > countUpDown11.Value)
+            Source.GDVar.CurrentPage.Last.Value.DecimalDigitsNum = (byte)decimalDigitsNumUpDown.Value;
+            if (decimalDigitsNumUpDown.Value > digitsNumUpDown.Value)
             {
-                countUpDown11.Value = countUpDown10.Value;
+                digitsNumUpDown.Value = decimalDigitsNumUpDown.Value;
             }
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }

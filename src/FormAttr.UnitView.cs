@@ -298,8 +298,8 @@ namespace Fenmeria.GDPro
                     countUpDown9.Value = pUnit.MaxLimitation;
                     enableCheckBox17.Checked = pUnit.Prev_0_Flag;
 
-                    countUpDown11.Value = pUnit.DigitsNum;
-                    countUpDown10.Value = pUnit.DecimalDigitsNum;
+                    digitsNumUpDown.Value = pUnit.DigitsNum;
+                    decimalDigitsNumUpDown.Value = pUnit.DecimalDigitsNum;
 
                     enableCheckBox28.Checked = pUnit.FloatFlag;
                     // A float value fixes the register count, so the count is locked while

@@ -22,7 +22,7 @@ namespace GDPro.Tests
                 Assert.Equal(96, unit.X);   // snapped to the 24-pixel grid
                 Assert.Equal(48, unit.Y);
                 Assert.Same(Ui.Get<TabPage>(GDAppMain.FrmAttr, "attrTabPage1"), GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
-                Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown11").Value);
+                Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "digitsNumUpDown").Value);
 
                 // A picture file that is no image: its error shown, nothing is placed. The dialog
                 // opens in a folder of its own (Mono's file dialog can hang on a folder of images).
