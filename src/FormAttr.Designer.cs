@@ -120,8 +120,8 @@ namespace Fenmeria.GDPro
         private GroupBox optionsGroup3;
         private TextBox TextContentBox;
         private Label valueLabel1;
-        private CheckBox enableCheckBox1;
-        private CheckBox enableCheckBox2;
+        private CheckBox TextInverseFlagBox;
+        private CheckBox TextDoubleFlagBox;
         private Label valueLabel2;
         private Label valueLabel3;
         private GroupBox optionsGroup4;

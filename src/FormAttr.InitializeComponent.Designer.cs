@@ -25,8 +25,8 @@ namespace Fenmeria.GDPro
             TextContentBox = new System.Windows.Forms.TextBox();
             valueLabel1 = new System.Windows.Forms.Label();
             optionsGroup2 = new System.Windows.Forms.GroupBox();
-            enableCheckBox1 = new System.Windows.Forms.CheckBox();
-            enableCheckBox2 = new System.Windows.Forms.CheckBox();
+            TextInverseFlagBox = new System.Windows.Forms.CheckBox();
+            TextDoubleFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup3 = new System.Windows.Forms.GroupBox();
             valueLabel59 = new System.Windows.Forms.Label();
             valueLabel60 = new System.Windows.Forms.Label();
@@ -527,21 +527,21 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.valueLabel1, "valueLabel1");
             this.valueLabel1.Name = "valueLabel1";
             // optionsGroup2
-            this.optionsGroup2.Controls.Add(this.enableCheckBox1);
-            this.optionsGroup2.Controls.Add(this.enableCheckBox2);
+            this.optionsGroup2.Controls.Add(this.TextInverseFlagBox);
+            this.optionsGroup2.Controls.Add(this.TextDoubleFlagBox);
             resources.ApplyResources(this.optionsGroup2, "optionsGroup2");
             this.optionsGroup2.Name = "optionsGroup2";
             this.optionsGroup2.TabStop = false;
-            // enableCheckBox1
-            resources.ApplyResources(this.enableCheckBox1, "enableCheckBox1");
-            this.enableCheckBox1.Name = "enableCheckBox1";
-            this.enableCheckBox1.UseVisualStyleBackColor = true;
-            this.enableCheckBox1.Click += new System.EventHandler(this.OnTextInverseFlagChanged);
-            // enableCheckBox2
-            resources.ApplyResources(this.enableCheckBox2, "enableCheckBox2");
-            this.enableCheckBox2.Name = "enableCheckBox2";
-            this.enableCheckBox2.UseVisualStyleBackColor = true;
-            this.enableCheckBox2.Click += new System.EventHandler(this.OnTextDoubleFlagChanged);
+            // TextInverseFlagBox
+            resources.ApplyResources(this.TextInverseFlagBox, "TextInverseFlagBox");
+            this.TextInverseFlagBox.Name = "TextInverseFlagBox";
+            this.TextInverseFlagBox.UseVisualStyleBackColor = true;
+            this.TextInverseFlagBox.Click += new System.EventHandler(this.OnTextInverseFlagChanged);
+            // TextDoubleFlagBox
+            resources.ApplyResources(this.TextDoubleFlagBox, "TextDoubleFlagBox");
+            this.TextDoubleFlagBox.Name = "TextDoubleFlagBox";
+            this.TextDoubleFlagBox.UseVisualStyleBackColor = true;
+            this.TextDoubleFlagBox.Click += new System.EventHandler(this.OnTextDoubleFlagChanged);
             // optionsGroup3
             this.optionsGroup3.Controls.Add(this.valueLabel59);
             this.optionsGroup3.Controls.Add(this.valueLabel60);

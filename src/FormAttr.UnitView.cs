@@ -24,8 +24,8 @@ namespace Fenmeria.GDPro
                     // drops the remainder. For example, X = 31 is shown as 10.
                     valueLabel60.Text = (pUnit.X / 3).ToString();
                     valueLabel59.Text = (pUnit.Y / 3).ToString();
-                    enableCheckBox2.Checked = pUnit.DoubleFlag;
-                    enableCheckBox1.Checked = pUnit.InverseFlag;
+                    TextDoubleFlagBox.Checked = pUnit.DoubleFlag;
+                    TextInverseFlagBox.Checked = pUnit.InverseFlag;
                     TextContentBox.Text = pUnit.TextContent;
                     break;
                 #endregion
@@ -593,7 +593,7 @@ namespace Fenmeria.GDPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnTextDoubleFlagChanged(object sender, EventArgs e)
         {
-            GDVar.CurrentPage.Last.Value.DoubleFlag = enableCheckBox2.Checked;
+            GDVar.CurrentPage.Last.Value.DoubleFlag = TextDoubleFlagBox.Checked;
             // Repaints the edit panel directly so the change shows at once. A null PaintEventArgs
             // is passed, so that handler must not depend on it.
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
@@ -603,7 +603,7 @@ namespace Fenmeria.GDPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnTextInverseFlagChanged(object sender, EventArgs e)
         {
-            GDVar.CurrentPage.Last.Value.InverseFlag = enableCheckBox1.Checked;
+            GDVar.CurrentPage.Last.Value.InverseFlag = TextInverseFlagBox.Checked;
 
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }

@@ -88,7 +88,7 @@ namespace GDPro.Tests
             {
                 UnitRec text = Ui.Place(main.CtrlBtnText, 0, 0);
                 Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "TEMP";
-                Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "enableCheckBox2"), "OnClick", System.EventArgs.Empty);
+                Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "TextDoubleFlagBox"), "OnClick", System.EventArgs.Empty);
                 Assert.Equal("TEMP", text.TextContent);
                 Assert.True(text.DoubleFlag);
 
