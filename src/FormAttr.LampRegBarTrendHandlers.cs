@@ -344,13 +344,13 @@ namespace Fenmeria.GDPro
                 case Source.GDModelEnum.ModelGD412:
                 case Source.GDModelEnum.ModelHD7201:
                 case Source.GDModelEnum.ModelGD3708:
-                    borderX = 192 * 3;
-                    borderY = 64 * 3;
+                    borderX = Source.GDConst.GD412Width * 3;
+                    borderY = Source.GDConst.GD412Height * 3;
                     break;
                 case Source.GDModelEnum.ModelGD815:
                 case Source.GDModelEnum.ModelGD815V:
-                    borderX = 240 * 3;
-                    borderY = 128 * 3;
+                    borderX = Source.GDConst.GD815Width * 3;
+                    borderY = Source.GDConst.GD815Height * 3;
                     break;
             }
             if (!(Source.GDVar.CurrentPage.Last.Value.X + Source.GDVar.CurrentPage.Last.Value.Width < borderX))
