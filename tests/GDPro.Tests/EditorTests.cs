@@ -22,7 +22,7 @@ namespace GDPro.Tests
                 Assert.Equal(96, unit.X);   // snapped to the 24-pixel grid
                 Assert.Equal(48, unit.Y);
                 Assert.Same(Ui.Get<TabPage>(GDAppMain.FrmAttr, "attrTabPage1"), GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
-                Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "countUpDown11").Value);
+                Assert.Equal(5, Ui.Get<NumericUpDown>(GDAppMain.FrmAttr, "digitsNumUpDown").Value);
 
                 // A picture file that is no image: its error shown, nothing is placed. The dialog
                 // opens in a folder of its own (Mono's file dialog can hang on a folder of images).
@@ -87,8 +87,8 @@ namespace GDPro.Tests
             try
             {
                 UnitRec text = Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Text = "TEMP";
-                Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "enableCheckBox2"), "OnClick", System.EventArgs.Empty);
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Text = "TEMP";
+                Ui.Raise(Ui.Get<CheckBox>(GDAppMain.FrmAttr, "TextDoubleFlagBox"), "OnClick", System.EventArgs.Empty);
                 Assert.Equal("TEMP", text.TextContent);
                 Assert.True(text.DoubleFlag);
 
@@ -163,7 +163,7 @@ namespace GDPro.Tests
                 Panel page = GDAppMain.FrmEdit.PanelForImage;
                 TabPage pageTab = Ui.Get<TabPage>(GDAppMain.FrmAttr, "TabPagePageAttr");
                 Ui.Place(main.CtrlBtnText, 0, 0);
-                Ui.Get<TextBox>(GDAppMain.FrmAttr, "VarTextContentBox").Select();
+                Ui.Get<TextBox>(GDAppMain.FrmAttr, "TextContentBox").Select();
                 Ui.Mouse(page, "OnMouseDown", 400, 150);
                 Assert.Same(pageTab, GDAppMain.FrmAttr.TabCtrlAttr.SelectedTab);
 

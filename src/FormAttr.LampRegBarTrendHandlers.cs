@@ -6,7 +6,7 @@ namespace Fenmeria.GDPro
         #region Event Handlers
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnCoilNoChanged(object c, EventArgs e)
+        void OnLampCoilNoChanged(object c, EventArgs e)
         {
             int i = 0;
             switch (Source.GDHead.PLCType)
@@ -93,27 +93,27 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnDoubleFlagChanged(object c, EventArgs e)
+        void OnRegDoubleFlagChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.DoubleFlag = doubleFlagCheckBox.Checked;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnInverseFlagChanged(object c, EventArgs e)
+        void OnRegInverseFlagChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.InverseFlag = enableCheckBox11.Checked;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegStationChanged2(object c, EventArgs e)
+        void OnRegStationChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Reg.Station = (byte)RegStationNumUpDown.Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegTypeChanged2(object c, EventArgs e)
+        void OnRegTypeChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Reg.RegType = (byte)(RegTypeComboBox.SelectedIndex);
             if (Source.GDHead.PLCType == Source.PLCTypeEnum.PLC_Siemens)
@@ -144,7 +144,7 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnRegNumChanged2(object c, EventArgs e)
+        void OnRegNumChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.RegNum = (byte)RegNumNumUpDown.Value;
         }
@@ -195,10 +195,10 @@ namespace Fenmeria.GDPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDigitsNumChanged(object c, EventArgs e)
         {
-            Source.GDVar.CurrentPage.Last.Value.DigitsNum = (byte)countUpDown11.Value;
-            if (countUpDown11.Value < countUpDown10.Value)
+            Source.GDVar.CurrentPage.Last.Value.DigitsNum = (byte)digitsNumUpDown.Value;
+            if (digitsNumUpDown.Value < decimalDigitsNumUpDown.Value)
             {
-                countUpDown10.Value = countUpDown11.Value;
+                decimalDigitsNumUpDown.Value = digitsNumUpDown.Value;
             }
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
@@ -206,10 +206,10 @@ namespace Fenmeria.GDPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDecimalDigitsNumChanged(object c, EventArgs e)
         {
-            Source.GDVar.CurrentPage.Last.Value.DecimalDigitsNum = (byte)countUpDown10.Value;
-            if (countUpDown10.Value > countUpDown11.Value)
+            Source.GDVar.CurrentPage.Last.Value.DecimalDigitsNum = (byte)decimalDigitsNumUpDown.Value;
+            if (decimalDigitsNumUpDown.Value > digitsNumUpDown.Value)
             {
-                countUpDown11.Value = countUpDown10.Value;
+                digitsNumUpDown.Value = decimalDigitsNumUpDown.Value;
             }
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
@@ -270,14 +270,14 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnWidthChanged(object c, EventArgs e)
+        void OnBarWidthChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Width = (int)countUpDown13.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnHeightChanged2(object c, EventArgs e)
+        void OnBarHeightChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Height = (int)countUpDown12.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
@@ -344,13 +344,13 @@ namespace Fenmeria.GDPro
                 case Source.GDModelEnum.ModelGD412:
                 case Source.GDModelEnum.ModelHD7201:
                 case Source.GDModelEnum.ModelGD3708:
-                    borderX = 192 * 3;
-                    borderY = 64 * 3;
+                    borderX = Source.GDConst.GD412Width * 3;
+                    borderY = Source.GDConst.GD412Height * 3;
                     break;
                 case Source.GDModelEnum.ModelGD815:
                 case Source.GDModelEnum.ModelGD815V:
-                    borderX = 240 * 3;
-                    borderY = 128 * 3;
+                    borderX = Source.GDConst.GD815Width * 3;
+                    borderY = Source.GDConst.GD815Height * 3;
                     break;
             }
             if (!(Source.GDVar.CurrentPage.Last.Value.X + Source.GDVar.CurrentPage.Last.Value.Width < borderX))
@@ -412,14 +412,14 @@ namespace Fenmeria.GDPro
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnBarWidthChanged(object c, EventArgs e)
+        void OnTrendWidthChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Width = (int)countUpDown21.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void OnBarHeightChanged(object c, EventArgs e)
+        void OnTrendHeightChanged(object c, EventArgs e)
         {
             Source.GDVar.CurrentPage.Last.Value.Height = (int)countUpDown20.Value * 3;
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);

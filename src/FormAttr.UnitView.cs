@@ -13,7 +13,7 @@ namespace Fenmeria.GDPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ViewUnitAttr(UnitRec pUnit)
         {
-            int i8Loop2, i8Loop3, i8Loop4;
+            int removeRow, slot, row;
 
             switch (pUnit.UnitType)
             {
@@ -24,9 +24,9 @@ namespace Fenmeria.GDPro
                     // drops the remainder. For example, X = 31 is shown as 10.
                     valueLabel60.Text = (pUnit.X / 3).ToString();
                     valueLabel59.Text = (pUnit.Y / 3).ToString();
-                    enableCheckBox2.Checked = pUnit.DoubleFlag;
-                    enableCheckBox1.Checked = pUnit.InverseFlag;
-                    VarTextContentBox.Text = pUnit.TextContent;
+                    TextDoubleFlagBox.Checked = pUnit.DoubleFlag;
+                    TextInverseFlagBox.Checked = pUnit.InverseFlag;
+                    TextContentBox.Text = pUnit.TextContent;
                     break;
                 #endregion
 
@@ -42,11 +42,11 @@ namespace Fenmeria.GDPro
                     // The voice sub-options are usable only while unit voice is on. This state is
                     // set here from the stored flag, not from the checkbox events.
                     VarHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
-                    VarVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    VarVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-
-                    VarVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    VarVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     VarVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+
+                    VarVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    VarVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     // The voice group is enabled only for the ModelGD815V panel model, whatever
                     // the unit's own voice flag says.
                     optionsGroup46.Enabled = GDHead.GDModel == GDModelEnum.ModelGD815V;
@@ -70,36 +70,36 @@ namespace Fenmeria.GDPro
                     VarHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
                     // Rows are removed from the end toward index 1 so the remaining indexes stay
                     // valid while deleting. Row 0 is never removed by this loop.
-                    i8Loop2 = DGVVarText.RowCount - 2;
-                    while (i8Loop2 > 0)
+                    removeRow = DGVVarText.RowCount - 2;
+                    while (removeRow > 0)
                     {
-                        DGVVarText.Rows.RemoveAt(i8Loop2);
-                        i8Loop2--;
+                        DGVVarText.Rows.RemoveAt(removeRow);
+                        removeRow--;
                     }
                     // This trims the grid to a single row before the non-empty texts are appended.
                     DGVVarText.RowCount = 1;
-                    i8Loop3 = 0;
-                    i8Loop4 = 0;
-                    // i8Loop3 walks every text slot up to TextNum, while i8Loop4 counts only the
+                    slot = 0;
+                    row = 0;
+                    // slot walks every text slot up to TextNum, while row counts only the
                     // grid rows filled. Slots holding "" are skipped, so they get no row.
-                    while (i8Loop3 < pUnit.TextNum)
+                    while (slot < pUnit.TextNum)
                     {
-                        if (pUnit.TextContentArray[i8Loop3] != "")
+                        if (pUnit.TextContentArray[slot] != "")
                         {
-                            // Growing RowCount first makes sure row i8Loop4 exists before its
-                            // cells are written.
+                            // Growing RowCount first makes sure grid row [row] exists before
+                            // its cells are written.
                             DGVVarText.RowCount = DGVVarText.RowCount + 1;
                             // The first cell keeps the slot index rather than the row number, so
                             // gaps stay visible. For example, texts in slots 0 and 3 give rows
                             // showing 0 and 3.
-                            DGVVarText.Rows[i8Loop4].Cells[0].Value = i8Loop3;
-                            DGVVarText.Rows[i8Loop4].Cells[1].Value = pUnit.TextContentArray[i8Loop3];
-                            i8Loop3++;
-                            i8Loop4++;
+                            DGVVarText.Rows[row].Cells[0].Value = slot;
+                            DGVVarText.Rows[row].Cells[1].Value = pUnit.TextContentArray[slot];
+                            slot++;
+                            row++;
                         }
                         else
                         {
-                            i8Loop3++;
+                            slot++;
                         }
                     }
                     // The index cell of the first row cannot be edited, so the slot numbering
@@ -114,8 +114,8 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitFontText:
                     valueLabel64.Text = (pUnit.X / 3).ToString();
                     valueLabel63.Text = (pUnit.Y / 3).ToString();
-                    VarFontInverseFlagBox.Checked = GDVar.CurrentPage.Last.Value.InverseFlag;
-                    VarFontTextBox.Text = GDVar.CurrentPage.Last.Value.TextContent;
+                    FontInverseFlagBox.Checked = GDVar.CurrentPage.Last.Value.InverseFlag;
+                    FontTextContentBox.Text = GDVar.CurrentPage.Last.Value.TextContent;
                     break;
                 #endregion
 
@@ -124,12 +124,12 @@ namespace Fenmeria.GDPro
                 case UnitTypeEnum.UnitVarFontText:
                     valueLabel66.Text = (pUnit.X / 3).ToString();
                     valueLabel65.Text = (pUnit.Y / 3).ToString();
-                    FontInverseFlagBox.Checked = pUnit.InverseFlag;
+                    VarFontInverseFlagBox.Checked = pUnit.InverseFlag;
                     FontUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
-                    FontVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    FontVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-                    FontVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    FontVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
                     FontVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    FontVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    FontVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     optionsGroup47.Enabled = GDHead.GDModel == GDModelEnum.ModelGD815V;
 
                     VarFontTextRegStationNumUpDown.Value = pUnit.Reg.Station;
@@ -142,30 +142,30 @@ namespace Fenmeria.GDPro
                     {
                         VarFontRegNoNumUpDown.Value = pUnit.Reg.RegNo;
                     }
-                    VarFontHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
-                    VarFontDecModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
-                    i8Loop2 = DGVVarFontText.RowCount - 2;
-                    while (i8Loop2 > 0)
+                    VarFontDecModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.DEC;
+                    VarFontHexModeRadio.Checked = pUnit.DispMode == RegValueTypeEnum.HEX;
+                    removeRow = DGVVarFontText.RowCount - 2;
+                    while (removeRow > 0)
                     {
-                        DGVVarFontText.Rows.RemoveAt(i8Loop2);
-                        i8Loop2--;
+                        DGVVarFontText.Rows.RemoveAt(removeRow);
+                        removeRow--;
                     }
                     DGVVarFontText.RowCount = 1;
-                    i8Loop3 = 0;
-                    i8Loop4 = 0;
-                    while (i8Loop3 < pUnit.TextNum)
+                    slot = 0;
+                    row = 0;
+                    while (slot < pUnit.TextNum)
                     {
-                        if (pUnit.TextContentArray[i8Loop3] != "")
+                        if (pUnit.TextContentArray[slot] != "")
                         {
                             DGVVarFontText.RowCount = DGVVarFontText.RowCount + 1;
-                            DGVVarFontText.Rows[i8Loop4].Cells[0].Value = i8Loop3;
-                            DGVVarFontText.Rows[i8Loop4].Cells[1].Value = pUnit.TextContentArray[i8Loop3];
-                            i8Loop3++;
-                            i8Loop4++;
+                            DGVVarFontText.Rows[row].Cells[0].Value = slot;
+                            DGVVarFontText.Rows[row].Cells[1].Value = pUnit.TextContentArray[slot];
+                            slot++;
+                            row++;
                         }
                         else
                         {
-                            i8Loop3++;
+                            slot++;
                         }
                     }
                     DGVVarFontText.Rows[0].Cells[0].ReadOnly = true;
@@ -202,16 +202,16 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitLamp:
-                    valueLabel84.Text = (pUnit.X / 3).ToString();
-                    lampInfoLabel.Text = (pUnit.Y / 3).ToString();
-                    CharDoubleFlagBox.Checked = pUnit.DoubleFlag;
-                    AsciiUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
-                    AsciiHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
-                    AsciiHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
-                    AsciiVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
-                    AsciiVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
-                    AsciiVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    lampXLabel.Text = (pUnit.X / 3).ToString();
+                    lampYLabel.Text = (pUnit.Y / 3).ToString();
+                    LampDoubleFlagBox.Checked = pUnit.DoubleFlag;
+                    LampUseUnitVoiceBox.Checked = pUnit.UseUnitVoice;
+                    LampHiddenWhenUseVoiceBox.Checked = pUnit.HiddenWhenUseVoice;
+                    LampHiddenWhenUseVoiceBox.Enabled = pUnit.UseUnitVoice;
+                    LampVoicerManRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerMan;
+                    LampVoicerManRadio.Enabled = pUnit.UseUnitVoice;
+                    LampVoicerWomanRadio.Checked = pUnit.Voicer == VoicerEnum.VoicerWoman;
+                    LampVoicerWomanRadio.Enabled = pUnit.UseUnitVoice;
                     // Voice options for a lamp need both lamp text turned on and the ModelGD815V
                     // model.
                     optionsGroup48.Enabled = pUnit.UseLampText == true && GDHead.GDModel == GDModelEnum.ModelGD815V;
@@ -298,8 +298,8 @@ namespace Fenmeria.GDPro
                     countUpDown9.Value = pUnit.MaxLimitation;
                     enableCheckBox17.Checked = pUnit.Prev_0_Flag;
 
-                    countUpDown11.Value = pUnit.DigitsNum;
-                    countUpDown10.Value = pUnit.DecimalDigitsNum;
+                    digitsNumUpDown.Value = pUnit.DigitsNum;
+                    decimalDigitsNumUpDown.Value = pUnit.DecimalDigitsNum;
 
                     enableCheckBox28.Checked = pUnit.FloatFlag;
                     // A float value fixes the register count, so the count is locked while
@@ -424,8 +424,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitFuncKey:
-                    valueLabel78.Text = (pUnit.X / 3).ToString();
-                    rangeLabel.Text = (pUnit.Y / 3).ToString();
+                    funcKeyXLabel.Text = (pUnit.X / 3).ToString();
+                    funcKeyYLabel.Text = (pUnit.Y / 3).ToString();
                     doubleCheckBox.Checked = pUnit.DoubleFlag;
                     enableCheckBox21.Checked = pUnit.InverseFlag;
                     FuncKeyTypeComboBox.SelectedIndex = (pUnit.FuncKeyType <= (FuncKeyTypeComboBox.Items.Count - 1)) ? pUnit.FuncKeyType : -1;
@@ -433,15 +433,15 @@ namespace Fenmeria.GDPro
                     enableCheckBox25.Checked = pUnit.WithHand;
                     enableCheckBox24.Checked = pUnit.HiddenFlag;
                     enableCheckBox23.Checked = pUnit.EncryptFlag;
-                    modeRadio13.Checked = pUnit.Func == KeyFunctionEnum.SetCoil;
-                    modeRadio11.Checked = pUnit.Func == KeyFunctionEnum.SetReg;
+                    setCoilRadio.Checked = pUnit.Func == KeyFunctionEnum.SetCoil;
+                    setRegRadio.Checked = pUnit.Func == KeyFunctionEnum.SetReg;
                     jumpObjRadio.Checked = pUnit.Func == KeyFunctionEnum.JumpObj;
 
                     // Only the options group of the selected key function is enabled. The settings
                     // for coil, register and jump are still all loaded, so they are kept if the
                     // user switches function.
-                    coilOptionsGroup.Enabled = modeRadio13.Checked;
-                    optionsGroup41.Enabled = modeRadio11.Checked;
+                    coilOptionsGroup.Enabled = setCoilRadio.Checked;
+                    regOptionsGroup.Enabled = setRegRadio.Checked;
                     jumpOptionsGroup.Enabled = jumpObjRadio.Checked;
 
                     // The double, inverse and with-hand checkboxes are locked while the key is
@@ -560,8 +560,8 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitLamp:
-                    valueLabel84.Text = sTmpX;
-                    lampInfoLabel.Text = sTmpY;
+                    lampXLabel.Text = sTmpX;
+                    lampYLabel.Text = sTmpY;
                     break;
 
                 case UnitTypeEnum.UnitReg:
@@ -585,15 +585,15 @@ namespace Fenmeria.GDPro
                     break;
 
                 case UnitTypeEnum.UnitFuncKey:
-                    valueLabel78.Text = sTmpX;
-                    rangeLabel.Text = sTmpY;
+                    funcKeyXLabel.Text = sTmpX;
+                    funcKeyYLabel.Text = sTmpY;
                     break;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnDoubleFlagChanged3(object sender, EventArgs e)
+        private void OnTextDoubleFlagChanged(object sender, EventArgs e)
         {
-            GDVar.CurrentPage.Last.Value.DoubleFlag = enableCheckBox2.Checked;
+            GDVar.CurrentPage.Last.Value.DoubleFlag = TextDoubleFlagBox.Checked;
             // Repaints the edit panel directly so the change shows at once. A null PaintEventArgs
             // is passed, so that handler must not depend on it.
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
@@ -601,9 +601,9 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnInverseFlagChanged3(object sender, EventArgs e)
+        private void OnTextInverseFlagChanged(object sender, EventArgs e)
         {
-            GDVar.CurrentPage.Last.Value.InverseFlag = enableCheckBox1.Checked;
+            GDVar.CurrentPage.Last.Value.InverseFlag = TextInverseFlagBox.Checked;
 
             GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
         }

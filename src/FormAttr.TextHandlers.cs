@@ -9,11 +9,11 @@ namespace Fenmeria.GDPro
 	public partial class FormAttr : DockContent
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarTextChanged(object c, EventArgs e)
+		private void OnTextContentChanged(object c, EventArgs e)
 		{
 			// Every edit writes to the last element of the current page, which is treated as the
 			// selected element, and then repaints the preview.
-			GDVar.CurrentPage.Last.Value.TextContent = VarTextContentBox.Text;
+			GDVar.CurrentPage.Last.Value.TextContent = TextContentBox.Text;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,8 +35,8 @@ namespace Fenmeria.GDPro
 			// The voice options apply only while unit voice is on, so they are enabled together
 			// with it.
 			VarHiddenWhenUseVoiceBox.Enabled = VarUseUnitVoiceBox.Checked;
-			VarVoicerWomanRadio.Enabled = VarUseUnitVoiceBox.Checked;
 			VarVoicerManRadio.Enabled = VarUseUnitVoiceBox.Checked;
+			VarVoicerWomanRadio.Enabled = VarUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarHiddenWhenUseVoiceChanged(object c, EventArgs e)
@@ -47,13 +47,13 @@ namespace Fenmeria.GDPro
 		private void OnVarVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			VarVoicerManRadio.Checked = false;
+			VarVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			VarVoicerWomanRadio.Checked = false;
+			VarVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarTextStationChanged(object c, EventArgs e)
@@ -280,9 +280,9 @@ namespace Fenmeria.GDPro
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarFontInverseFlagChanged(object c, EventArgs e)
+		private void OnFontInverseFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.InverseFlag = VarFontInverseFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.InverseFlag = FontInverseFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -301,15 +301,15 @@ namespace Fenmeria.GDPro
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnVarFontTextChanged(object c, EventArgs e)
+		private void OnFontTextContentChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.TextContent = VarFontTextBox.Text;
+			GDVar.CurrentPage.Last.Value.TextContent = FontTextContentBox.Text;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnFontInverseFlagChanged(object c, EventArgs e)
+		private void OnVarFontInverseFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.InverseFlag = FontInverseFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.InverseFlag = VarFontInverseFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -317,20 +317,20 @@ namespace Fenmeria.GDPro
 		{
 			GDVar.CurrentPage.Last.Value.UseUnitVoice = FontUseUnitVoiceBox.Checked;
 			// Same rule as the other voice box. This panel has no hide-when-voiced option.
-			FontVoicerWomanRadio.Enabled = FontUseUnitVoiceBox.Checked;
 			FontVoicerManRadio.Enabled = FontUseUnitVoiceBox.Checked;
+			FontVoicerWomanRadio.Enabled = FontUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			FontVoicerManRadio.Checked = false;
+			FontVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			FontVoicerWomanRadio.Checked = false;
+			FontVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontStationChanged(object c, EventArgs e)
@@ -362,13 +362,13 @@ namespace Fenmeria.GDPro
 		private void OnVarFontDecModeChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.DispMode = RegValueTypeEnum.DEC;
-			VarFontDecModeRadio.Checked = false;
+			VarFontHexModeRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontHexModeChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.DispMode = RegValueTypeEnum.HEX;
-			VarFontHexModeRadio.Checked = false;
+			VarFontDecModeRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnVarFontMouseDown(object c, MouseEventArgs e)
@@ -572,35 +572,35 @@ namespace Fenmeria.GDPro
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCharDoubleFlagChanged(object c, EventArgs e)
+		private void OnLampDoubleFlagChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.DoubleFlag = CharDoubleFlagBox.Checked;
+			GDVar.CurrentPage.Last.Value.DoubleFlag = LampDoubleFlagBox.Checked;
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiUseUnitVoiceChanged(object c, EventArgs e)
+		private void OnLampUseUnitVoiceChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.UseUnitVoice = AsciiUseUnitVoiceBox.Checked;
-			AsciiHiddenWhenUseVoiceBox.Enabled = AsciiUseUnitVoiceBox.Checked;
-			AsciiVoicerWomanRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
-			AsciiVoicerManRadio.Enabled = AsciiUseUnitVoiceBox.Checked;
+			GDVar.CurrentPage.Last.Value.UseUnitVoice = LampUseUnitVoiceBox.Checked;
+			LampHiddenWhenUseVoiceBox.Enabled = LampUseUnitVoiceBox.Checked;
+			LampVoicerManRadio.Enabled = LampUseUnitVoiceBox.Checked;
+			LampVoicerWomanRadio.Enabled = LampUseUnitVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiHiddenWhenUseVoiceChanged(object c, EventArgs e)
+		private void OnLampHiddenWhenUseVoiceChanged(object c, EventArgs e)
 		{
-			GDVar.CurrentPage.Last.Value.HiddenWhenUseVoice = AsciiHiddenWhenUseVoiceBox.Checked;
+			GDVar.CurrentPage.Last.Value.HiddenWhenUseVoice = LampHiddenWhenUseVoiceBox.Checked;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiVoicerManChecked(object c, EventArgs e)
+		private void OnLampVoicerManChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerMan;
-			AsciiVoicerManRadio.Checked = false;
+			LampVoicerWomanRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAsciiVoicerWomanChecked(object c, EventArgs e)
+		private void OnLampVoicerWomanChecked(object c, EventArgs e)
 		{
 			GDVar.CurrentPage.Last.Value.Voicer = VoicerEnum.VoicerWoman;
-			AsciiVoicerWomanRadio.Checked = false;
+			LampVoicerManRadio.Checked = false;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnLampCoilStationChanged(object c, EventArgs e)

@@ -22,11 +22,11 @@ namespace Fenmeria.GDPro
             headerLabel2 = new System.Windows.Forms.Label();
             TabPageText = new System.Windows.Forms.TabPage();
             optionsGroup1 = new System.Windows.Forms.GroupBox();
-            VarTextContentBox = new System.Windows.Forms.TextBox();
+            TextContentBox = new System.Windows.Forms.TextBox();
             valueLabel1 = new System.Windows.Forms.Label();
             optionsGroup2 = new System.Windows.Forms.GroupBox();
-            enableCheckBox1 = new System.Windows.Forms.CheckBox();
-            enableCheckBox2 = new System.Windows.Forms.CheckBox();
+            TextInverseFlagBox = new System.Windows.Forms.CheckBox();
+            TextDoubleFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup3 = new System.Windows.Forms.GroupBox();
             valueLabel59 = new System.Windows.Forms.Label();
             valueLabel60 = new System.Windows.Forms.Label();
@@ -35,8 +35,8 @@ namespace Fenmeria.GDPro
             TabPageVarText = new System.Windows.Forms.TabPage();
             optionsGroup46 = new System.Windows.Forms.GroupBox();
             VarHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
-            VarVoicerManRadio = new System.Windows.Forms.RadioButton();
             VarVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            VarVoicerManRadio = new System.Windows.Forms.RadioButton();
             VarUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup4 = new System.Windows.Forms.GroupBox();
             DGVVarText = new System.Windows.Forms.DataGridView();
@@ -63,11 +63,11 @@ namespace Fenmeria.GDPro
             valueLabel58 = new System.Windows.Forms.Label();
             TabPageFontText = new System.Windows.Forms.TabPage();
             optionsGroup7 = new System.Windows.Forms.GroupBox();
-            VarFontTextBox = new System.Windows.Forms.TextBox();
+            FontTextContentBox = new System.Windows.Forms.TextBox();
             valueLabel6 = new System.Windows.Forms.Label();
             optionsGroup8 = new System.Windows.Forms.GroupBox();
             actionButton1 = new System.Windows.Forms.Button();
-            VarFontInverseFlagBox = new System.Windows.Forms.CheckBox();
+            FontInverseFlagBox = new System.Windows.Forms.CheckBox();
             fontInfoGroup = new System.Windows.Forms.GroupBox();
             valueLabel63 = new System.Windows.Forms.Label();
             valueLabel64 = new System.Windows.Forms.Label();
@@ -75,8 +75,8 @@ namespace Fenmeria.GDPro
             valueLabel8 = new System.Windows.Forms.Label();
             TabPageVarFontText = new System.Windows.Forms.TabPage();
             optionsGroup47 = new System.Windows.Forms.GroupBox();
-            FontVoicerManRadio = new System.Windows.Forms.RadioButton();
             FontVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            FontVoicerManRadio = new System.Windows.Forms.RadioButton();
             FontUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup10 = new System.Windows.Forms.GroupBox();
             DGVVarFontText = new System.Windows.Forms.DataGridView();
@@ -89,13 +89,13 @@ namespace Fenmeria.GDPro
             VarFontTextRegTypeComboBox = new System.Windows.Forms.ComboBox();
             VarFontRegNoNumUpDown = new System.Windows.Forms.NumericUpDown();
             VarFontTextRegStationNumUpDown = new System.Windows.Forms.NumericUpDown();
-            VarFontDecModeRadio = new System.Windows.Forms.RadioButton();
             VarFontHexModeRadio = new System.Windows.Forms.RadioButton();
+            VarFontDecModeRadio = new System.Windows.Forms.RadioButton();
             valueLabel15 = new System.Windows.Forms.Label();
             VarFontTextRegStationLabel = new System.Windows.Forms.Label();
             optionsGroup12 = new System.Windows.Forms.GroupBox();
             actionButton2 = new System.Windows.Forms.Button();
-            FontInverseFlagBox = new System.Windows.Forms.CheckBox();
+            VarFontInverseFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup13 = new System.Windows.Forms.GroupBox();
             valueLabel65 = new System.Windows.Forms.Label();
             valueLabel66 = new System.Windows.Forms.Label();
@@ -123,10 +123,10 @@ namespace Fenmeria.GDPro
             valueLabel17 = new System.Windows.Forms.Label();
             attrTabPage6 = new System.Windows.Forms.TabPage();
             optionsGroup48 = new System.Windows.Forms.GroupBox();
-            AsciiHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
-            AsciiVoicerManRadio = new System.Windows.Forms.RadioButton();
-            AsciiVoicerWomanRadio = new System.Windows.Forms.RadioButton();
-            AsciiUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
+            LampHiddenWhenUseVoiceBox = new System.Windows.Forms.CheckBox();
+            LampVoicerWomanRadio = new System.Windows.Forms.RadioButton();
+            LampVoicerManRadio = new System.Windows.Forms.RadioButton();
+            LampUseUnitVoiceBox = new System.Windows.Forms.CheckBox();
             optionsGroup49 = new System.Windows.Forms.GroupBox();
             enableCheckBox34 = new System.Windows.Forms.CheckBox();
             valueLabel80 = new System.Windows.Forms.Label();
@@ -143,15 +143,15 @@ namespace Fenmeria.GDPro
             LampCoilStationNumUpDown = new System.Windows.Forms.NumericUpDown();
             LampCoilStationLabel = new System.Windows.Forms.Label();
             optionsGroup51 = new System.Windows.Forms.GroupBox();
-            CharDoubleFlagBox = new System.Windows.Forms.CheckBox();
+            LampDoubleFlagBox = new System.Windows.Forms.CheckBox();
             optionsGroup52 = new System.Windows.Forms.GroupBox();
-            lampInfoLabel = new System.Windows.Forms.Label();
-            valueLabel84 = new System.Windows.Forms.Label();
+            lampYLabel = new System.Windows.Forms.Label();
+            lampXLabel = new System.Windows.Forms.Label();
             valueLabel85 = new System.Windows.Forms.Label();
             valueLabel86 = new System.Windows.Forms.Label();
             attrTabPage1 = new System.Windows.Forms.TabPage();
             optionsGroup18 = new System.Windows.Forms.GroupBox();
-            countUpDown10 = new System.Windows.Forms.NumericUpDown();
+            decimalDigitsNumUpDown = new System.Windows.Forms.NumericUpDown();
             valueLabel25 = new System.Windows.Forms.Label();
             optionsGroup28 = new System.Windows.Forms.GroupBox();
             hexDisplayRadio = new System.Windows.Forms.RadioButton();
@@ -161,7 +161,7 @@ namespace Fenmeria.GDPro
             enableCheckBox28 = new System.Windows.Forms.CheckBox();
             valueLabel26 = new System.Windows.Forms.Label();
             enableCheckBox17 = new System.Windows.Forms.CheckBox();
-            countUpDown11 = new System.Windows.Forms.NumericUpDown();
+            digitsNumUpDown = new System.Windows.Forms.NumericUpDown();
             optionsGroup19 = new System.Windows.Forms.GroupBox();
             valueLabel23 = new System.Windows.Forms.Label();
             valueLabel24 = new System.Windows.Forms.Label();
@@ -270,7 +270,7 @@ namespace Fenmeria.GDPro
             valueLabel49 = new System.Windows.Forms.Label();
             attrTabPage5 = new System.Windows.Forms.TabPage();
             optionsGroup40 = new System.Windows.Forms.GroupBox();
-            optionsGroup41 = new System.Windows.Forms.GroupBox();
+            regOptionsGroup = new System.Windows.Forms.GroupBox();
             countUpDown30 = new System.Windows.Forms.NumericUpDown();
             valueLabel55 = new System.Windows.Forms.Label();
             FuncKeyRegNumNumUpDown = new System.Windows.Forms.NumericUpDown();
@@ -280,9 +280,9 @@ namespace Fenmeria.GDPro
             valueLabel54 = new System.Windows.Forms.Label();
             FuncKeyRegStationNumUpDown = new System.Windows.Forms.NumericUpDown();
             FuncKeyRegStationLabel = new System.Windows.Forms.Label();
-            modeRadio11 = new System.Windows.Forms.RadioButton();
+            setRegRadio = new System.Windows.Forms.RadioButton();
             jumpObjRadio = new System.Windows.Forms.RadioButton();
-            modeRadio13 = new System.Windows.Forms.RadioButton();
+            setCoilRadio = new System.Windows.Forms.RadioButton();
             enableCheckBox23 = new System.Windows.Forms.CheckBox();
             enableCheckBox24 = new System.Windows.Forms.CheckBox();
             enableCheckBox25 = new System.Windows.Forms.CheckBox();
@@ -310,8 +310,8 @@ namespace Fenmeria.GDPro
             enableCheckBox21 = new System.Windows.Forms.CheckBox();
             doubleCheckBox = new System.Windows.Forms.CheckBox();
             optionsGroup38 = new System.Windows.Forms.GroupBox();
-            rangeLabel = new System.Windows.Forms.Label();
-            valueLabel78 = new System.Windows.Forms.Label();
+            funcKeyYLabel = new System.Windows.Forms.Label();
+            funcKeyXLabel = new System.Windows.Forms.Label();
             valueLabel50 = new System.Windows.Forms.Label();
             valueLabel51 = new System.Windows.Forms.Label();
             valueTextBox3 = new System.Windows.Forms.TextBox();
@@ -373,10 +373,10 @@ namespace Fenmeria.GDPro
             optionsGroup52.SuspendLayout();
             attrTabPage1.SuspendLayout();
             optionsGroup18.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(countUpDown10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(decimalDigitsNumUpDown)).BeginInit();
             optionsGroup28.SuspendLayout();
             floatOptionsGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(countUpDown11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(digitsNumUpDown)).BeginInit();
             optionsGroup19.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(countUpDown8)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(countUpDown9)).BeginInit();
@@ -425,7 +425,7 @@ namespace Fenmeria.GDPro
             optionsGroup37.SuspendLayout();
             attrTabPage5.SuspendLayout();
             optionsGroup40.SuspendLayout();
-            optionsGroup41.SuspendLayout();
+            regOptionsGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(countUpDown30)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(FuncKeyRegNumNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(funcKeyRegNoUpDown)).BeginInit();
@@ -514,34 +514,34 @@ namespace Fenmeria.GDPro
             this.TabPageText.Name = "TabPageText";
             this.TabPageText.UseVisualStyleBackColor = true;
             // optionsGroup1
-            this.optionsGroup1.Controls.Add(this.VarTextContentBox);
+            this.optionsGroup1.Controls.Add(this.TextContentBox);
             this.optionsGroup1.Controls.Add(this.valueLabel1);
             resources.ApplyResources(this.optionsGroup1, "optionsGroup1");
             this.optionsGroup1.Name = "optionsGroup1";
             this.optionsGroup1.TabStop = false;
-            // VarTextContentBox
-            resources.ApplyResources(this.VarTextContentBox, "VarTextContentBox");
-            this.VarTextContentBox.Name = "VarTextContentBox";
-            this.VarTextContentBox.TextChanged += new System.EventHandler(this.OnVarTextChanged);
+            // TextContentBox
+            resources.ApplyResources(this.TextContentBox, "TextContentBox");
+            this.TextContentBox.Name = "TextContentBox";
+            this.TextContentBox.TextChanged += new System.EventHandler(this.OnTextContentChanged);
             // valueLabel1
             resources.ApplyResources(this.valueLabel1, "valueLabel1");
             this.valueLabel1.Name = "valueLabel1";
             // optionsGroup2
-            this.optionsGroup2.Controls.Add(this.enableCheckBox1);
-            this.optionsGroup2.Controls.Add(this.enableCheckBox2);
+            this.optionsGroup2.Controls.Add(this.TextInverseFlagBox);
+            this.optionsGroup2.Controls.Add(this.TextDoubleFlagBox);
             resources.ApplyResources(this.optionsGroup2, "optionsGroup2");
             this.optionsGroup2.Name = "optionsGroup2";
             this.optionsGroup2.TabStop = false;
-            // enableCheckBox1
-            resources.ApplyResources(this.enableCheckBox1, "enableCheckBox1");
-            this.enableCheckBox1.Name = "enableCheckBox1";
-            this.enableCheckBox1.UseVisualStyleBackColor = true;
-            this.enableCheckBox1.Click += new System.EventHandler(this.OnInverseFlagChanged3);
-            // enableCheckBox2
-            resources.ApplyResources(this.enableCheckBox2, "enableCheckBox2");
-            this.enableCheckBox2.Name = "enableCheckBox2";
-            this.enableCheckBox2.UseVisualStyleBackColor = true;
-            this.enableCheckBox2.Click += new System.EventHandler(this.OnDoubleFlagChanged3);
+            // TextInverseFlagBox
+            resources.ApplyResources(this.TextInverseFlagBox, "TextInverseFlagBox");
+            this.TextInverseFlagBox.Name = "TextInverseFlagBox";
+            this.TextInverseFlagBox.UseVisualStyleBackColor = true;
+            this.TextInverseFlagBox.Click += new System.EventHandler(this.OnTextInverseFlagChanged);
+            // TextDoubleFlagBox
+            resources.ApplyResources(this.TextDoubleFlagBox, "TextDoubleFlagBox");
+            this.TextDoubleFlagBox.Name = "TextDoubleFlagBox";
+            this.TextDoubleFlagBox.UseVisualStyleBackColor = true;
+            this.TextDoubleFlagBox.Click += new System.EventHandler(this.OnTextDoubleFlagChanged);
             // optionsGroup3
             this.optionsGroup3.Controls.Add(this.valueLabel59);
             this.optionsGroup3.Controls.Add(this.valueLabel60);
@@ -573,8 +573,8 @@ namespace Fenmeria.GDPro
             this.TabPageVarText.UseVisualStyleBackColor = true;
             // optionsGroup46
             this.optionsGroup46.Controls.Add(this.VarHiddenWhenUseVoiceBox);
-            this.optionsGroup46.Controls.Add(this.VarVoicerManRadio);
             this.optionsGroup46.Controls.Add(this.VarVoicerWomanRadio);
+            this.optionsGroup46.Controls.Add(this.VarVoicerManRadio);
             this.optionsGroup46.Controls.Add(this.VarUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup46, "optionsGroup46");
             this.optionsGroup46.Name = "optionsGroup46";
@@ -584,18 +584,18 @@ namespace Fenmeria.GDPro
             this.VarHiddenWhenUseVoiceBox.Name = "VarHiddenWhenUseVoiceBox";
             this.VarHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
             this.VarHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnVarHiddenWhenUseVoiceChanged);
-            // VarVoicerManRadio
-            resources.ApplyResources(this.VarVoicerManRadio, "VarVoicerManRadio");
-            this.VarVoicerManRadio.Name = "VarVoicerManRadio";
-            this.VarVoicerManRadio.TabStop = true;
-            this.VarVoicerManRadio.UseVisualStyleBackColor = true;
-            this.VarVoicerManRadio.Click += new System.EventHandler(this.OnVarVoicerWomanChecked);
             // VarVoicerWomanRadio
             resources.ApplyResources(this.VarVoicerWomanRadio, "VarVoicerWomanRadio");
             this.VarVoicerWomanRadio.Name = "VarVoicerWomanRadio";
             this.VarVoicerWomanRadio.TabStop = true;
             this.VarVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.VarVoicerWomanRadio.Click += new System.EventHandler(this.OnVarVoicerManChecked);
+            this.VarVoicerWomanRadio.Click += new System.EventHandler(this.OnVarVoicerWomanChecked);
+            // VarVoicerManRadio
+            resources.ApplyResources(this.VarVoicerManRadio, "VarVoicerManRadio");
+            this.VarVoicerManRadio.Name = "VarVoicerManRadio";
+            this.VarVoicerManRadio.TabStop = true;
+            this.VarVoicerManRadio.UseVisualStyleBackColor = true;
+            this.VarVoicerManRadio.Click += new System.EventHandler(this.OnVarVoicerManChecked);
             // VarUseUnitVoiceBox
             resources.ApplyResources(this.VarUseUnitVoiceBox, "VarUseUnitVoiceBox");
             this.VarUseUnitVoiceBox.Name = "VarUseUnitVoiceBox";
@@ -744,21 +744,21 @@ namespace Fenmeria.GDPro
             this.TabPageFontText.Name = "TabPageFontText";
             this.TabPageFontText.UseVisualStyleBackColor = true;
             // optionsGroup7
-            this.optionsGroup7.Controls.Add(this.VarFontTextBox);
+            this.optionsGroup7.Controls.Add(this.FontTextContentBox);
             this.optionsGroup7.Controls.Add(this.valueLabel6);
             resources.ApplyResources(this.optionsGroup7, "optionsGroup7");
             this.optionsGroup7.Name = "optionsGroup7";
             this.optionsGroup7.TabStop = false;
-            // VarFontTextBox
-            resources.ApplyResources(this.VarFontTextBox, "VarFontTextBox");
-            this.VarFontTextBox.Name = "VarFontTextBox";
-            this.VarFontTextBox.TextChanged += new System.EventHandler(this.OnVarFontTextChanged);
+            // FontTextContentBox
+            resources.ApplyResources(this.FontTextContentBox, "FontTextContentBox");
+            this.FontTextContentBox.Name = "FontTextContentBox";
+            this.FontTextContentBox.TextChanged += new System.EventHandler(this.OnFontTextContentChanged);
             // valueLabel6
             resources.ApplyResources(this.valueLabel6, "valueLabel6");
             this.valueLabel6.Name = "valueLabel6";
             // optionsGroup8
             this.optionsGroup8.Controls.Add(this.actionButton1);
-            this.optionsGroup8.Controls.Add(this.VarFontInverseFlagBox);
+            this.optionsGroup8.Controls.Add(this.FontInverseFlagBox);
             resources.ApplyResources(this.optionsGroup8, "optionsGroup8");
             this.optionsGroup8.Name = "optionsGroup8";
             this.optionsGroup8.TabStop = false;
@@ -767,11 +767,11 @@ namespace Fenmeria.GDPro
             this.actionButton1.Name = "actionButton1";
             this.actionButton1.UseVisualStyleBackColor = true;
             this.actionButton1.Click += new System.EventHandler(this.OnVarFontSelectClicked);
-            // VarFontInverseFlagBox
-            resources.ApplyResources(this.VarFontInverseFlagBox, "VarFontInverseFlagBox");
-            this.VarFontInverseFlagBox.Name = "VarFontInverseFlagBox";
-            this.VarFontInverseFlagBox.UseVisualStyleBackColor = true;
-            this.VarFontInverseFlagBox.Click += new System.EventHandler(this.OnVarFontInverseFlagChanged);
+            // FontInverseFlagBox
+            resources.ApplyResources(this.FontInverseFlagBox, "FontInverseFlagBox");
+            this.FontInverseFlagBox.Name = "FontInverseFlagBox";
+            this.FontInverseFlagBox.UseVisualStyleBackColor = true;
+            this.FontInverseFlagBox.Click += new System.EventHandler(this.OnFontInverseFlagChanged);
             // fontInfoGroup
             this.fontInfoGroup.Controls.Add(this.valueLabel63);
             this.fontInfoGroup.Controls.Add(this.valueLabel64);
@@ -802,24 +802,24 @@ namespace Fenmeria.GDPro
             this.TabPageVarFontText.Name = "TabPageVarFontText";
             this.TabPageVarFontText.UseVisualStyleBackColor = true;
             // optionsGroup47
-            this.optionsGroup47.Controls.Add(this.FontVoicerManRadio);
             this.optionsGroup47.Controls.Add(this.FontVoicerWomanRadio);
+            this.optionsGroup47.Controls.Add(this.FontVoicerManRadio);
             this.optionsGroup47.Controls.Add(this.FontUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup47, "optionsGroup47");
             this.optionsGroup47.Name = "optionsGroup47";
             this.optionsGroup47.TabStop = false;
-            // FontVoicerManRadio
-            resources.ApplyResources(this.FontVoicerManRadio, "FontVoicerManRadio");
-            this.FontVoicerManRadio.Name = "FontVoicerManRadio";
-            this.FontVoicerManRadio.TabStop = true;
-            this.FontVoicerManRadio.UseVisualStyleBackColor = true;
-            this.FontVoicerManRadio.Click += new System.EventHandler(this.OnVarFontVoicerWomanChecked);
             // FontVoicerWomanRadio
             resources.ApplyResources(this.FontVoicerWomanRadio, "FontVoicerWomanRadio");
             this.FontVoicerWomanRadio.Name = "FontVoicerWomanRadio";
             this.FontVoicerWomanRadio.TabStop = true;
             this.FontVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.FontVoicerWomanRadio.Click += new System.EventHandler(this.OnVarFontVoicerManChecked);
+            this.FontVoicerWomanRadio.Click += new System.EventHandler(this.OnVarFontVoicerWomanChecked);
+            // FontVoicerManRadio
+            resources.ApplyResources(this.FontVoicerManRadio, "FontVoicerManRadio");
+            this.FontVoicerManRadio.Name = "FontVoicerManRadio";
+            this.FontVoicerManRadio.TabStop = true;
+            this.FontVoicerManRadio.UseVisualStyleBackColor = true;
+            this.FontVoicerManRadio.Click += new System.EventHandler(this.OnVarFontVoicerManChecked);
             // FontUseUnitVoiceBox
             resources.ApplyResources(this.FontUseUnitVoiceBox, "FontUseUnitVoiceBox");
             this.FontUseUnitVoiceBox.Name = "FontUseUnitVoiceBox";
@@ -878,8 +878,8 @@ namespace Fenmeria.GDPro
             this.optionsGroup11.Controls.Add(this.VarFontTextRegTypeComboBox);
             this.optionsGroup11.Controls.Add(this.VarFontRegNoNumUpDown);
             this.optionsGroup11.Controls.Add(this.VarFontTextRegStationNumUpDown);
-            this.optionsGroup11.Controls.Add(this.VarFontDecModeRadio);
             this.optionsGroup11.Controls.Add(this.VarFontHexModeRadio);
+            this.optionsGroup11.Controls.Add(this.VarFontDecModeRadio);
             this.optionsGroup11.Controls.Add(this.valueLabel15);
             this.optionsGroup11.Controls.Add(this.VarFontTextRegStationLabel);
             resources.ApplyResources(this.optionsGroup11, "optionsGroup11");
@@ -907,18 +907,18 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.VarFontTextRegStationNumUpDown, "VarFontTextRegStationNumUpDown");
             this.VarFontTextRegStationNumUpDown.Name = "VarFontTextRegStationNumUpDown";
             this.VarFontTextRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnVarFontStationChanged);
-            // VarFontDecModeRadio
-            resources.ApplyResources(this.VarFontDecModeRadio, "VarFontDecModeRadio");
-            this.VarFontDecModeRadio.Name = "VarFontDecModeRadio";
-            this.VarFontDecModeRadio.TabStop = true;
-            this.VarFontDecModeRadio.UseVisualStyleBackColor = true;
-            this.VarFontDecModeRadio.Click += new System.EventHandler(this.OnVarFontHexModeChecked);
             // VarFontHexModeRadio
             resources.ApplyResources(this.VarFontHexModeRadio, "VarFontHexModeRadio");
             this.VarFontHexModeRadio.Name = "VarFontHexModeRadio";
             this.VarFontHexModeRadio.TabStop = true;
             this.VarFontHexModeRadio.UseVisualStyleBackColor = true;
-            this.VarFontHexModeRadio.Click += new System.EventHandler(this.OnVarFontDecModeChecked);
+            this.VarFontHexModeRadio.Click += new System.EventHandler(this.OnVarFontHexModeChecked);
+            // VarFontDecModeRadio
+            resources.ApplyResources(this.VarFontDecModeRadio, "VarFontDecModeRadio");
+            this.VarFontDecModeRadio.Name = "VarFontDecModeRadio";
+            this.VarFontDecModeRadio.TabStop = true;
+            this.VarFontDecModeRadio.UseVisualStyleBackColor = true;
+            this.VarFontDecModeRadio.Click += new System.EventHandler(this.OnVarFontDecModeChecked);
             // valueLabel15
             resources.ApplyResources(this.valueLabel15, "valueLabel15");
             this.valueLabel15.Name = "valueLabel15";
@@ -927,7 +927,7 @@ namespace Fenmeria.GDPro
             this.VarFontTextRegStationLabel.Name = "VarFontTextRegStationLabel";
             // optionsGroup12
             this.optionsGroup12.Controls.Add(this.actionButton2);
-            this.optionsGroup12.Controls.Add(this.FontInverseFlagBox);
+            this.optionsGroup12.Controls.Add(this.VarFontInverseFlagBox);
             resources.ApplyResources(this.optionsGroup12, "optionsGroup12");
             this.optionsGroup12.Name = "optionsGroup12";
             this.optionsGroup12.TabStop = false;
@@ -936,11 +936,11 @@ namespace Fenmeria.GDPro
             this.actionButton2.Name = "actionButton2";
             this.actionButton2.UseVisualStyleBackColor = true;
             this.actionButton2.Click += new System.EventHandler(this.OnVarFontSelectClicked);
-            // FontInverseFlagBox
-            resources.ApplyResources(this.FontInverseFlagBox, "FontInverseFlagBox");
-            this.FontInverseFlagBox.Name = "FontInverseFlagBox";
-            this.FontInverseFlagBox.UseVisualStyleBackColor = true;
-            this.FontInverseFlagBox.Click += new System.EventHandler(this.OnFontInverseFlagChanged);
+            // VarFontInverseFlagBox
+            resources.ApplyResources(this.VarFontInverseFlagBox, "VarFontInverseFlagBox");
+            this.VarFontInverseFlagBox.Name = "VarFontInverseFlagBox";
+            this.VarFontInverseFlagBox.UseVisualStyleBackColor = true;
+            this.VarFontInverseFlagBox.Click += new System.EventHandler(this.OnVarFontInverseFlagChanged);
             // optionsGroup13
             this.optionsGroup13.Controls.Add(this.valueLabel65);
             this.optionsGroup13.Controls.Add(this.valueLabel66);
@@ -1107,35 +1107,35 @@ namespace Fenmeria.GDPro
             this.attrTabPage6.Name = "attrTabPage6";
             this.attrTabPage6.UseVisualStyleBackColor = true;
             // optionsGroup48
-            this.optionsGroup48.Controls.Add(this.AsciiHiddenWhenUseVoiceBox);
-            this.optionsGroup48.Controls.Add(this.AsciiVoicerManRadio);
-            this.optionsGroup48.Controls.Add(this.AsciiVoicerWomanRadio);
-            this.optionsGroup48.Controls.Add(this.AsciiUseUnitVoiceBox);
+            this.optionsGroup48.Controls.Add(this.LampHiddenWhenUseVoiceBox);
+            this.optionsGroup48.Controls.Add(this.LampVoicerWomanRadio);
+            this.optionsGroup48.Controls.Add(this.LampVoicerManRadio);
+            this.optionsGroup48.Controls.Add(this.LampUseUnitVoiceBox);
             resources.ApplyResources(this.optionsGroup48, "optionsGroup48");
             this.optionsGroup48.Name = "optionsGroup48";
             this.optionsGroup48.TabStop = false;
-            // AsciiHiddenWhenUseVoiceBox
-            resources.ApplyResources(this.AsciiHiddenWhenUseVoiceBox, "AsciiHiddenWhenUseVoiceBox");
-            this.AsciiHiddenWhenUseVoiceBox.Name = "AsciiHiddenWhenUseVoiceBox";
-            this.AsciiHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
-            this.AsciiHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnAsciiHiddenWhenUseVoiceChanged);
-            // AsciiVoicerManRadio
-            resources.ApplyResources(this.AsciiVoicerManRadio, "AsciiVoicerManRadio");
-            this.AsciiVoicerManRadio.Name = "AsciiVoicerManRadio";
-            this.AsciiVoicerManRadio.TabStop = true;
-            this.AsciiVoicerManRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerManRadio.Click += new System.EventHandler(this.OnAsciiVoicerWomanChecked);
-            // AsciiVoicerWomanRadio
-            resources.ApplyResources(this.AsciiVoicerWomanRadio, "AsciiVoicerWomanRadio");
-            this.AsciiVoicerWomanRadio.Name = "AsciiVoicerWomanRadio";
-            this.AsciiVoicerWomanRadio.TabStop = true;
-            this.AsciiVoicerWomanRadio.UseVisualStyleBackColor = true;
-            this.AsciiVoicerWomanRadio.Click += new System.EventHandler(this.OnAsciiVoicerManChecked);
-            // AsciiUseUnitVoiceBox
-            resources.ApplyResources(this.AsciiUseUnitVoiceBox, "AsciiUseUnitVoiceBox");
-            this.AsciiUseUnitVoiceBox.Name = "AsciiUseUnitVoiceBox";
-            this.AsciiUseUnitVoiceBox.UseVisualStyleBackColor = true;
-            this.AsciiUseUnitVoiceBox.Click += new System.EventHandler(this.OnAsciiUseUnitVoiceChanged);
+            // LampHiddenWhenUseVoiceBox
+            resources.ApplyResources(this.LampHiddenWhenUseVoiceBox, "LampHiddenWhenUseVoiceBox");
+            this.LampHiddenWhenUseVoiceBox.Name = "LampHiddenWhenUseVoiceBox";
+            this.LampHiddenWhenUseVoiceBox.UseVisualStyleBackColor = true;
+            this.LampHiddenWhenUseVoiceBox.Click += new System.EventHandler(this.OnLampHiddenWhenUseVoiceChanged);
+            // LampVoicerWomanRadio
+            resources.ApplyResources(this.LampVoicerWomanRadio, "LampVoicerWomanRadio");
+            this.LampVoicerWomanRadio.Name = "LampVoicerWomanRadio";
+            this.LampVoicerWomanRadio.TabStop = true;
+            this.LampVoicerWomanRadio.UseVisualStyleBackColor = true;
+            this.LampVoicerWomanRadio.Click += new System.EventHandler(this.OnLampVoicerWomanChecked);
+            // LampVoicerManRadio
+            resources.ApplyResources(this.LampVoicerManRadio, "LampVoicerManRadio");
+            this.LampVoicerManRadio.Name = "LampVoicerManRadio";
+            this.LampVoicerManRadio.TabStop = true;
+            this.LampVoicerManRadio.UseVisualStyleBackColor = true;
+            this.LampVoicerManRadio.Click += new System.EventHandler(this.OnLampVoicerManChecked);
+            // LampUseUnitVoiceBox
+            resources.ApplyResources(this.LampUseUnitVoiceBox, "LampUseUnitVoiceBox");
+            this.LampUseUnitVoiceBox.Name = "LampUseUnitVoiceBox";
+            this.LampUseUnitVoiceBox.UseVisualStyleBackColor = true;
+            this.LampUseUnitVoiceBox.Click += new System.EventHandler(this.OnLampUseUnitVoiceChanged);
             // optionsGroup49
             this.optionsGroup49.Controls.Add(this.enableCheckBox34);
             this.optionsGroup49.Controls.Add(this.valueLabel80);
@@ -1223,7 +1223,7 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.countUpDown32.Name = "countUpDown32";
-            this.countUpDown32.ValueChanged += new System.EventHandler(this.OnCoilNoChanged);
+            this.countUpDown32.ValueChanged += new System.EventHandler(this.OnLampCoilNoChanged);
             // LampCoilStationNumUpDown
             resources.ApplyResources(this.LampCoilStationNumUpDown, "LampCoilStationNumUpDown");
             this.LampCoilStationNumUpDown.Maximum = new decimal(new int[] {
@@ -1237,29 +1237,29 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.LampCoilStationLabel, "LampCoilStationLabel");
             this.LampCoilStationLabel.Name = "LampCoilStationLabel";
             // optionsGroup51
-            this.optionsGroup51.Controls.Add(this.CharDoubleFlagBox);
+            this.optionsGroup51.Controls.Add(this.LampDoubleFlagBox);
             resources.ApplyResources(this.optionsGroup51, "optionsGroup51");
             this.optionsGroup51.Name = "optionsGroup51";
             this.optionsGroup51.TabStop = false;
-            // CharDoubleFlagBox
-            resources.ApplyResources(this.CharDoubleFlagBox, "CharDoubleFlagBox");
-            this.CharDoubleFlagBox.Name = "CharDoubleFlagBox";
-            this.CharDoubleFlagBox.UseVisualStyleBackColor = true;
-            this.CharDoubleFlagBox.Click += new System.EventHandler(this.OnCharDoubleFlagChanged);
+            // LampDoubleFlagBox
+            resources.ApplyResources(this.LampDoubleFlagBox, "LampDoubleFlagBox");
+            this.LampDoubleFlagBox.Name = "LampDoubleFlagBox";
+            this.LampDoubleFlagBox.UseVisualStyleBackColor = true;
+            this.LampDoubleFlagBox.Click += new System.EventHandler(this.OnLampDoubleFlagChanged);
             // optionsGroup52
-            this.optionsGroup52.Controls.Add(this.lampInfoLabel);
-            this.optionsGroup52.Controls.Add(this.valueLabel84);
+            this.optionsGroup52.Controls.Add(this.lampYLabel);
+            this.optionsGroup52.Controls.Add(this.lampXLabel);
             this.optionsGroup52.Controls.Add(this.valueLabel85);
             this.optionsGroup52.Controls.Add(this.valueLabel86);
             resources.ApplyResources(this.optionsGroup52, "optionsGroup52");
             this.optionsGroup52.Name = "optionsGroup52";
             this.optionsGroup52.TabStop = false;
-            // lampInfoLabel
-            resources.ApplyResources(this.lampInfoLabel, "lampInfoLabel");
-            this.lampInfoLabel.Name = "lampInfoLabel";
-            // valueLabel84
-            resources.ApplyResources(this.valueLabel84, "valueLabel84");
-            this.valueLabel84.Name = "valueLabel84";
+            // lampYLabel
+            resources.ApplyResources(this.lampYLabel, "lampYLabel");
+            this.lampYLabel.Name = "lampYLabel";
+            // lampXLabel
+            resources.ApplyResources(this.lampXLabel, "lampXLabel");
+            this.lampXLabel.Name = "lampXLabel";
             // valueLabel85
             resources.ApplyResources(this.valueLabel85, "valueLabel85");
             this.valueLabel85.Name = "valueLabel85";
@@ -1275,25 +1275,25 @@ namespace Fenmeria.GDPro
             this.attrTabPage1.Name = "attrTabPage1";
             this.attrTabPage1.UseVisualStyleBackColor = true;
             // optionsGroup18
-            this.optionsGroup18.Controls.Add(this.countUpDown10);
+            this.optionsGroup18.Controls.Add(this.decimalDigitsNumUpDown);
             this.optionsGroup18.Controls.Add(this.valueLabel25);
             this.optionsGroup18.Controls.Add(this.optionsGroup28);
             this.optionsGroup18.Controls.Add(this.floatOptionsGroup);
             this.optionsGroup18.Controls.Add(this.valueLabel26);
             this.optionsGroup18.Controls.Add(this.enableCheckBox17);
-            this.optionsGroup18.Controls.Add(this.countUpDown11);
+            this.optionsGroup18.Controls.Add(this.digitsNumUpDown);
             resources.ApplyResources(this.optionsGroup18, "optionsGroup18");
             this.optionsGroup18.Name = "optionsGroup18";
             this.optionsGroup18.TabStop = false;
-            // countUpDown10
-            resources.ApplyResources(this.countUpDown10, "countUpDown10");
-            this.countUpDown10.Maximum = new decimal(new int[] {
+            // decimalDigitsNumUpDown
+            resources.ApplyResources(this.decimalDigitsNumUpDown, "decimalDigitsNumUpDown");
+            this.decimalDigitsNumUpDown.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.countUpDown10.Name = "countUpDown10";
-            this.countUpDown10.ValueChanged += new System.EventHandler(this.OnDecimalDigitsNumChanged);
+            this.decimalDigitsNumUpDown.Name = "decimalDigitsNumUpDown";
+            this.decimalDigitsNumUpDown.ValueChanged += new System.EventHandler(this.OnDecimalDigitsNumChanged);
             // valueLabel25
             resources.ApplyResources(this.valueLabel25, "valueLabel25");
             this.valueLabel25.Name = "valueLabel25";
@@ -1339,25 +1339,25 @@ namespace Fenmeria.GDPro
             this.enableCheckBox17.Name = "enableCheckBox17";
             this.enableCheckBox17.UseVisualStyleBackColor = true;
             this.enableCheckBox17.Click += new System.EventHandler(this.OnPrev0FlagChanged);
-            // countUpDown11
-            resources.ApplyResources(this.countUpDown11, "countUpDown11");
-            this.countUpDown11.Maximum = new decimal(new int[] {
+            // digitsNumUpDown
+            resources.ApplyResources(this.digitsNumUpDown, "digitsNumUpDown");
+            this.digitsNumUpDown.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.countUpDown11.Minimum = new decimal(new int[] {
+            this.digitsNumUpDown.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.countUpDown11.Name = "countUpDown11";
-            this.countUpDown11.Value = new decimal(new int[] {
+            this.digitsNumUpDown.Name = "digitsNumUpDown";
+            this.digitsNumUpDown.Value = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.countUpDown11.ValueChanged += new System.EventHandler(this.OnDigitsNumChanged);
+            this.digitsNumUpDown.ValueChanged += new System.EventHandler(this.OnDigitsNumChanged);
             // optionsGroup19
             this.optionsGroup19.Controls.Add(this.valueLabel23);
             this.optionsGroup19.Controls.Add(this.valueLabel24);
@@ -1443,7 +1443,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.RegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged2);
+            this.RegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged);
             // RegNumLabel
             resources.ApplyResources(this.RegNumLabel, "RegNumLabel");
             this.RegNumLabel.Name = "RegNumLabel";
@@ -1461,7 +1461,7 @@ namespace Fenmeria.GDPro
             this.RegTypeComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.RegTypeComboBox, "RegTypeComboBox");
             this.RegTypeComboBox.Name = "RegTypeComboBox";
-            this.RegTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegTypeChanged2);
+            this.RegTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegTypeChanged);
             // valueLabel22
             resources.ApplyResources(this.valueLabel22, "valueLabel22");
             this.valueLabel22.Name = "valueLabel22";
@@ -1473,7 +1473,7 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.RegStationNumUpDown.Name = "RegStationNumUpDown";
-            this.RegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged2);
+            this.RegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged);
             // RegStationLabel
             resources.ApplyResources(this.RegStationLabel, "RegStationLabel");
             this.RegStationLabel.Name = "RegStationLabel";
@@ -1487,12 +1487,12 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox11, "enableCheckBox11");
             this.enableCheckBox11.Name = "enableCheckBox11";
             this.enableCheckBox11.UseVisualStyleBackColor = true;
-            this.enableCheckBox11.Click += new System.EventHandler(this.OnInverseFlagChanged);
+            this.enableCheckBox11.Click += new System.EventHandler(this.OnRegInverseFlagChanged);
             // doubleFlagCheckBox
             resources.ApplyResources(this.doubleFlagCheckBox, "doubleFlagCheckBox");
             this.doubleFlagCheckBox.Name = "doubleFlagCheckBox";
             this.doubleFlagCheckBox.UseVisualStyleBackColor = true;
-            this.doubleFlagCheckBox.Click += new System.EventHandler(this.OnDoubleFlagChanged);
+            this.doubleFlagCheckBox.Click += new System.EventHandler(this.OnRegDoubleFlagChanged);
             // optionsGroup21
             this.optionsGroup21.Controls.Add(this.valueLabel69);
             this.optionsGroup21.Controls.Add(this.valueLabel70);
@@ -1718,7 +1718,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown12.ValueChanged += new System.EventHandler(this.OnHeightChanged2);
+            this.countUpDown12.ValueChanged += new System.EventHandler(this.OnBarHeightChanged);
             // countUpDown13
             resources.ApplyResources(this.countUpDown13, "countUpDown13");
             this.countUpDown13.Maximum = new decimal(new int[] {
@@ -1737,7 +1737,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown13.ValueChanged += new System.EventHandler(this.OnWidthChanged);
+            this.countUpDown13.ValueChanged += new System.EventHandler(this.OnBarWidthChanged);
             // valueLabel29
             resources.ApplyResources(this.valueLabel29, "valueLabel29");
             this.valueLabel29.Name = "valueLabel29";
@@ -1808,13 +1808,13 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox19, "enableCheckBox19");
             this.enableCheckBox19.Name = "enableCheckBox19";
             this.enableCheckBox19.UseVisualStyleBackColor = true;
-            this.enableCheckBox19.Click += new System.EventHandler(this.OnUnsignedCheckedChanged);
+            this.enableCheckBox19.Click += new System.EventHandler(this.OnTrendSignedChanged);
             // modeRadio9
             resources.ApplyResources(this.modeRadio9, "modeRadio9");
             this.modeRadio9.Name = "modeRadio9";
             this.modeRadio9.TabStop = true;
             this.modeRadio9.UseVisualStyleBackColor = true;
-            this.modeRadio9.Click += new System.EventHandler(this.OnDispModeHexChanged);
+            this.modeRadio9.Click += new System.EventHandler(this.OnTrendHexDisplaySelected);
             // trendDecDisplayRadio
             resources.ApplyResources(this.trendDecDisplayRadio, "trendDecDisplayRadio");
             this.trendDecDisplayRadio.Name = "trendDecDisplayRadio";
@@ -2001,7 +2001,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown20.ValueChanged += new System.EventHandler(this.OnBarHeightChanged);
+            this.countUpDown20.ValueChanged += new System.EventHandler(this.OnTrendHeightChanged);
             // countUpDown21
             resources.ApplyResources(this.countUpDown21, "countUpDown21");
             this.countUpDown21.Maximum = new decimal(new int[] {
@@ -2020,7 +2020,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown21.ValueChanged += new System.EventHandler(this.OnBarWidthChanged);
+            this.countUpDown21.ValueChanged += new System.EventHandler(this.OnTrendWidthChanged);
             // valueLabel39
             resources.ApplyResources(this.valueLabel39, "valueLabel39");
             this.valueLabel39.Name = "valueLabel39";
@@ -2090,7 +2090,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown26.ValueChanged += new System.EventHandler(this.OnHeightChanged);
+            this.countUpDown26.ValueChanged += new System.EventHandler(this.OnPicHeightChanged);
             // countUpDown27
             resources.ApplyResources(this.countUpDown27, "countUpDown27");
             this.countUpDown27.Maximum = new decimal(new int[] {
@@ -2109,7 +2109,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.countUpDown27.ValueChanged += new System.EventHandler(this.OnWidthChanged2);
+            this.countUpDown27.ValueChanged += new System.EventHandler(this.OnPicWidthChanged);
             // valueLabel46
             resources.ApplyResources(this.valueLabel46, "valueLabel46");
             this.valueLabel46.Name = "valueLabel46";
@@ -2144,10 +2144,10 @@ namespace Fenmeria.GDPro
             this.attrTabPage5.Name = "attrTabPage5";
             this.attrTabPage5.UseVisualStyleBackColor = true;
             // optionsGroup40
-            this.optionsGroup40.Controls.Add(this.optionsGroup41);
-            this.optionsGroup40.Controls.Add(this.modeRadio11);
+            this.optionsGroup40.Controls.Add(this.regOptionsGroup);
+            this.optionsGroup40.Controls.Add(this.setRegRadio);
             this.optionsGroup40.Controls.Add(this.jumpObjRadio);
-            this.optionsGroup40.Controls.Add(this.modeRadio13);
+            this.optionsGroup40.Controls.Add(this.setCoilRadio);
             this.optionsGroup40.Controls.Add(this.enableCheckBox23);
             this.optionsGroup40.Controls.Add(this.enableCheckBox24);
             this.optionsGroup40.Controls.Add(this.enableCheckBox25);
@@ -2158,19 +2158,19 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.optionsGroup40, "optionsGroup40");
             this.optionsGroup40.Name = "optionsGroup40";
             this.optionsGroup40.TabStop = false;
-            // optionsGroup41
-            this.optionsGroup41.Controls.Add(this.countUpDown30);
-            this.optionsGroup41.Controls.Add(this.valueLabel55);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegNumNumUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegNumLabel);
-            this.optionsGroup41.Controls.Add(this.funcKeyRegNoUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegTypeComboBox);
-            this.optionsGroup41.Controls.Add(this.valueLabel54);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegStationNumUpDown);
-            this.optionsGroup41.Controls.Add(this.FuncKeyRegStationLabel);
-            resources.ApplyResources(this.optionsGroup41, "optionsGroup41");
-            this.optionsGroup41.Name = "optionsGroup41";
-            this.optionsGroup41.TabStop = false;
+            // regOptionsGroup
+            this.regOptionsGroup.Controls.Add(this.countUpDown30);
+            this.regOptionsGroup.Controls.Add(this.valueLabel55);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegNumNumUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegNumLabel);
+            this.regOptionsGroup.Controls.Add(this.funcKeyRegNoUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegTypeComboBox);
+            this.regOptionsGroup.Controls.Add(this.valueLabel54);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegStationNumUpDown);
+            this.regOptionsGroup.Controls.Add(this.FuncKeyRegStationLabel);
+            resources.ApplyResources(this.regOptionsGroup, "regOptionsGroup");
+            this.regOptionsGroup.Name = "regOptionsGroup";
+            this.regOptionsGroup.TabStop = false;
             // countUpDown30
             resources.ApplyResources(this.countUpDown30, "countUpDown30");
             this.countUpDown30.Maximum = new decimal(new int[] {
@@ -2206,7 +2206,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.FuncKeyRegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnRegNumChanged);
+            this.FuncKeyRegNumNumUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegNumChanged);
             // FuncKeyRegNumLabel
             resources.ApplyResources(this.FuncKeyRegNumLabel, "FuncKeyRegNumLabel");
             this.FuncKeyRegNumLabel.Name = "FuncKeyRegNumLabel";
@@ -2218,13 +2218,13 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.funcKeyRegNoUpDown.Name = "funcKeyRegNoUpDown";
-            this.funcKeyRegNoUpDown.ValueChanged += new System.EventHandler(this.OnRegNoNumericChanged);
+            this.funcKeyRegNoUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegNoChanged);
             // FuncKeyRegTypeComboBox
             this.FuncKeyRegTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FuncKeyRegTypeComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.FuncKeyRegTypeComboBox, "FuncKeyRegTypeComboBox");
             this.FuncKeyRegTypeComboBox.Name = "FuncKeyRegTypeComboBox";
-            this.FuncKeyRegTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnRegTypeChanged);
+            this.FuncKeyRegTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFuncKeyRegTypeChanged);
             // valueLabel54
             resources.ApplyResources(this.valueLabel54, "valueLabel54");
             this.valueLabel54.Name = "valueLabel54";
@@ -2236,25 +2236,25 @@ namespace Fenmeria.GDPro
             0,
             0});
             this.FuncKeyRegStationNumUpDown.Name = "FuncKeyRegStationNumUpDown";
-            this.FuncKeyRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnRegStationChanged);
+            this.FuncKeyRegStationNumUpDown.ValueChanged += new System.EventHandler(this.OnFuncKeyRegStationChanged);
             // FuncKeyRegStationLabel
             resources.ApplyResources(this.FuncKeyRegStationLabel, "FuncKeyRegStationLabel");
             this.FuncKeyRegStationLabel.Name = "FuncKeyRegStationLabel";
-            // modeRadio11
-            resources.ApplyResources(this.modeRadio11, "modeRadio11");
-            this.modeRadio11.Name = "modeRadio11";
-            this.modeRadio11.UseVisualStyleBackColor = true;
-            this.modeRadio11.Click += new System.EventHandler(this.OnSetRegSelected);
+            // setRegRadio
+            resources.ApplyResources(this.setRegRadio, "setRegRadio");
+            this.setRegRadio.Name = "setRegRadio";
+            this.setRegRadio.UseVisualStyleBackColor = true;
+            this.setRegRadio.Click += new System.EventHandler(this.OnSetRegSelected);
             // jumpObjRadio
             resources.ApplyResources(this.jumpObjRadio, "jumpObjRadio");
             this.jumpObjRadio.Name = "jumpObjRadio";
             this.jumpObjRadio.UseVisualStyleBackColor = true;
             this.jumpObjRadio.Click += new System.EventHandler(this.OnJumpObjSelected);
-            // modeRadio13
-            resources.ApplyResources(this.modeRadio13, "modeRadio13");
-            this.modeRadio13.Name = "modeRadio13";
-            this.modeRadio13.UseVisualStyleBackColor = true;
-            this.modeRadio13.Click += new System.EventHandler(this.OnSetCoilSelected);
+            // setCoilRadio
+            resources.ApplyResources(this.setCoilRadio, "setCoilRadio");
+            this.setCoilRadio.Name = "setCoilRadio";
+            this.setCoilRadio.UseVisualStyleBackColor = true;
+            this.setCoilRadio.Click += new System.EventHandler(this.OnSetCoilSelected);
             // enableCheckBox23
             resources.ApplyResources(this.enableCheckBox23, "enableCheckBox23");
             this.enableCheckBox23.Name = "enableCheckBox23";
@@ -2427,26 +2427,26 @@ namespace Fenmeria.GDPro
             resources.ApplyResources(this.enableCheckBox21, "enableCheckBox21");
             this.enableCheckBox21.Name = "enableCheckBox21";
             this.enableCheckBox21.UseVisualStyleBackColor = true;
-            this.enableCheckBox21.Click += new System.EventHandler(this.OnInverseFlagChanged2);
+            this.enableCheckBox21.Click += new System.EventHandler(this.OnFuncKeyInverseFlagChanged);
             // doubleCheckBox
             resources.ApplyResources(this.doubleCheckBox, "doubleCheckBox");
             this.doubleCheckBox.Name = "doubleCheckBox";
             this.doubleCheckBox.UseVisualStyleBackColor = true;
-            this.doubleCheckBox.Click += new System.EventHandler(this.OnDoubleFlagChanged2);
+            this.doubleCheckBox.Click += new System.EventHandler(this.OnFuncKeyDoubleFlagChanged);
             // optionsGroup38
-            this.optionsGroup38.Controls.Add(this.rangeLabel);
-            this.optionsGroup38.Controls.Add(this.valueLabel78);
+            this.optionsGroup38.Controls.Add(this.funcKeyYLabel);
+            this.optionsGroup38.Controls.Add(this.funcKeyXLabel);
             this.optionsGroup38.Controls.Add(this.valueLabel50);
             this.optionsGroup38.Controls.Add(this.valueLabel51);
             resources.ApplyResources(this.optionsGroup38, "optionsGroup38");
             this.optionsGroup38.Name = "optionsGroup38";
             this.optionsGroup38.TabStop = false;
-            // rangeLabel
-            resources.ApplyResources(this.rangeLabel, "rangeLabel");
-            this.rangeLabel.Name = "rangeLabel";
-            // valueLabel78
-            resources.ApplyResources(this.valueLabel78, "valueLabel78");
-            this.valueLabel78.Name = "valueLabel78";
+            // funcKeyYLabel
+            resources.ApplyResources(this.funcKeyYLabel, "funcKeyYLabel");
+            this.funcKeyYLabel.Name = "funcKeyYLabel";
+            // funcKeyXLabel
+            resources.ApplyResources(this.funcKeyXLabel, "funcKeyXLabel");
+            this.funcKeyXLabel.Name = "funcKeyXLabel";
             // valueLabel50
             resources.ApplyResources(this.valueLabel50, "valueLabel50");
             this.valueLabel50.Name = "valueLabel50";
@@ -2568,12 +2568,12 @@ namespace Fenmeria.GDPro
             this.attrTabPage1.ResumeLayout(false);
             this.optionsGroup18.ResumeLayout(false);
             this.optionsGroup18.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.countUpDown10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.decimalDigitsNumUpDown)).EndInit();
             this.optionsGroup28.ResumeLayout(false);
             this.optionsGroup28.PerformLayout();
             this.floatOptionsGroup.ResumeLayout(false);
             this.floatOptionsGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.countUpDown11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.digitsNumUpDown)).EndInit();
             this.optionsGroup19.ResumeLayout(false);
             this.optionsGroup19.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.countUpDown8)).EndInit();
@@ -2641,8 +2641,8 @@ namespace Fenmeria.GDPro
             this.attrTabPage5.ResumeLayout(false);
             this.optionsGroup40.ResumeLayout(false);
             this.optionsGroup40.PerformLayout();
-            this.optionsGroup41.ResumeLayout(false);
-            this.optionsGroup41.PerformLayout();
+            this.regOptionsGroup.ResumeLayout(false);
+            this.regOptionsGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.countUpDown30)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.FuncKeyRegNumNumUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.funcKeyRegNoUpDown)).EndInit();
