@@ -262,11 +262,11 @@ namespace Fenmeria.GDPro
 																		break;
 
 					case "ROOT_FUNCTION_SCREENPROTECTION":
-				                   		    GDAppMain.MainFrmForChildAccess.OptionScreeProtection_Click(this,null); 
+				                   		    GDAppMain.MainFrmForChildAccess.OptionScreenProtection_Click(this,null); 
 																	   	break;
 
 					case "ROOT_FUNCTION_DATATIME":
-          									  	GDAppMain.MainFrmForChildAccess.OptionDataTime_Click(this,null);
+          									  	GDAppMain.MainFrmForChildAccess.OptionDateTime_Click(this,null);
 																		break;
 
 					case "ROOT_FUNCTION_PASSWORD":

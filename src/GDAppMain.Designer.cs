@@ -29,43 +29,43 @@ namespace Fenmeria.GDPro
             WeifenLuo.WinFormsUI.Docking.TabGradient tabGradient7 = new WeifenLuo.WinFormsUI.Docking.TabGradient();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.FileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FileSaveMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FileExitMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FileMenuSeparatorOne = new System.Windows.Forms.ToolStripSeparator();
-            this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ViewToolbarMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ViewMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WindowMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.FileNewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ZoomOutScaleMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.WindowTileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.HelpMenuSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
-            this.WindowCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.FileOpenMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.FileMenuSeparatorOne = new System.Windows.Forms.ToolStripSeparator();
+            this.FileSaveMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.FileSaveAsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.FileMenuSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
+            this.FileExitMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ViewProjectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ViewAttributeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ViewMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.ViewGridMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.DeviceMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.DeviceDisplayerPLC = new System.Windows.Forms.ToolStripMenuItem();
             this.DeviceCommNo = new System.Windows.Forms.ToolStripMenuItem();
             this.OptionMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.OptionAlarmList = new System.Windows.Forms.ToolStripMenuItem();
             this.OptionInteractCtrl = new System.Windows.Forms.ToolStripMenuItem();
-            this.OptionScreeProtection = new System.Windows.Forms.ToolStripMenuItem();
-            this.StatusSeparatorOne = new System.Windows.Forms.ToolStripSeparator();
-            this.OptionDataTime = new System.Windows.Forms.ToolStripMenuItem();
+            this.OptionScreenProtection = new System.Windows.Forms.ToolStripMenuItem();
+            this.OptionMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.OptionDateTime = new System.Windows.Forms.ToolStripMenuItem();
             this.OptionPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.FunctionMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.OptionHFunctionKeySet = new System.Windows.Forms.ToolStripMenuItem();
-            this.FunctionKeyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OptionVoiceFunctionSet = new System.Windows.Forms.ToolStripMenuItem();
             this.RunMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.RunDownload = new System.Windows.Forms.ToolStripMenuItem();
-            this.HelpMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.HelpMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.HelpAboutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.RunUpload = new System.Windows.Forms.ToolStripMenuItem();
+            this.RunMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.RunDownloadTest = new System.Windows.Forms.ToolStripMenuItem();
             this.OutportProject = new System.Windows.Forms.ToolStripMenuItem();
-            this.StatusBarSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.RunMenuSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
             this.ForceDownload = new System.Windows.Forms.ToolStripMenuItem();
-            this.FileOpenMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FunctionKeyEditMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FunctionKeyOptionMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FunctionKeyListMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpDocumentMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpCheckUpdateMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpAboutMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripCtrlBtn = new System.Windows.Forms.ToolStrip();
             this.FileNewBtn = new System.Windows.Forms.ToolStripButton();
             this.FileOpenBtn = new System.Windows.Forms.ToolStripButton();
@@ -116,110 +116,110 @@ namespace Fenmeria.GDPro
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.FileMenu,
-            this.FileNewMenu,
+            this.ViewMenu,
             this.DeviceMenu,
             this.OptionMenu,
             this.RunMenu,
-            this.FileOpenMenu});
+            this.HelpMenu});
             resources.ApplyResources(this.menuStrip1, "menuStrip1");
             this.menuStrip1.Name = "menuStrip1";
             // 
             // FileMenu
             // 
             this.FileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FileSaveMenu,
-            this.FileExitMenu,
+            this.FileNewMenu,
+            this.FileOpenMenu,
             this.FileMenuSeparatorOne,
-            this.ViewMenu,
-            this.ViewToolbarMenu,
-            this.ViewMenuSeparator,
-            this.WindowMenu});
+            this.FileSaveMenu,
+            this.FileSaveAsMenu,
+            this.FileMenuSeparatorTwo,
+            this.FileExitMenu});
             resources.ApplyResources(this.FileMenu, "fileToolStripMenuItem");
             this.FileMenu.Name = "fileToolStripMenuItem";
             // 
-            // FileSaveMenu
+            // FileNewMenu
             // 
-            this.FileSaveMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage66();
-            this.FileSaveMenu.Name = "NewProjectMenu";
-            resources.ApplyResources(this.FileSaveMenu, "NewProjectMenu");
-            this.FileSaveMenu.Click += new System.EventHandler(this.NewProject_Click);
+            this.FileNewMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage66();
+            this.FileNewMenu.Name = "FileNewMenu";
+            resources.ApplyResources(this.FileNewMenu, "FileNewMenu");
+            this.FileNewMenu.Click += new System.EventHandler(this.NewProject_Click);
             // 
-            // FileExitMenu
+            // FileOpenMenu
             // 
-            this.FileExitMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage67();
-            this.FileExitMenu.Name = "NewProjectCreateBtn";
-            resources.ApplyResources(this.FileExitMenu, "NewProjectCreateBtn");
-            this.FileExitMenu.Click += new System.EventHandler(this.OpenProject_Click);
+            this.FileOpenMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage67();
+            this.FileOpenMenu.Name = "FileOpenMenu";
+            resources.ApplyResources(this.FileOpenMenu, "FileOpenMenu");
+            this.FileOpenMenu.Click += new System.EventHandler(this.OpenProject_Click);
             // 
             // FileMenuSeparatorOne
             // 
             this.FileMenuSeparatorOne.Name = "toolStripSeparator5";
             resources.ApplyResources(this.FileMenuSeparatorOne, "toolStripSeparator5");
             // 
+            // FileSaveMenu
+            // 
+            this.FileSaveMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage71();
+            this.FileSaveMenu.Name = "FileSaveMenu";
+            resources.ApplyResources(this.FileSaveMenu, "FileSaveMenu");
+            this.FileSaveMenu.Click += new System.EventHandler(this.SaveProject);
+            // 
+            // FileSaveAsMenu
+            // 
+            this.FileSaveAsMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage56();
+            this.FileSaveAsMenu.Name = "FileSaveAsMenu";
+            resources.ApplyResources(this.FileSaveAsMenu, "FileSaveAsMenu");
+            this.FileSaveAsMenu.Click += new System.EventHandler(this.NewDocument);
+            // 
+            // FileMenuSeparatorTwo
+            // 
+            this.FileMenuSeparatorTwo.Name = "FileMenuSeparatorTwo";
+            resources.ApplyResources(this.FileMenuSeparatorTwo, "FileMenuSeparatorTwo");
+            // 
+            // FileExitMenu
+            // 
+            this.FileExitMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage55();
+            this.FileExitMenu.Name = "FileExitMenu";
+            resources.ApplyResources(this.FileExitMenu, "FileExitMenu");
+            this.FileExitMenu.Click += new System.EventHandler(this.ExitApplication);
+            // 
             // ViewMenu
             // 
-            this.ViewMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage71();
-            this.ViewMenu.Name = "CloseProjectBtn";
-            resources.ApplyResources(this.ViewMenu, "CloseProjectBtn");
-            this.ViewMenu.Click += new System.EventHandler(this.SaveProject);
+            this.ViewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ViewProjectMenu,
+            this.ViewAttributeMenu,
+            this.ViewMenuSeparator,
+            this.ViewGridMenu});
+            resources.ApplyResources(this.ViewMenu, "ViewMenu");
+            this.ViewMenu.Name = "ViewMenu";
             // 
-            // ViewToolbarMenu
+            // ViewProjectMenu
             // 
-            this.ViewToolbarMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage56();
-            this.ViewToolbarMenu.Name = "PrintMenuItem";
-            resources.ApplyResources(this.ViewToolbarMenu, "PrintMenuItem");
-            this.ViewToolbarMenu.Click += new System.EventHandler(this.NewDocument);
+            this.ViewProjectMenu.Checked = true;
+            this.ViewProjectMenu.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ViewProjectMenu.Name = "ViewProjectMenu";
+            resources.ApplyResources(this.ViewProjectMenu, "ViewProjectMenu");
+            this.ViewProjectMenu.Click += new System.EventHandler(this.ToggleProjectView);
+            // 
+            // ViewAttributeMenu
+            // 
+            this.ViewAttributeMenu.Checked = true;
+            this.ViewAttributeMenu.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ViewAttributeMenu.Name = "ViewAttributeMenu";
+            resources.ApplyResources(this.ViewAttributeMenu, "ViewAttributeMenu");
+            this.ViewAttributeMenu.Click += new System.EventHandler(this.ToggleAttributeView);
             // 
             // ViewMenuSeparator
             // 
-            this.ViewMenuSeparator.Name = "toolStripSeparator10";
-            resources.ApplyResources(this.ViewMenuSeparator, "toolStripSeparator10");
+            this.ViewMenuSeparator.Name = "ViewMenuSeparator";
+            resources.ApplyResources(this.ViewMenuSeparator, "ViewMenuSeparator");
             // 
-            // WindowMenu
+            // ViewGridMenu
             // 
-            this.WindowMenu.Image = global::Fenmeria.GDPro.Properties.Resources.GetImage55();
-            this.WindowMenu.Name = "PrintPreviewBtn";
-            resources.ApplyResources(this.WindowMenu, "PrintPreviewBtn");
-            this.WindowMenu.Click += new System.EventHandler(this.ExitApplication);
-            // 
-            // FileNewMenu
-            // 
-            this.FileNewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ZoomOutScaleMenu,
-            this.WindowTileMenu,
-            this.HelpMenuSeparatorTwo,
-            this.WindowCloseMenu});
-            resources.ApplyResources(this.FileNewMenu, "viewToolStripMenuItem");
-            this.FileNewMenu.Name = "viewToolStripMenuItem";
-            // 
-            // ZoomOutScaleMenu
-            // 
-            this.ZoomOutScaleMenu.Checked = true;
-            this.ZoomOutScaleMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ZoomOutScaleMenu.Name = "ZoomOutScaleMenu";
-            resources.ApplyResources(this.ZoomOutScaleMenu, "ZoomOutScaleMenu");
-            this.ZoomOutScaleMenu.Click += new System.EventHandler(this.ToggleProjectView);
-            // 
-            // WindowTileMenu
-            // 
-            this.WindowTileMenu.Checked = true;
-            this.WindowTileMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.WindowTileMenu.Name = "zoomOutWindowMenuItem";
-            resources.ApplyResources(this.WindowTileMenu, "zoomOutWindowMenuItem");
-            this.WindowTileMenu.Click += new System.EventHandler(this.ToggleAttributeView);
-            // 
-            // HelpMenuSeparatorTwo
-            // 
-            this.HelpMenuSeparatorTwo.Name = "toolStripSeparator";
-            resources.ApplyResources(this.HelpMenuSeparatorTwo, "toolStripSeparator");
-            // 
-            // WindowCloseMenu
-            // 
-            this.WindowCloseMenu.Checked = true;
-            this.WindowCloseMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.WindowCloseMenu.Name = "ToolBarViewMenu";
-            resources.ApplyResources(this.WindowCloseMenu, "ToolBarViewMenu");
-            this.WindowCloseMenu.Click += new System.EventHandler(this.ToggleGrid);
+            this.ViewGridMenu.Checked = true;
+            this.ViewGridMenu.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ViewGridMenu.Name = "ViewGridMenu";
+            resources.ApplyResources(this.ViewGridMenu, "ViewGridMenu");
+            this.ViewGridMenu.Click += new System.EventHandler(this.ToggleGrid);
             // 
             // DeviceMenu
             // 
@@ -248,13 +248,13 @@ namespace Fenmeria.GDPro
             this.OptionMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.OptionAlarmList,
             this.OptionInteractCtrl,
-            this.OptionScreeProtection,
-            this.StatusSeparatorOne,
-            this.OptionDataTime,
+            this.OptionScreenProtection,
+            this.OptionMenuSeparator,
+            this.OptionDateTime,
             this.OptionPassword,
             this.FunctionMenuSeparator,
             this.OptionHFunctionKeySet,
-            this.FunctionKeyMenuItem});
+            this.OptionVoiceFunctionSet});
             this.OptionMenu.Name = "OptionMenu";
             resources.ApplyResources(this.OptionMenu, "OptionMenu");
             // 
@@ -272,24 +272,24 @@ namespace Fenmeria.GDPro
             this.OptionInteractCtrl.Name = "OptionInteractCtrl";
             this.OptionInteractCtrl.Click += new System.EventHandler(this.OptionInteractCtrl_Click);
             // 
-            // OptionScreeProtection
+            // OptionScreenProtection
             // 
-            resources.ApplyResources(this.OptionScreeProtection, "OptionScreeProtection");
-            this.OptionScreeProtection.Image = global::Fenmeria.GDPro.Properties.Resources.Hscreensaver;
-            this.OptionScreeProtection.Name = "OptionScreeProtection";
-            this.OptionScreeProtection.Click += new System.EventHandler(this.OptionScreeProtection_Click);
+            resources.ApplyResources(this.OptionScreenProtection, "OptionScreenProtection");
+            this.OptionScreenProtection.Image = global::Fenmeria.GDPro.Properties.Resources.Hscreensaver;
+            this.OptionScreenProtection.Name = "OptionScreenProtection";
+            this.OptionScreenProtection.Click += new System.EventHandler(this.OptionScreenProtection_Click);
             // 
-            // StatusSeparatorOne
+            // OptionMenuSeparator
             // 
-            this.StatusSeparatorOne.Name = "toolStripSeparator3";
-            resources.ApplyResources(this.StatusSeparatorOne, "toolStripSeparator3");
+            this.OptionMenuSeparator.Name = "OptionMenuSeparator";
+            resources.ApplyResources(this.OptionMenuSeparator, "OptionMenuSeparator");
             // 
-            // OptionDataTime
+            // OptionDateTime
             // 
-            resources.ApplyResources(this.OptionDataTime, "OptionDataTime");
-            this.OptionDataTime.Image = global::Fenmeria.GDPro.Properties.Resources.Hdate;
-            this.OptionDataTime.Name = "OptionDataTime";
-            this.OptionDataTime.Click += new System.EventHandler(this.OptionDataTime_Click);
+            resources.ApplyResources(this.OptionDateTime, "OptionDateTime");
+            this.OptionDateTime.Image = global::Fenmeria.GDPro.Properties.Resources.Hdate;
+            this.OptionDateTime.Name = "OptionDateTime";
+            this.OptionDateTime.Click += new System.EventHandler(this.OptionDateTime_Click);
             // 
             // OptionPassword
             // 
@@ -310,22 +310,22 @@ namespace Fenmeria.GDPro
             this.OptionHFunctionKeySet.Name = "OptionHFunctionKeySet";
             this.OptionHFunctionKeySet.Click += new System.EventHandler(this.OptionHFunctionKeySet_Click);
             // 
-            // FunctionKeyMenuItem
+            // OptionVoiceFunctionSet
             // 
-            resources.ApplyResources(this.FunctionKeyMenuItem, "OptionVoiceFunctionSet");
-            this.FunctionKeyMenuItem.Image = global::Fenmeria.GDPro.Properties.Resources.Hvoice;
-            this.FunctionKeyMenuItem.Name = "OptionVoiceFunctionSet";
-            this.FunctionKeyMenuItem.Click += new System.EventHandler(this.OptionVoiceFunctionSet_Click);
+            resources.ApplyResources(this.OptionVoiceFunctionSet, "OptionVoiceFunctionSet");
+            this.OptionVoiceFunctionSet.Image = global::Fenmeria.GDPro.Properties.Resources.Hvoice;
+            this.OptionVoiceFunctionSet.Name = "OptionVoiceFunctionSet";
+            this.OptionVoiceFunctionSet.Click += new System.EventHandler(this.OptionVoiceFunctionSet_Click);
             // 
             // RunMenu
             // 
             this.RunMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.RunDownload,
-            this.HelpMenu,
-            this.HelpMenuSeparator,
-            this.HelpAboutMenu,
+            this.RunUpload,
+            this.RunMenuSeparator,
+            this.RunDownloadTest,
             this.OutportProject,
-            this.StatusBarSeparator,
+            this.RunMenuSeparatorTwo,
             this.ForceDownload});
             this.RunMenu.Name = "RunMenu";
             resources.ApplyResources(this.RunMenu, "RunMenu");
@@ -336,20 +336,20 @@ namespace Fenmeria.GDPro
             this.RunDownload.Name = "RunDownload";
             this.RunDownload.Click += new System.EventHandler(this.DownloadMenu_Click);
             // 
-            // HelpMenu
+            // RunUpload
             // 
-            resources.ApplyResources(this.HelpMenu, "UpLoadMenu");
-            this.HelpMenu.Name = "UpLoadMenu";
+            resources.ApplyResources(this.RunUpload, "RunUpload");
+            this.RunUpload.Name = "RunUpload";
             // 
-            // HelpMenuSeparator
+            // RunMenuSeparator
             // 
-            this.HelpMenuSeparator.Name = "toolStripSeparator14";
-            resources.ApplyResources(this.HelpMenuSeparator, "toolStripSeparator14");
+            this.RunMenuSeparator.Name = "RunMenuSeparator";
+            resources.ApplyResources(this.RunMenuSeparator, "RunMenuSeparator");
             // 
-            // HelpAboutMenu
+            // RunDownloadTest
             // 
-            resources.ApplyResources(this.HelpAboutMenu, "RunDownLoadTest");
-            this.HelpAboutMenu.Name = "RunDownLoadTest";
+            resources.ApplyResources(this.RunDownloadTest, "RunDownloadTest");
+            this.RunDownloadTest.Name = "RunDownloadTest";
             // 
             // OutportProject
             // 
@@ -357,43 +357,43 @@ namespace Fenmeria.GDPro
             this.OutportProject.Name = "OutportProject";
             this.OutportProject.Click += new System.EventHandler(this.PlaceholderClick);
             // 
-            // StatusBarSeparator
+            // RunMenuSeparatorTwo
             // 
-            this.StatusBarSeparator.Name = "toolStripSeparator16";
-            resources.ApplyResources(this.StatusBarSeparator, "toolStripSeparator16");
+            this.RunMenuSeparatorTwo.Name = "RunMenuSeparatorTwo";
+            resources.ApplyResources(this.RunMenuSeparatorTwo, "RunMenuSeparatorTwo");
             // 
             // ForceDownload
             // 
             resources.ApplyResources(this.ForceDownload, "ForceDownload");
             this.ForceDownload.Name = "ForceDownload";
-            this.ForceDownload.Click += new System.EventHandler(this.ForceDownload2);
+            this.ForceDownload.Click += new System.EventHandler(this.ForceDownload_Click);
             // 
-            // FileOpenMenu
+            // HelpMenu
             // 
-            this.FileOpenMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FunctionKeyEditMenu,
-            this.FunctionKeyOptionMenu,
-            this.FunctionKeyListMenu});
-            this.FileOpenMenu.Name = "HelpMenu";
-            resources.ApplyResources(this.FileOpenMenu, "HelpMenu");
+            this.HelpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.HelpDocumentMenu,
+            this.HelpCheckUpdateMenu,
+            this.HelpAboutMenu});
+            this.HelpMenu.Name = "HelpMenu";
+            resources.ApplyResources(this.HelpMenu, "HelpMenu");
             // 
-            // FunctionKeyEditMenu
+            // HelpDocumentMenu
             // 
-            this.FunctionKeyEditMenu.Name = "CheckForUpdataBtn";
-            resources.ApplyResources(this.FunctionKeyEditMenu, "CheckForUpdataBtn");
-            this.FunctionKeyEditMenu.Click += new System.EventHandler(this.OpenHelp);
+            this.HelpDocumentMenu.Name = "HelpDocumentMenu";
+            resources.ApplyResources(this.HelpDocumentMenu, "HelpDocumentMenu");
+            this.HelpDocumentMenu.Click += new System.EventHandler(this.OpenHelp);
             // 
-            // FunctionKeyOptionMenu
+            // HelpCheckUpdateMenu
             // 
-            this.FunctionKeyOptionMenu.Name = "toolStripMenuItem1";
-            resources.ApplyResources(this.FunctionKeyOptionMenu, "toolStripMenuItem1");
-            this.FunctionKeyOptionMenu.Click += new System.EventHandler(this.CheckLicense);
+            this.HelpCheckUpdateMenu.Name = "HelpCheckUpdateMenu";
+            resources.ApplyResources(this.HelpCheckUpdateMenu, "HelpCheckUpdateMenu");
+            this.HelpCheckUpdateMenu.Click += new System.EventHandler(this.CheckForUpdate);
             // 
-            // FunctionKeyListMenu
+            // HelpAboutMenu
             // 
-            this.FunctionKeyListMenu.Name = "AboutGDBtn";
-            resources.ApplyResources(this.FunctionKeyListMenu, "AboutGDBtn");
-            this.FunctionKeyListMenu.Click += new System.EventHandler(this.ShowAboutDialog);
+            this.HelpAboutMenu.Name = "HelpAboutMenu";
+            resources.ApplyResources(this.HelpAboutMenu, "HelpAboutMenu");
+            this.HelpAboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
             // ToolStripCtrlBtn
             // 

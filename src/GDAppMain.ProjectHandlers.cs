@@ -41,7 +41,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OptionDataTime_Click(object sender, EventArgs e)
+        public void OptionDateTime_Click(object sender, EventArgs e)
         {
             new FormDateTime().ShowDialog();
         }
@@ -65,7 +65,7 @@ namespace Fenmeria.GDPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OptionScreeProtection_Click(object sender, EventArgs e)
+        public void OptionScreenProtection_Click(object sender, EventArgs e)
         {
             new FormScreenProtection().ShowDialog();
         }

@@ -56,7 +56,7 @@ namespace Fenmeria.GDPro
 			}
 			// The menu check mark is taken from the pane's state after toggling, so it shows
 			// whether the project pane is now visible.
-			this.ZoomOutScaleMenu.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
+			this.ViewProjectMenu.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,7 +70,7 @@ namespace Fenmeria.GDPro
 			{
 				FrmAttr.IsHidden = true;
 			}
-			this.WindowTileMenu.CheckState = (FrmAttr.IsHidden ? CheckState.Unchecked : CheckState.Checked);
+			this.ViewAttributeMenu.CheckState = (FrmAttr.IsHidden ? CheckState.Unchecked : CheckState.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -80,7 +80,7 @@ namespace Fenmeria.GDPro
 			// the next line.
 			FrmEdit.bGrid = (!FrmEdit.bGrid);
 			FrmEdit.PanelForImage_Paint(this, null);
-			this.WindowCloseMenu.CheckState = (FrmEdit.bGrid ? CheckState.Checked : CheckState.Unchecked);
+			this.ViewGridMenu.CheckState = (FrmEdit.bGrid ? CheckState.Checked : CheckState.Unchecked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,7 +140,7 @@ namespace Fenmeria.GDPro
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ForceDownload2(object c, EventArgs e)
+		private void ForceDownload_Click(object c, EventArgs e)
 		{
 			// The flag is set before the shared download handler runs, so that handler sees a
 			// forced download rather than a normal one.
@@ -149,7 +149,7 @@ namespace Fenmeria.GDPro
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CheckLicense(object c, EventArgs e)
+		private void CheckForUpdate(object c, EventArgs e)
 		{
 			UpdateChecker updateChecker = new UpdateChecker();
 			// Only results 1 (connected) and 2 (port connection failed) show a message; any other

@@ -40,25 +40,25 @@ namespace Fenmeria.GDPro
 
         private IContainer components = null;
         private ToolStripMenuItem FileMenu;
+        private ToolStripMenuItem ViewMenu;
+        private ToolStripMenuItem HelpMenu;
         private ToolStripMenuItem FileNewMenu;
         private ToolStripMenuItem FileOpenMenu;
-        private ToolStripMenuItem FileSaveMenu;
-        private ToolStripMenuItem FileExitMenu;
         private ToolStripSeparator FileMenuSeparatorOne;
-        private ToolStripMenuItem ViewMenu;
-        private ToolStripMenuItem ViewToolbarMenu;
+        private ToolStripMenuItem FileSaveMenu;
+        private ToolStripMenuItem FileSaveAsMenu;
+        private ToolStripSeparator FileMenuSeparatorTwo;
+        private ToolStripMenuItem FileExitMenu;
+        private ToolStripMenuItem ViewProjectMenu;
+        private ToolStripMenuItem ViewAttributeMenu;
+        private ToolStripMenuItem ViewGridMenu;
+        private ToolStripMenuItem RunUpload;
+        private ToolStripSeparator RunMenuSeparator;
+        private ToolStripMenuItem RunDownloadTest;
         private ToolStripSeparator ViewMenuSeparator;
-        private ToolStripMenuItem WindowMenu;
-        private ToolStripMenuItem ZoomOutScaleMenu;
-        private ToolStripMenuItem WindowTileMenu;
-        private ToolStripMenuItem WindowCloseMenu;
-        private ToolStripMenuItem HelpMenu;
-        private ToolStripSeparator HelpMenuSeparator;
-        private ToolStripMenuItem HelpAboutMenu;
-        private ToolStripSeparator HelpMenuSeparatorTwo;
         private ToolStripMenuItem OptionHFunctionKeySet;
-        private ToolStripMenuItem FunctionKeyEditMenu;
-        private ToolStripMenuItem FunctionKeyListMenu;
+        private ToolStripMenuItem HelpDocumentMenu;
+        private ToolStripMenuItem HelpAboutMenu;
         private ToolStripButton FileNewBtn;
         private ToolStripButton FileOpenBtn;
         private ToolStripSeparator ToolbarSeparatorOne;
@@ -71,7 +71,7 @@ namespace Fenmeria.GDPro
         private ToolStripSeparator ToolbarSeparatorEight;
         private ToolStripSeparator ToolbarSeparatorNine;
         private DockPanel DockPanel;
-        private ToolStripSeparator StatusSeparatorOne;
+        private ToolStripSeparator OptionMenuSeparator;
         private ToolStripSeparator FunctionMenuSeparator;
         private ToolStripSeparator toolStripSeparator21;
         private ToolStripSeparator StatusSeparatorThree;
@@ -86,7 +86,7 @@ namespace Fenmeria.GDPro
         private ToolStripStatusLabel StatusLabelSix;
         private ToolStripStatusLabel ComPortStatusLabel;
         private ToolStripStatusLabel StatusLabelEight;
-        private ToolStripSeparator StatusBarSeparator;
+        private ToolStripSeparator RunMenuSeparatorTwo;
         public StatusStrip GDStatusBar;
         private ToolStripSeparator ControlBarSeparator;
         public ToolStrip ToolStripCtrlBtn;
@@ -111,14 +111,14 @@ namespace Fenmeria.GDPro
         public ToolStripMenuItem DeviceCommNo;
         public ToolStripMenuItem RunDownload;
         public ToolStripMenuItem OutportProject;
-        public ToolStripMenuItem OptionDataTime;
+        public ToolStripMenuItem OptionDateTime;
         public ToolStripMenuItem OptionInteractCtrl;
         public ToolStripMenuItem OptionAlarmList;
-        public ToolStripMenuItem OptionScreeProtection;
+        public ToolStripMenuItem OptionScreenProtection;
         public ToolStripMenuItem OptionPassword;
         public ToolStripMenuItem ForceDownload;
-        private ToolStripMenuItem FunctionKeyMenuItem;
-        private ToolStripMenuItem FunctionKeyOptionMenu;
+        private ToolStripMenuItem OptionVoiceFunctionSet;
+        private ToolStripMenuItem HelpCheckUpdateMenu;
 
         [DllImport("kernel32")]
         public static extern uint GetPrivateProfileInt(string _NodeName, string _KeyName, int _DefaultValue, string _FileName);
@@ -366,8 +366,8 @@ namespace Fenmeria.GDPro
             DeviceCommNo.Enabled = bFlag;    //通訊埠號
             OptionAlarmList.Enabled = bFlag;   //警報視窗
             OptionInteractCtrl.Enabled = bFlag;   //互動監察
-            OptionScreeProtection.Enabled = bFlag;   //螢幕保護
-            OptionDataTime.Enabled = bFlag;   //日期時間
+            OptionScreenProtection.Enabled = bFlag;   //螢幕保護
+            OptionDateTime.Enabled = bFlag;   //日期時間
             OptionPassword.Enabled = bFlag;   //系統密碼
             RunDownload.Enabled = bFlag;   //編譯下載
             ForceDownload.Enabled = bFlag;
@@ -401,8 +401,8 @@ namespace Fenmeria.GDPro
                 OptionHFunctionKeySet.Enabled = true;
                 OptionHFunctionKeySet.Visible = true;
 
-                FunctionKeyMenuItem.Enabled = false;
-                FunctionKeyMenuItem.Visible = false;
+                OptionVoiceFunctionSet.Enabled = false;
+                OptionVoiceFunctionSet.Visible = false;
             }
             else if (GDHead.GDModel == GDModelEnum.ModelGD815V)
             {
@@ -410,8 +410,8 @@ namespace Fenmeria.GDPro
                 OptionHFunctionKeySet.Enabled = true;
                 OptionHFunctionKeySet.Visible = true;
 
-                FunctionKeyMenuItem.Enabled = true;
-                FunctionKeyMenuItem.Visible = true;
+                OptionVoiceFunctionSet.Enabled = true;
+                OptionVoiceFunctionSet.Visible = true;
             }
             else
             {
@@ -419,8 +419,8 @@ namespace Fenmeria.GDPro
                 OptionHFunctionKeySet.Enabled = false;
                 OptionHFunctionKeySet.Visible = false;
 
-                FunctionKeyMenuItem.Enabled = false;
-                FunctionKeyMenuItem.Visible = false;
+                OptionVoiceFunctionSet.Enabled = false;
+                OptionVoiceFunctionSet.Visible = false;
             }
             #endregion
         }

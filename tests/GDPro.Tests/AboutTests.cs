@@ -27,7 +27,7 @@ namespace GDPro.Tests
                     version = Ui.Get<Label>(f, "lblVersion").Text;
                     return Ui.Press("确定")(f);
                 }));
-                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyListMenu").PerformClick();
+                Ui.Get<ToolStripMenuItem>(main, "HelpAboutMenu").PerformClick();
                 Assert.Contains(GDConst.AppTitle, product);
                 Assert.Equal("版本：2.0.0", version);   // the program's version, with no INI file
 
@@ -45,10 +45,10 @@ namespace GDPro.Tests
             {
                 var shown = new List<string>();
                 Ui.Answer(Ui.Message(Ui.Ok, shown.Add), Ui.Message(Ui.Ok, shown.Add));
-                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyOptionMenu").PerformClick();   // Help > 检查更新
+                Ui.Get<ToolStripMenuItem>(main, "HelpCheckUpdateMenu").PerformClick();   // Help > 检查更新
                 var checker = Activator.CreateInstance(typeof(GDAppMain).Assembly.GetType("AppUpdater.UpdateChecker"));
                 Assert.Equal(0, Ui.Call(checker, "Authenticate"));
-                Assert.Equal(2, shown.Count);   // Authenticate's message each time, and nothing from CheckLicense
+                Assert.Equal(2, shown.Count);   // Authenticate's message each time, and nothing from CheckForUpdate
                 Assert.Equal(shown[0], shown[1]);
                 Assert.False(main.IsDisposed);
                 Assert.True(main.Visible);

@@ -178,7 +178,7 @@ namespace GDPro.Tests
                     Ui.Get<NumericUpDown>(f, "numRegNo").Value = 10;
                     return Ui.Accept(f);
                 }));
-                Ui.Get<ToolStripMenuItem>(main, "OptionDataTime").PerformClick();
+                Ui.Get<ToolStripMenuItem>(main, "OptionDateTime").PerformClick();
                 Assert.Equal(1, FormDateTime.UpdateGDTimeToPLC);
                 Assert.Equal(10, FormDateTime.UpdateTimeCtrlReg.RegNo);
             }
@@ -202,7 +202,7 @@ namespace GDPro.Tests
                     Ui.Click(f, "rbShowOpenPage");
                     return Ui.Press("关闭(&C)")(f);
                 }));
-                Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();
+                Ui.Get<ToolStripMenuItem>(main, "OptionScreenProtection").PerformClick();
                 Assert.Equal(new[] { "不启用", "1分钟", "2分钟", "3分钟", "5分钟", "15分钟", "30分钟", "60分钟" }, times);
                 Assert.True(regGroup);
                 Assert.Equal(15, GDHead.ScreenSaveTime);
@@ -254,7 +254,7 @@ namespace GDPro.Tests
                 Ui.Get<ToolStripButton>(main, "FileSaveProjectBtn").PerformClick();
                 main.TryOpenFile(path);
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "OptionHFunctionKeySet").Available);
-                Assert.True(Ui.Get<ToolStripMenuItem>(main, "FunctionKeyMenuItem").Available);
+                Assert.True(Ui.Get<ToolStripMenuItem>(main, "OptionVoiceFunctionSet").Available);
                 Assert.Equal(7, GDAppMain.FrmPrj.PrjTree.Nodes[0].Nodes[1].Nodes.Count);
 
                 bool tenKeys = false, regShown = false;
@@ -294,7 +294,7 @@ namespace GDPro.Tests
                     Ui.Raise(Ui.Get<DataGridView>(f, "VoiceGrid"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
                     return Ui.Accept(f);
                 }));
-                Ui.Get<ToolStripMenuItem>(main, "FunctionKeyMenuItem").PerformClick();
+                Ui.Get<ToolStripMenuItem>(main, "OptionVoiceFunctionSet").PerformClick();
                 Assert.Equal(voice ^ 0x80, GDVar.VoiceConfigBuf[0]);
             }
             finally { main.Dispose(); System.IO.File.Delete(path); }

@@ -42,7 +42,7 @@ namespace GDPro.Tests
                 GDVar.AlarmList[0] = "OVERHEAT";
                 GDHead.AlarmNum = 1;
                 Ui.Answer(Ui.Of<FormScreenProtection>(f => { Ui.Choose(f, "tbChangePage", 5); return Ui.Press("关闭(&C)")(f); }));
-                Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();   // 15分钟
+                Ui.Get<ToolStripMenuItem>(main, "OptionScreenProtection").PerformClick();   // 15分钟
 
                 Assert.Equal("串口被占用，未下载成功，请重新尝试！", Download(main, "/dev/ttyS0"));
 

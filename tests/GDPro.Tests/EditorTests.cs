@@ -222,8 +222,8 @@ namespace GDPro.Tests
             var main = Ui.NewProject();
             try
             {
-                var projectItem = Ui.Get<ToolStripMenuItem>(main, "ZoomOutScaleMenu");
-                var gridItem = Ui.Get<ToolStripMenuItem>(main, "WindowCloseMenu");
+                var projectItem = Ui.Get<ToolStripMenuItem>(main, "ViewProjectMenu");
+                var gridItem = Ui.Get<ToolStripMenuItem>(main, "ViewGridMenu");
                 projectItem.PerformClick();
                 gridItem.PerformClick();
                 Assert.True(GDAppMain.FrmPrj.IsHidden);
