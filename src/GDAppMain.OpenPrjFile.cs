@@ -217,7 +217,7 @@ namespace Fenmeria.GDPro
             // it still holds this count.
             UserData.TotalPages = pn;
 
-            char[] MS31b = new char[30];
+            char[] textChars = new char[30];
              StringBuilder UserDesc = new StringBuilder();
             String PageNoDescript = String.Empty;
             // Each page record holds its number, previous and next page numbers, a 30-char
@@ -239,8 +239,8 @@ namespace Fenmeria.GDPro
                 UserDesc.Remove(0, UserDesc.Length);
                 for (int j = 0; j < 30; j++)
                 {
-                    MS31b[j] = (char)(deviceBuffer[buf_p++] + (deviceBuffer[buf_p++] << 8));
-                    UserDesc.Append(MS31b[j].ToString());
+                    textChars[j] = (char)(deviceBuffer[buf_p++] + (deviceBuffer[buf_p++] << 8));
+                    UserDesc.Append(textChars[j].ToString());
                 }
                 PageArray[pno - 1].PageDescription = UserDesc.ToString().Trim();
 
@@ -267,10 +267,10 @@ namespace Fenmeria.GDPro
                             UserDesc.Remove(0, UserDesc.Length);
                            for (int ll = 0; ll < 30; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                 
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                           node.Value.TextContent = UserDesc.ToString().Trim();
 
@@ -298,10 +298,10 @@ namespace Fenmeria.GDPro
                                 UserDesc.Remove(0, UserDesc.Length);
                                 for (int ll = 0; ll < 30; ll++)
                                 {
-                                    MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                    textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                       + (deviceBuffer[buf_p++] << 8));
                                     
-                                     UserDesc.Append(MS31b[ll].ToString());
+                                     UserDesc.Append(textChars[ll].ToString());
                                 }
                                  node.Value.TextContentArray[ti] = UserDesc.ToString().Trim();
                             }
@@ -313,10 +313,10 @@ namespace Fenmeria.GDPro
                             UserDesc.Remove(0, UserDesc.Length);
                             for (int ll = 0; ll < 30; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                 
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                           // Only trailing padding is removed here, so leading spaces in font text
                           // are kept. Other texts use Trim.
@@ -325,10 +325,10 @@ namespace Fenmeria.GDPro
                             UserDesc.Remove(0, UserDesc.Length);
                             for (int ll = 0; ll < 30; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                 
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                               // The font name is 30 chars, followed by a 1-byte size and a 1-byte
                               // FontStyle.
@@ -354,10 +354,10 @@ namespace Fenmeria.GDPro
                                 UserDesc.Remove(0, UserDesc.Length);
                                 for (int ll = 0; ll < 30; ll++)
                                 {
-                                    MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                    textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                       + (deviceBuffer[buf_p++] << 8));
                                     
-                                     UserDesc.Append(MS31b[ll].ToString());
+                                     UserDesc.Append(textChars[ll].ToString());
                                 }
                                 node.Value.TextContentArray[ti] = UserDesc.ToString().Trim();
                             }
@@ -365,10 +365,10 @@ namespace Fenmeria.GDPro
                             UserDesc.Remove(0, UserDesc.Length);
                             for (int ll = 0; ll < 30; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                 
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                             node.Value.FFont = new Font(UserDesc.ToString().Trim(), deviceBuffer[buf_p++], (FontStyle)deviceBuffer[buf_p++]);
                             // Width and height are read as two bytes but cast to byte, so only
@@ -405,24 +405,24 @@ namespace Fenmeria.GDPro
                             node.Value.LampType = (LampTypeEnum)deviceBuffer[buf_p++];
 
                             UserDesc.Remove(0, UserDesc.Length);
-                            // Lamp texts are 20 characters, not 30. MS31b is reused and only its
+                            // Lamp texts are 20 characters, not 30. textChars is reused and only its
                             // first 20 slots are written.
                             for (int ll = 0; ll < 20; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                 
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                             node.Value.LampONContent = UserDesc.ToString().Trim();
 
                             UserDesc.Remove(0, UserDesc.Length);
                             for (int ll = 0; ll < 20; ll++)
                             {
-                                MS31b[ll] = (char)(deviceBuffer[buf_p++]
+                                textChars[ll] = (char)(deviceBuffer[buf_p++]
                                                   + (deviceBuffer[buf_p++] << 8));
                                  
-                                 UserDesc.Append(MS31b[ll].ToString());
+                                 UserDesc.Append(textChars[ll].ToString());
                             }
                             node.Value.LampOFFContent = UserDesc.ToString().Trim();
 
@@ -612,7 +612,7 @@ namespace Fenmeria.GDPro
                 // for the other texts.
                 for (int j = 0; j < 30; j++)
                 {
-                    MS31b[j] = (char)(deviceBuffer[buf_p++]
+                    textChars[j] = (char)(deviceBuffer[buf_p++]
                                       + (deviceBuffer[buf_p++] << 8));
                  
                 }
@@ -621,7 +621,7 @@ namespace Fenmeria.GDPro
                 for (int ll = 0; ll < 30; ll++)
                 {
                    
-                    UserDesc.Append(MS31b[ll].ToString());
+                    UserDesc.Append(textChars[ll].ToString());
                 }
                     GDVar.AlarmList[i] = UserDesc.ToString().Trim();
             }
