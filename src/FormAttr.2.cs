@@ -112,7 +112,7 @@ namespace Fenmeria.GDPro
 				{
 					if (DGVVarText.CurrentRow.Index == 0)
 					{
-						MessageBox.Show(ResourceStrings.StringTable.RHbkNwEsms(0x4da0));
+						MessageBox.Show(ResourceStrings.StringTable.GetString(0x4da0));
 					}
 					else
 					{
@@ -140,7 +140,7 @@ namespace Fenmeria.GDPro
 				// and shows the row error.
 				if (!byte.TryParse(e.FormattedValue.ToString(), out parsed))
 				{
-					DGVVarText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.RHbkNwEsms(0x4db4);
+					DGVVarText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.GetString(0x4db4);
 					e.Cancel = true;
 				}
 			}
@@ -149,7 +149,7 @@ namespace Fenmeria.GDPro
 				// A text cell may not be left empty once its row exists.
 				if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
 				{
-					DGVVarText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.RHbkNwEsms(0x4dcc);
+					DGVVarText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.GetString(0x4dcc);
 					e.Cancel = true;
 				}
 			}
@@ -379,7 +379,7 @@ namespace Fenmeria.GDPro
 				{
 					if (DGVVarFontText.CurrentRow.Index == 0)
 					{
-						MessageBox.Show(ResourceStrings.StringTable.RHbkNwEsms(0x4da0));
+						MessageBox.Show(ResourceStrings.StringTable.GetString(0x4da0));
 					}
 					else
 					{
@@ -401,7 +401,7 @@ namespace Fenmeria.GDPro
 				byte parsed;
 				if (!byte.TryParse(e.FormattedValue.ToString(), out parsed))
 				{
-					DGVVarFontText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.RHbkNwEsms(0x4db4);
+					DGVVarFontText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.GetString(0x4db4);
 					e.Cancel = true;
 				}
 			}
@@ -409,7 +409,7 @@ namespace Fenmeria.GDPro
 			{
 				if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
 				{
-					DGVVarFontText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.RHbkNwEsms(0x4dcc);
+					DGVVarFontText.Rows[e.RowIndex].ErrorText = ResourceStrings.StringTable.GetString(0x4dcc);
 					e.Cancel = true;
 				}
 			}

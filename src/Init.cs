@@ -91,7 +91,7 @@ namespace Fenmeria.GDPro
 				case 28: str = "F R34 .(F35) 0 8 &Dot/F35"; break;
 				// Key type 29 takes its text from the resource table; types above 29 yield an
 				// empty string, or just the hand prefix.
-				case 29: str = ResourceStrings.StringTable.RHbkNwEsms(29850); break;
+				case 29: str = ResourceStrings.StringTable.GetString(29850); break;
 			}
 			if (WithHand)
 			{

@@ -9,10 +9,5 @@ namespace ResourceStrings
 		{
 			return id.ToString();
 		}
-
-		public static string RHbkNwEsms(int id)
-		{
-			return id.ToString();
-		}
 	}
 }

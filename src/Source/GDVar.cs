@@ -56,7 +56,7 @@ namespace Fenmeria.GDPro.Source
 			// 140 bytes over the 10 HFKey records gives 14 bytes per key.
 			Fenmeria.GDPro.Source.GDVar.HFKeyDataBuf = new byte[140];
 			Fenmeria.GDPro.Source.GDVar.VoiceConfigBuf = new byte[2];
-			Fenmeria.GDPro.Source.GDVar.MakerInfoStr = ResourceStrings.StringTable.RHbkNwEsms(29510);
+			Fenmeria.GDPro.Source.GDVar.MakerInfoStr = ResourceStrings.StringTable.GetString(29510);
 			UnitRec rec = new UnitRec();
 			Fenmeria.GDPro.Source.GDVar.CurrentUnit = rec;
 		}
