@@ -7,20 +7,17 @@ namespace Fenmeria.GDPro
     using System.Drawing;
     using System.IO;
     using System.IO.Ports;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using WeifenLuo.WinFormsUI.Docking;
     using Fenmeria.GDPro.Source;
 
     public partial class GDAppMain : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeviceCommNo_Click(object sender, EventArgs e)
         {
             new FormSelectCommNo().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeviceDisplayerPLC_Click(object sender, EventArgs e)
         {
             FormSelectDevice device = new FormSelectDevice(GDHead.GDModel, GDHead.PLCType);
@@ -34,49 +31,41 @@ namespace Fenmeria.GDPro
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionAlarmList_Click(object sender, EventArgs e)
         {
             new FormAlarmList().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionDateTime_Click(object sender, EventArgs e)
         {
             new FormDateTime().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionHFunctionKeySet_Click(object sender, EventArgs e)
         {
             new FormHFKey().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionInteractCtrl_Click(object sender, EventArgs e)
         {
             new FormInteractCtrl().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionPassword_Click(object sender, EventArgs e)
         {
             new FormPassword().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionScreenProtection_Click(object sender, EventArgs e)
         {
             new FormScreenProtection().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OptionVoiceFunctionSet_Click(object sender, EventArgs e)
         {
             new FormVoice().ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DownloadMenu_Click(object c, EventArgs e)
         {
             // Downloading is refused while no controller type is chosen.
@@ -103,7 +92,6 @@ namespace Fenmeria.GDPro
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NewProject_Click(object c, EventArgs e)
         {
             // Unsaved changes are lost unless the user answers Yes; any other answer leaves the
@@ -140,7 +128,6 @@ namespace Fenmeria.GDPro
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetProjectState()
         {
             GDHead.Password = 0;
@@ -186,7 +173,6 @@ namespace Fenmeria.GDPro
             FrmPrj.PrjTree.Refresh();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenProject_Click(object c, EventArgs e)
         {
             // Any exception from the dialog or from opening the file is shown to the user as a
@@ -210,7 +196,6 @@ namespace Fenmeria.GDPro
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void TryOpenFile(string FullFileName)
         {
             // State is reset before parsing, so a failed open (result 1 or 2) leaves an empty
@@ -481,13 +466,11 @@ namespace Fenmeria.GDPro
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateStatusBar(string str1)
         {
             this.ComPortStatusLabel.Text = Resources.GDApp_UpdateStatusBar_TipMessage + str1;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateStatusBar(string str1, string str2, string str3)
         {
             // Padding gives each label a fixed minimum width of 10, 25 (0x19) and 20 characters,

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 using Newtonsoft.Json;
 
@@ -18,7 +17,6 @@ namespace Fenmeria.GDPro
         /// property pages, and sets the bit-number selectors. It then redraws the canvas and
         /// returns to the first property page. Call it again whenever GDHead.PLCType changes.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void UpdateRegisterCoilTypeComboBoxItems()
         {
 		// Every case clears and refills its lists, so an earlier model's entries never mix with

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.IO;
@@ -21,7 +20,6 @@ namespace Fenmeria.GDPro
 		/// 1892; both are XORed with an 11-byte key, and the last two bytes hold a checksum. Any
 		/// exception is shown in a message box and the save is abandoned.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SaveProject(object sender, EventArgs e)
 		{
 			bool flag = false;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 using System.Security.Principal;
 using Microsoft.Win32;
@@ -16,7 +15,6 @@ namespace Fenmeria.GDPro
     public partial class GDAppMain : Form
     {
         #region 公共变量区方法
-        [MethodImpl(MethodImplOptions.NoInlining)]
         //EnableRegCoilStationLabel_NumUpDown 站号控件使能控制函数
         public void EnableRegCoilStationLabel_NumUpDown()
         {

@@ -1,6 +1,5 @@
 using AboutDialog;
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Newtonsoft.Json;
@@ -11,7 +10,6 @@ namespace Fenmeria.GDPro
 {
 	public partial class GDAppMain : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void NewDocument(object c, EventArgs e)
 		{
 			// Clearing the file name before SaveProject makes the save run with no current path,
@@ -23,13 +21,11 @@ namespace Fenmeria.GDPro
 			this.SaveProject(this, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenHelp(object c, EventArgs e)
 		{
 			Help.ShowHelp(this, Application.StartupPath + "\\Doc\\GD50.chm");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowAboutDialog(object c, EventArgs e)
 		{
 			AboutForm aboutForm = new AboutForm();
@@ -38,12 +34,10 @@ namespace Fenmeria.GDPro
 			aboutForm.Dispose();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PlaceholderClick(object c, EventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToggleProjectView(object c, EventArgs e)
 		{
 			if (FrmPrj.IsHidden)
@@ -59,7 +53,6 @@ namespace Fenmeria.GDPro
 			this.ViewProjectMenu.CheckState = (FrmPrj.IsHidden ? CheckState.Unchecked : CheckState.Checked);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToggleAttributeView(object c, EventArgs e)
 		{
 			if (FrmAttr.IsHidden)
@@ -73,7 +66,6 @@ namespace Fenmeria.GDPro
 			this.ViewAttributeMenu.CheckState = (FrmAttr.IsHidden ? CheckState.Unchecked : CheckState.Checked);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToggleGrid(object c, EventArgs e)
 		{
 			// Flipping the grid flag does nothing visible until the editor panel is repainted on
@@ -83,13 +75,11 @@ namespace Fenmeria.GDPro
 			this.ViewGridMenu.CheckState = (FrmEdit.bGrid ? CheckState.Checked : CheckState.Unchecked);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExitApplication(object c, EventArgs e)
 		{
 			base.Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToolButton_Click(object c, EventArgs e)
 		{
 			// The element type is chosen by the button's Name (the CtrlBtn* names the designer gives);
@@ -139,7 +129,6 @@ namespace Fenmeria.GDPro
 			GDAppMain.FrmEdit.PanelForImage_Paint(this, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ForceDownload_Click(object c, EventArgs e)
 		{
 			// The flag is set before the shared download handler runs, so that handler sees a
@@ -148,7 +137,6 @@ namespace Fenmeria.GDPro
 			this.DownloadMenu_Click(this, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CheckForUpdate(object c, EventArgs e)
 		{
 			UpdateChecker updateChecker = new UpdateChecker();
@@ -167,7 +155,6 @@ namespace Fenmeria.GDPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			// Designer components exist only when the form created any, so a null container is

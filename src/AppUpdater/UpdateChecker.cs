@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Fenmeria.GDPro.Remote;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -29,7 +28,6 @@ namespace AppUpdater
         public static string ModuleName;
         private static RemoteFileClass remoteFiles;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static UpdateChecker()
         {
             AppDirectory = Application.StartupPath;
@@ -38,7 +36,6 @@ namespace AppUpdater
         }
 
         // Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string PostForm(string url,Dictionary<string, string> fields)
         {
             HttpWebRequest request;
@@ -112,7 +109,6 @@ namespace AppUpdater
             response.Close();
             return responseText;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int Authenticate()
         {
             string url = ("YDdkQcWvQmZrGVeCuwuj");
@@ -145,7 +141,6 @@ namespace AppUpdater
             }
            
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int CheckForUpdate()
         {
             string filename = AppDirectory + ("me9cH9hgIt");
@@ -208,7 +203,6 @@ namespace AppUpdater
 
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool FetchFileList(string name,ref RemoteFileClass result)
         {
             string url = ("UvUvNZRN3z");
@@ -243,7 +237,6 @@ namespace AppUpdater
             
             return true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DownloadFile(string sourceUrl,string targetPath)
         {
             // 设置参数

@@ -5,11 +5,9 @@ namespace Archiving
 	using System;
 	using System.Collections.Generic;
 	using System.IO;
-	using System.Runtime.CompilerServices;
 
 	internal class ZipFileHelper
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CompressFile(string sourcePath, string zipPath, int level, int bufferSize)
 		{
 			bool result;
@@ -51,7 +49,6 @@ namespace Archiving
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void CollectFiles(string[] paths, List<string> files)
 		{
 			string[] array = paths;
@@ -72,7 +69,6 @@ namespace Archiving
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CompressFiles(string[] paths, string zipPath)
 		{
 			List<string> list = new List<string>();
@@ -109,13 +105,11 @@ namespace Archiving
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CompressDirectory(string directoryPath, string zipPath)
 		{
 			return CompressFiles(Directory.GetFiles(directoryPath, "*", SearchOption.AllDirectories), zipPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool ExtractArchive(string zipPath, string targetDirectory)
 		{
 			ZipInputStream zipInputStream = null;

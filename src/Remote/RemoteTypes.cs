@@ -10,13 +10,11 @@ namespace Fenmeria.GDPro.Remote
 
         public int code
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.codeValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.codeValue = value;
@@ -25,13 +23,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string msg
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.msgValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.msgValue = value;
@@ -40,13 +36,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string time
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.timeValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.timeValue = value;
@@ -55,13 +49,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string Output
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.outputValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.outputValue = value;
@@ -76,13 +68,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string token
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.tokenValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.tokenValue = value;
@@ -91,13 +81,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string mobile
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.mobileValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.mobileValue = value;
@@ -116,13 +104,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string Name
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.nameValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.nameValue = value;
@@ -131,13 +117,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string Password
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.passwordValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.passwordValue = value;
@@ -146,13 +130,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string Token
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.tokenValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.tokenValue = value;
@@ -161,13 +143,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string Mobile
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.mobileValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.mobileValue = value;
@@ -176,13 +156,11 @@ namespace Fenmeria.GDPro.Remote
 
         public Newtonsoft.Json.Linq.JArray snList
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.snListValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.snListValue = value;
@@ -191,13 +169,11 @@ namespace Fenmeria.GDPro.Remote
 
         public Fenmeria.GDPro.Remote.sninfo[] sninfo
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.sninfoValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.sninfoValue = value;
@@ -215,13 +191,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string sn
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.snValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.snValue = value;
@@ -230,13 +204,11 @@ namespace Fenmeria.GDPro.Remote
 
         public Newtonsoft.Json.Linq.JArray rule
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.ruleValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.ruleValue = value;
@@ -245,13 +217,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string network
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.networkValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.networkValue = value;
@@ -260,13 +230,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string nickname
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.nicknameValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.nicknameValue = value;
@@ -275,13 +243,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string status
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.statusValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.statusValue = value;
@@ -296,13 +262,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string FileSoet
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.fileSoetValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.fileSoetValue = value;
@@ -311,13 +275,11 @@ namespace Fenmeria.GDPro.Remote
 
         public Fenmeria.GDPro.Remote.RemoteFileInfoClass[] FileInfoClassList
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.fileInfoClassListValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.fileInfoClassListValue = value;
@@ -335,13 +297,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string id
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.idValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.idValue = value;
@@ -350,13 +310,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string name
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.nameValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.nameValue = value;
@@ -365,13 +323,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string type
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.typeValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.typeValue = value;
@@ -380,13 +336,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string size
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.sizeValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.sizeValue = value;
@@ -395,13 +349,11 @@ namespace Fenmeria.GDPro.Remote
 
         public string path
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return this.pathValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 this.pathValue = value;
