@@ -22,7 +22,7 @@ namespace Fenmeria.GDPro
 		/// </summary>
 		private void SaveProject(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool firstSave = false;
 			try
 			{
 				if (this.CurrentFileName == string.Empty)
@@ -44,7 +44,7 @@ namespace Fenmeria.GDPro
 						new RNGCryptoServiceProvider().GetBytes(this.deviceBuffer);
 						this.LoadFailed = false;
 					}
-					flag = true;
+					firstSave = true;
 				}
 				for (int i = 0; i < 11; i++)
 				{
@@ -161,17 +161,17 @@ namespace Fenmeria.GDPro
 				// The header block length is stored little-endian in 702..703 before scrambling,
 				// so the device knows how many bytes to unscramble. The length includes the key
 				// section and, on the V model, the voice/maker data.
-				int num2 = num - 1341;
-				this.deviceBuffer[702] = (byte)(num2 & 255);
-				this.deviceBuffer[703] = (byte)(num2 >> 8);
+				int headLength = num - 1341;
+				this.deviceBuffer[702] = (byte)(headLength & 255);
+				this.deviceBuffer[703] = (byte)(headLength >> 8);
 				num = 1892;
 				// This reserves one byte for the page count; it is back-filled at the end because
 				// the count is only known once the linked list has been walked. The count is a
 				// byte, so it wraps after 255 pages.
-				int num3 = num++;
+				int pageCountIndex = num++;
 				PageRec pageRec = new PageRec();
 				pageRec = GDAppMain.PageArray[0];
-				byte b2 = 0;
+				byte pageCount = 0;
 				while (pageRec != null)
 				{
 					this.deviceBuffer[num++] = (byte)pageRec.PageNo;
@@ -187,9 +187,9 @@ namespace Fenmeria.GDPro
 					}
 					// The per-page element count is reserved and back-filled the same way, and it
 					// also wraps as a byte.
-					int num4 = num++;
+					int unitCountIndex = num++;
 					LinkedListNode<UnitRec> linkedListNode = pageRec.First;
-					byte b3 = 0;
+					byte unitCount = 0;
 					while (linkedListNode != null)
 					{
 						this.deviceBuffer[num++] = (byte)linkedListNode.Value.UnitType;
@@ -541,16 +541,16 @@ namespace Fenmeria.GDPro
 							default:
 								break;
 						}
-						b3 += 1;
+						unitCount += 1;
 						linkedListNode = linkedListNode.Next;
 					}
-					this.deviceBuffer[num4] = b3;
-					b2 += 1;
+					this.deviceBuffer[unitCountIndex] = unitCount;
+					pageCount += 1;
 					pageRec = pageRec.NextPage;
 				}
 				// The alarm block follows directly after the last page. AlarmNum decides how many
 				// entries of AlarmList are read, so the list must hold at least that many.
-				this.deviceBuffer[num3] = b2;
+				this.deviceBuffer[pageCountIndex] = pageCount;
 				this.deviceBuffer[num++] = GDHead.AlarmNum;
 				// The alarm voice flag is stored as 0xFF or 0, not as 1 or 0.
 				this.deviceBuffer[num++] = (GDHead.UseAlarmVoice ? byte.MaxValue : (byte)0);
@@ -570,34 +570,34 @@ namespace Fenmeria.GDPro
 				}
 				// The page/alarm block length goes little-endian into 846..849, as 4 bytes because
 				// pictures can push it past 65535.
-				int num12 = num - 1892;
-				this.deviceBuffer[846] = (byte)(num12 & 255);
-				this.deviceBuffer[847] = (byte)(num12 >> 8);
-				this.deviceBuffer[848] = (byte)(num12 >> 16);
-				this.deviceBuffer[849] = (byte)(num12 >> 24);
+				int pageDataLength = num - 1892;
+				this.deviceBuffer[846] = (byte)(pageDataLength & 255);
+				this.deviceBuffer[847] = (byte)(pageDataLength >> 8);
+				this.deviceBuffer[848] = (byte)(pageDataLength >> 16);
+				this.deviceBuffer[849] = (byte)(pageDataLength >> 24);
 				// Only the exact lengths written this time are scrambled, using key[i % 11] from
-				// each block's own start. With num2 = 25, for example, key bytes 0..10, 0..10,
+				// each block's own start. With headLength = 25, for example, key bytes 0..10, 0..10,
 				// 0..2 are used. Bytes past the lengths keep whatever the buffer held before.
-				for (int i = 0; i < num2; i++)
+				for (int i = 0; i < headLength; i++)
 				{
 					this.deviceBuffer[i + 1341] = (byte)(this.deviceBuffer[i + 1341] ^ this.commandBuffer[i % 11]);
 				}
-				for (int i = 0; i < num12; i++)
+				for (int i = 0; i < pageDataLength; i++)
 				{
 					this.deviceBuffer[i + 1892] = (byte)(this.deviceBuffer[i + 1892] ^ this.commandBuffer[i % 11]);
 				}
-				int num13 = 0;
-				int num14 = 0;
+				int xorSum = 0;
+				int byteSum = 0;
 				// The checksum covers every byte except the last two, and it runs after the XOR
 				// passes, so it checks the scrambled bytes. With bytes 0x01, 0xFF, 0x03 you would
 				// get XOR 0xFD and sum 0x103, and the 0x103 is stored as 0x03.
 				for (int i = 0; i < 1048576 * GDAppMain.bufferScale - 2; i++)
 				{
-					num13 ^= (int)this.deviceBuffer[i];
-					num14 += (int)this.deviceBuffer[i];
+					xorSum ^= (int)this.deviceBuffer[i];
+					byteSum += (int)this.deviceBuffer[i];
 				}
-				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 2] = (byte)num13;
-				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 1] = (byte)num14;
+				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 2] = (byte)xorSum;
+				this.deviceBuffer[1048576 * GDAppMain.bufferScale - 1] = (byte)byteSum;
 				// FileMode.Create truncates an existing file, so a larger one keeps no stale bytes
 				// past the fixed-size image.
 				FileStream fileStream = new FileStream(this.CurrentFileName, FileMode.Create);
@@ -605,7 +605,7 @@ namespace Fenmeria.GDPro
 				fileStream.Close();
 				// The title bar and the success message are updated only on a first save, when the
 				// dialog chose the file. Later saves are silent.
-				if (flag)
+				if (firstSave)
 				{
 					this.Text = Path.GetFileNameWithoutExtension(this.CurrentFileName) + " - " + MageLan.GetWord(MageLan.TextIndex.GDPro);
 					MessageBox.Show(MageLan.GetWord(MageLan.TextIndex.SaveSuccess), MageLan.GetWord(MageLan.TextIndex.Information), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
