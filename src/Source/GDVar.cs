@@ -52,7 +52,7 @@ namespace Fenmeria.GDPro.Source
 			// 140 bytes over the 10 HFKey records gives 14 bytes per key.
 			HFKeyDataBuf = new byte[140];
 			VoiceConfigBuf = new byte[2];
-			Fenmeria.GDPro.Source.GDVar.MakerInfoStr = ResourceStrings.StringTable.RHbkNwEsms(29510);
+			MakerInfoStr = ResourceStrings.StringTable.GetString(29510);
 			CurrentUnit = new UnitRec();
 		}
 	}
