@@ -24,9 +24,9 @@ namespace Fenmeria.GDPro
         private System.Windows.Forms.ToolStripMenuItem Delete;
         private System.Windows.Forms.GroupBox groupBox2;
 	    private System.Windows.Forms.GroupBox groupVoice;
-	    private System.Windows.Forms.RadioButton rb2;
-	    private System.Windows.Forms.RadioButton rbtn1;
-	    private System.Windows.Forms.CheckBox cb1;
+	    private System.Windows.Forms.RadioButton rbVoicerWoman;
+	    private System.Windows.Forms.RadioButton rbVoicerMan;
+	    private System.Windows.Forms.CheckBox cbAlarmVoice;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewTextBoxColumn Column2;
         // Set while a row typed into the new row waits for the grid to commit it (Mono).
@@ -106,13 +106,13 @@ namespace Fenmeria.GDPro
 		            break;
 		    }
 
-		    this.cb1.Checked = GDHead.UseAlarmVoice;
+		    this.cbAlarmVoice.Checked = GDHead.UseAlarmVoice;
 
-            // rbtn1 is checked exactly when AlarmVoicer is 0.
-            this.rbtn1.Checked = ((int)GDHead.AlarmVoicer != 0)? false : true;
-            this.rbtn1.Enabled = GDHead.UseAlarmVoice;
-            this.rb2.Checked = (GDHead.AlarmVoicer == VoicerEnum.VoicerWoman) ? true : false;
-            this.rb2.Enabled = GDHead.UseAlarmVoice;
+            // rbVoicerMan is checked exactly when AlarmVoicer is 0.
+            this.rbVoicerMan.Checked = ((int)GDHead.AlarmVoicer != 0)? false : true;
+            this.rbVoicerMan.Enabled = GDHead.UseAlarmVoice;
+            this.rbVoicerWoman.Checked = (GDHead.AlarmVoicer == VoicerEnum.VoicerWoman) ? true : false;
+            this.rbVoicerWoman.Enabled = GDHead.UseAlarmVoice;
 
             // Voice settings are shown only on ModelGD815V. The voice choice still loads for
             // other models.
@@ -314,31 +314,31 @@ namespace Fenmeria.GDPro
             this.Close();
         }
 
-        private void cb1_Click(object sender, EventArgs e)
+        private void cbAlarmVoice_Click(object sender, EventArgs e)
         {
-            GDHead.UseAlarmVoice = this.cb1.Checked;
-            this.rb2.Enabled = this.cb1.Checked;
-            this.rbtn1.Enabled = this.cb1.Checked;
+            GDHead.UseAlarmVoice = this.cbAlarmVoice.Checked;
+            this.rbVoicerWoman.Enabled = this.cbAlarmVoice.Checked;
+            this.rbVoicerMan.Enabled = this.cbAlarmVoice.Checked;
             GDVar.bNeedSaveProject = true;
         }
 
         /// <summary>
-        /// This handler is wired to rbtn1.Click, the button labelled as the male voice.
+        /// This handler is wired to rbVoicerMan.Click, the button labelled as the male voice.
         /// </summary>
-        private void rb2_Click(object sender, EventArgs e)
+        private void rbVoicerMan_Click(object sender, EventArgs e)
         {
             GDHead.AlarmVoicer = VoicerEnum.VoicerMan;
-            this.rb2.Checked = false;
+            this.rbVoicerWoman.Checked = false;
             GDVar.bNeedSaveProject = true;
         }
 
         /// <summary>
-        /// This handler is wired to rb2.Click, the button labelled as the female voice.
+        /// This handler is wired to rbVoicerWoman.Click, the button labelled as the female voice.
         /// </summary>
-        private void rbtn1_Click(object sender, EventArgs e)
+        private void rbVoicerWoman_Click(object sender, EventArgs e)
         {
             GDHead.AlarmVoicer = VoicerEnum.VoicerWoman;
-            this.rbtn1.Checked = false;
+            this.rbVoicerMan.Checked = false;
             GDVar.bNeedSaveProject = true;
         }
 
@@ -371,9 +371,9 @@ namespace Fenmeria.GDPro
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.groupVoice = new System.Windows.Forms.GroupBox();
-            this.rb2 = new System.Windows.Forms.RadioButton();
-            this.rbtn1 = new System.Windows.Forms.RadioButton();
-            this.cb1 = new System.Windows.Forms.CheckBox();
+            this.rbVoicerWoman = new System.Windows.Forms.RadioButton();
+            this.rbVoicerMan = new System.Windows.Forms.RadioButton();
+            this.cbAlarmVoice = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.NUDStation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUDCoilNo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGVAlarm)).BeginInit();
@@ -547,9 +547,9 @@ namespace Fenmeria.GDPro
             // 
             // groupVoice
             // 
-            this.groupVoice.Controls.Add(this.rb2);
-            this.groupVoice.Controls.Add(this.rbtn1);
-            this.groupVoice.Controls.Add(this.cb1);
+            this.groupVoice.Controls.Add(this.rbVoicerWoman);
+            this.groupVoice.Controls.Add(this.rbVoicerMan);
+            this.groupVoice.Controls.Add(this.cbAlarmVoice);
             this.groupVoice.Location = new System.Drawing.Point(19, 60);
             this.groupVoice.Name = "groupVoice";
             this.groupVoice.Size = new System.Drawing.Size(344, 48);
@@ -558,40 +558,40 @@ namespace Fenmeria.GDPro
             this.groupVoice.Text = "语音播报";
             this.groupVoice.Visible = false;
             // 
-            // rb2
+            // rbVoicerWoman
             // 
-            this.rb2.AutoSize = true;
-            this.rb2.Location = new System.Drawing.Point(249, 20);
-            this.rb2.Name = "rb2";
-            this.rb2.Size = new System.Drawing.Size(71, 16);
-            this.rb2.TabIndex = 2;
-            this.rb2.TabStop = true;
-            this.rb2.Text = "女   声";
-            this.rb2.UseVisualStyleBackColor = true;
-            this.rb2.Click += new System.EventHandler(this.rbtn1_Click);
+            this.rbVoicerWoman.AutoSize = true;
+            this.rbVoicerWoman.Location = new System.Drawing.Point(249, 20);
+            this.rbVoicerWoman.Name = "rbVoicerWoman";
+            this.rbVoicerWoman.Size = new System.Drawing.Size(71, 16);
+            this.rbVoicerWoman.TabIndex = 2;
+            this.rbVoicerWoman.TabStop = true;
+            this.rbVoicerWoman.Text = "女   声";
+            this.rbVoicerWoman.UseVisualStyleBackColor = true;
+            this.rbVoicerWoman.Click += new System.EventHandler(this.rbVoicerWoman_Click);
             // 
-            // rbtn1
+            // rbVoicerMan
             // 
-            this.rbtn1.AutoSize = true;
-            this.rbtn1.Location = new System.Drawing.Point(171, 20);
-            this.rbtn1.Name = "rbtn1";
-            this.rbtn1.Size = new System.Drawing.Size(71, 16);
-            this.rbtn1.TabIndex = 1;
-            this.rbtn1.TabStop = true;
-            this.rbtn1.Text = "男   声";
-            this.rbtn1.UseVisualStyleBackColor = true;
-            this.rbtn1.Click += new System.EventHandler(this.rb2_Click);
+            this.rbVoicerMan.AutoSize = true;
+            this.rbVoicerMan.Location = new System.Drawing.Point(171, 20);
+            this.rbVoicerMan.Name = "rbVoicerMan";
+            this.rbVoicerMan.Size = new System.Drawing.Size(71, 16);
+            this.rbVoicerMan.TabIndex = 1;
+            this.rbVoicerMan.TabStop = true;
+            this.rbVoicerMan.Text = "男   声";
+            this.rbVoicerMan.UseVisualStyleBackColor = true;
+            this.rbVoicerMan.Click += new System.EventHandler(this.rbVoicerMan_Click);
             // 
-            // cb1
+            // cbAlarmVoice
             // 
-            this.cb1.AutoSize = true;
-            this.cb1.Location = new System.Drawing.Point(23, 20);
-            this.cb1.Name = "cb1";
-            this.cb1.Size = new System.Drawing.Size(96, 16);
-            this.cb1.TabIndex = 0;
-            this.cb1.Text = "启动语音播报";
-            this.cb1.UseVisualStyleBackColor = true;
-            this.cb1.Click += new System.EventHandler(this.cb1_Click);
+            this.cbAlarmVoice.AutoSize = true;
+            this.cbAlarmVoice.Location = new System.Drawing.Point(23, 20);
+            this.cbAlarmVoice.Name = "cbAlarmVoice";
+            this.cbAlarmVoice.Size = new System.Drawing.Size(96, 16);
+            this.cbAlarmVoice.TabIndex = 0;
+            this.cbAlarmVoice.Text = "启动语音播报";
+            this.cbAlarmVoice.UseVisualStyleBackColor = true;
+            this.cbAlarmVoice.Click += new System.EventHandler(this.cbAlarmVoice_Click);
             // 
             // FormAlarmListV2
             // 
