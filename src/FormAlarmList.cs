@@ -291,7 +291,7 @@ namespace Fenmeria.GDPro
             }
             GDVar.bNeedSaveProject = true;
 	    }
-        private void dgvAlarm_MouseClick(object sender, MouseEventArgs e)
+        private void CMSDelete_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -512,7 +512,7 @@ namespace Fenmeria.GDPro
             this.Delete});
             this.CMSDelete.Name = "CMSDelete";
             this.CMSDelete.Size = new System.Drawing.Size(137, 26);
-            this.CMSDelete.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvAlarm_MouseClick);
+            this.CMSDelete.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CMSDelete_MouseClick);
             // 
             // Delete
             // 
