@@ -240,11 +240,11 @@ namespace Fenmeria.GDPro
 
             // 256 rows means 255 alarms plus the placeholder. 255 is the most that AlarmNum can
             // hold as a byte. The row just added at index 255 is dropped.
-            if (DGVAlarm.RowCount > 256)
+            if (DGVAlarm.RowCount > GDConst.GDMaxAlarmNum + 1)
             {
                 MessageBox.Show("报警数量不能大于256个！");
-                DGVAlarm.Rows[255].Cells[1].Value = string.Empty;
-                DGVAlarm.Rows.RemoveAt(255);
+                DGVAlarm.Rows[GDConst.GDMaxAlarmNum].Cells[1].Value = string.Empty;
+                DGVAlarm.Rows.RemoveAt(GDConst.GDMaxAlarmNum);
             }
             else
                 UpdateAlarm();
