@@ -77,9 +77,9 @@ namespace Fenmeria.GDPro
 		            // Siemens stores the start as one bit count with 8 bits per byte. For example,
 		            // CoilNo 21 shows as byte 2 in NUDCoilNo and bit 5 in CBCoilNo. Byte 8191 bit 7
 		            // is the last start that CoilNo holds.
-		            CBCoilNo.SelectedIndex = (int)(GDHead.AlarmCoil.CoilNo%8);
+		            CBCoilNo.SelectedIndex = GDHead.AlarmCoil.CoilNo%8;
 		            NUDCoilNo.Maximum = 8191;
-		            NUDCoilNo.Value = (decimal)(GDHead.AlarmCoil.CoilNo/8);
+		            NUDCoilNo.Value = GDHead.AlarmCoil.CoilNo/8;
 		            break;
 		        case PLCTypeEnum.PLC_National:
 		        case PLCTypeEnum.PLC_Omron_CP1_CJ1_CJ2_CS1:
@@ -95,12 +95,12 @@ namespace Fenmeria.GDPro
 		            // These families use 16 bits per word. For example, CoilNo 37 shows as word 2
 		            // in NUDCoilNo and bit 5 in CBCoilNo. Word 4095 bit 15 is the last start that
 		            // CoilNo holds.
-		            CBCoilNo.SelectedIndex = (int)(GDHead.AlarmCoil.CoilNo%16);
+		            CBCoilNo.SelectedIndex = GDHead.AlarmCoil.CoilNo%16;
 		            NUDCoilNo.Maximum = 4095;
-		            NUDCoilNo.Value = (decimal)(GDHead.AlarmCoil.CoilNo/16);
+		            NUDCoilNo.Value = GDHead.AlarmCoil.CoilNo/16;
 		            break;
 		        default:
-		            NUDCoilNo.Value = (decimal)GDHead.AlarmCoil.CoilNo;
+		            NUDCoilNo.Value = GDHead.AlarmCoil.CoilNo;
 		            CBCoilNo.Items.Clear();
 		            CBCoilNo.Enabled = false;
 		            break;
@@ -108,15 +108,14 @@ namespace Fenmeria.GDPro
 
 		    this.cbAlarmVoice.Checked = GDHead.UseAlarmVoice;
 
-            // rbVoicerMan is checked exactly when AlarmVoicer is 0.
-            this.rbVoicerMan.Checked = ((int)GDHead.AlarmVoicer != 0)? false : true;
+            this.rbVoicerMan.Checked = GDHead.AlarmVoicer == VoicerEnum.VoicerMan;
             this.rbVoicerMan.Enabled = GDHead.UseAlarmVoice;
-            this.rbVoicerWoman.Checked = (GDHead.AlarmVoicer == VoicerEnum.VoicerWoman) ? true : false;
+            this.rbVoicerWoman.Checked = GDHead.AlarmVoicer == VoicerEnum.VoicerWoman;
             this.rbVoicerWoman.Enabled = GDHead.UseAlarmVoice;
 
             // Voice settings are shown only on ModelGD815V. The voice choice still loads for
             // other models.
-            this.groupVoice.Visible = (GDHead.GDModel == GDModelEnum.ModelGD815V) ? true : false;
+            this.groupVoice.Visible = GDHead.GDModel == GDModelEnum.ModelGD815V;
 
 		    FillAlarmList();
 		}
