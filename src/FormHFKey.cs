@@ -16,13 +16,13 @@ namespace Fenmeria.GDPro
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox gbSoftKey;
         private System.Windows.Forms.GroupBox gbCoil;
-        private System.Windows.Forms.RadioButton rbCoilReset;
+        private System.Windows.Forms.RadioButton rbCoilPress;
         public System.Windows.Forms.Label HFKeyCoilStationLabel;
         private System.Windows.Forms.Label lblCoilNo;
         private System.Windows.Forms.RadioButton rbCoilReverse;
         private System.Windows.Forms.NumericUpDown numCoilNo;
         public System.Windows.Forms.NumericUpDown HFKeyCoilStationNumUpDown;
-        private System.Windows.Forms.RadioButton rbCoilPress;
+        private System.Windows.Forms.RadioButton rbCoilSetOff;
         public System.Windows.Forms.ComboBox HFKeyCoilTypeComboBox;
         public System.Windows.Forms.ComboBox HFKeyCoilNoComboBox;
         private System.Windows.Forms.RadioButton rbCoilSet;
@@ -95,13 +95,13 @@ namespace Fenmeria.GDPro
             this.CKeyFunc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CKeyEncrypt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gbCoil = new System.Windows.Forms.GroupBox();
-            this.rbCoilReset = new System.Windows.Forms.RadioButton();
+            this.rbCoilPress = new System.Windows.Forms.RadioButton();
             this.HFKeyCoilStationLabel = new System.Windows.Forms.Label();
             this.lblCoilNo = new System.Windows.Forms.Label();
             this.rbCoilReverse = new System.Windows.Forms.RadioButton();
             this.numCoilNo = new System.Windows.Forms.NumericUpDown();
             this.HFKeyCoilStationNumUpDown = new System.Windows.Forms.NumericUpDown();
-            this.rbCoilPress = new System.Windows.Forms.RadioButton();
+            this.rbCoilSetOff = new System.Windows.Forms.RadioButton();
             this.HFKeyCoilTypeComboBox = new System.Windows.Forms.ComboBox();
             this.HFKeyCoilNoComboBox = new System.Windows.Forms.ComboBox();
             this.rbCoilSet = new System.Windows.Forms.RadioButton();
@@ -221,13 +221,13 @@ namespace Fenmeria.GDPro
             // 
             // gbCoil
             // 
-            this.gbCoil.Controls.Add(this.rbCoilReset);
+            this.gbCoil.Controls.Add(this.rbCoilPress);
             this.gbCoil.Controls.Add(this.HFKeyCoilStationLabel);
             this.gbCoil.Controls.Add(this.lblCoilNo);
             this.gbCoil.Controls.Add(this.rbCoilReverse);
             this.gbCoil.Controls.Add(this.numCoilNo);
             this.gbCoil.Controls.Add(this.HFKeyCoilStationNumUpDown);
-            this.gbCoil.Controls.Add(this.rbCoilPress);
+            this.gbCoil.Controls.Add(this.rbCoilSetOff);
             this.gbCoil.Controls.Add(this.HFKeyCoilTypeComboBox);
             this.gbCoil.Controls.Add(this.HFKeyCoilNoComboBox);
             this.gbCoil.Controls.Add(this.rbCoilSet);
@@ -238,17 +238,17 @@ namespace Fenmeria.GDPro
             this.gbCoil.TabStop = false;
             this.gbCoil.Text = "設定目標線圈";
             // 
-            // rbCoilReset
+            // rbCoilPress
             // 
-            this.rbCoilReset.AutoSize = true;
-            this.rbCoilReset.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rbCoilReset.Location = new System.Drawing.Point(187, 58);
-            this.rbCoilReset.Name = "rbCoilPress";
-            this.rbCoilReset.Size = new System.Drawing.Size(107, 16);
-            this.rbCoilReset.TabIndex = 9;
-            this.rbCoilReset.Text = "按下開/放開關";
-            this.rbCoilReset.UseVisualStyleBackColor = true;
-            this.rbCoilReset.Click += new System.EventHandler(this.rbCoilSetModeCheckedChanged);
+            this.rbCoilPress.AutoSize = true;
+            this.rbCoilPress.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rbCoilPress.Location = new System.Drawing.Point(187, 58);
+            this.rbCoilPress.Name = "rbCoilPress";
+            this.rbCoilPress.Size = new System.Drawing.Size(107, 16);
+            this.rbCoilPress.TabIndex = 9;
+            this.rbCoilPress.Text = "按下開/放開關";
+            this.rbCoilPress.UseVisualStyleBackColor = true;
+            this.rbCoilPress.Click += new System.EventHandler(this.rbCoilSetModeCheckedChanged);
             // 
             // HFKeyCoilStationLabel
             // 
@@ -275,7 +275,7 @@ namespace Fenmeria.GDPro
             this.rbCoilReverse.AutoSize = true;
             this.rbCoilReverse.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.rbCoilReverse.Location = new System.Drawing.Point(132, 58);
-            this.rbCoilReverse.Name = "rbCoilNotSet";
+            this.rbCoilReverse.Name = "rbCoilReverse";
             this.rbCoilReverse.Size = new System.Drawing.Size(47, 16);
             this.rbCoilReverse.TabIndex = 8;
             this.rbCoilReverse.Text = "反向";
@@ -308,17 +308,17 @@ namespace Fenmeria.GDPro
             this.HFKeyCoilStationNumUpDown.TabIndex = 1;
             this.HFKeyCoilStationNumUpDown.ValueChanged += new System.EventHandler(this.numCoilStationNoValueChanged);
             // 
-            // rbCoilPress
+            // rbCoilSetOff
             // 
-            this.rbCoilPress.AutoSize = true;
-            this.rbCoilPress.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rbCoilPress.Location = new System.Drawing.Point(83, 58);
-            this.rbCoilPress.Name = "rbCoilSetOff";
-            this.rbCoilPress.Size = new System.Drawing.Size(41, 16);
-            this.rbCoilPress.TabIndex = 7;
-            this.rbCoilPress.Text = "開關";
-            this.rbCoilPress.UseVisualStyleBackColor = true;
-            this.rbCoilPress.Click += new System.EventHandler(this.rbCoilSetModeCheckedChanged);
+            this.rbCoilSetOff.AutoSize = true;
+            this.rbCoilSetOff.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rbCoilSetOff.Location = new System.Drawing.Point(83, 58);
+            this.rbCoilSetOff.Name = "rbCoilSetOff";
+            this.rbCoilSetOff.Size = new System.Drawing.Size(41, 16);
+            this.rbCoilSetOff.TabIndex = 7;
+            this.rbCoilSetOff.Text = "開關";
+            this.rbCoilSetOff.UseVisualStyleBackColor = true;
+            this.rbCoilSetOff.Click += new System.EventHandler(this.rbCoilSetModeCheckedChanged);
             // 
             // HFKeyCoilTypeComboBox
             // 
@@ -830,9 +830,9 @@ namespace Fenmeria.GDPro
             }
 
             rbCoilSet.Checked = GDVar.HFKey[KeyNo].SetMode != SetCoilModeEnum.SetOn ? false : true;
-            rbCoilPress.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.ResetOff ? true : false;
+            rbCoilSetOff.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.ResetOff ? true : false;
             rbCoilReverse.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.Reverse ? true : false;
-            rbCoilReset.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.PressOnReleaseOff ? true : false;
+            rbCoilPress.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.PressOnReleaseOff ? true : false;
 
             gbReg.Enabled = GDVar.HFKey[KeyNo].KeyEnabled && (GDVar.HFKey[KeyNo].Func == KeyFunctionEnum.SetReg);
             HFKeyRegStationNumUpDown.Value = GDVar.HFKey[KeyNo].Reg.Station;
@@ -1017,30 +1017,30 @@ namespace Fenmeria.GDPro
             {
                 case "rbCoilSet":
                     rbCoilSet.Checked = true;
-                    rbCoilPress.Checked = false;
+                    rbCoilSetOff.Checked = false;
                     rbCoilReverse.Checked = false;
-                    rbCoilReset.Checked = false;
+                    rbCoilPress.Checked = false;
                     GDVar.HFKey[OldRowIndex].SetMode = SetCoilModeEnum.SetOn;
                     break;
                 case "rbCoilSetOff":
                     rbCoilSet.Checked = false;
-                    rbCoilPress.Checked = true;
+                    rbCoilSetOff.Checked = true;
                     rbCoilReverse.Checked = false;
-                    rbCoilReset.Checked = false;
+                    rbCoilPress.Checked = false;
                     GDVar.HFKey[OldRowIndex].SetMode = SetCoilModeEnum.ResetOff;
                     break;
-                case "rbCoilNotSet":
+                case "rbCoilReverse":
                     rbCoilSet.Checked = false;
-                    rbCoilPress.Checked = false;
+                    rbCoilSetOff.Checked = false;
                     rbCoilReverse.Checked = true;
-                    rbCoilReset.Checked = false;
+                    rbCoilPress.Checked = false;
                     GDVar.HFKey[OldRowIndex].SetMode = SetCoilModeEnum.Reverse;
                     break;
                 case "rbCoilPress":
                     rbCoilSet.Checked = false;
-                    rbCoilPress.Checked = false;
+                    rbCoilSetOff.Checked = false;
                     rbCoilReverse.Checked = false;
-                    rbCoilReset.Checked = true;
+                    rbCoilPress.Checked = true;
                     GDVar.HFKey[OldRowIndex].SetMode = SetCoilModeEnum.PressOnReleaseOff;
                     break;
             }
