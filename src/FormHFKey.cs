@@ -829,10 +829,10 @@ namespace Fenmeria.GDPro
                     break;
             }
 
-            rbCoilSet.Checked = GDVar.HFKey[KeyNo].SetMode != SetCoilModeEnum.SetOn ? false : true;
-            rbCoilSetOff.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.ResetOff ? true : false;
-            rbCoilReverse.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.Reverse ? true : false;
-            rbCoilPress.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.PressOnReleaseOff ? true : false;
+            rbCoilSet.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.SetOn;
+            rbCoilSetOff.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.ResetOff;
+            rbCoilReverse.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.Reverse;
+            rbCoilPress.Checked = GDVar.HFKey[KeyNo].SetMode == SetCoilModeEnum.PressOnReleaseOff;
 
             gbReg.Enabled = GDVar.HFKey[KeyNo].KeyEnabled && (GDVar.HFKey[KeyNo].Func == KeyFunctionEnum.SetReg);
             HFKeyRegStationNumUpDown.Value = GDVar.HFKey[KeyNo].Reg.Station;
@@ -856,7 +856,7 @@ namespace Fenmeria.GDPro
             numRegNumber.Enabled = GDHead.PLCType != PLCTypeEnum.PLC_Siemens;
 
             gbJump.Enabled = GDVar.HFKey[KeyNo].KeyEnabled && (GDVar.HFKey[KeyNo].Func == KeyFunctionEnum.JumpObj);
-            rbJumpPage.Checked = GDVar.HFKey[KeyNo].JumpTarget != JumpTargetEnum.JumpPage ? false : true;
+            rbJumpPage.Checked = GDVar.HFKey[KeyNo].JumpTarget == JumpTargetEnum.JumpPage;
             numPageNo.Value = GDVar.HFKey[KeyNo].PageNo;
             // The page number can be edited only while the "page" target is chosen.
             numPageNo.Enabled = rbJumpPage.Checked;
