@@ -23,7 +23,7 @@ namespace Fenmeria.GDPro
         private RadioButton rbShowHomePage;
         private RadioButton rbShowOpenPage;
         private RadioButton rbShowSoftReg;
-        private ComboBox tbChangePage;
+        private ComboBox cbScreenSaveTime;
         private ComboBox cbSoftRegType;
         private NumericUpDown nudSoftRegNO;
         private Label label26;
@@ -74,7 +74,7 @@ namespace Fenmeria.GDPro
             this.rbShowHomePage = new System.Windows.Forms.RadioButton();
             this.rbShowOpenPage = new System.Windows.Forms.RadioButton();
             this.rbShowSoftReg = new System.Windows.Forms.RadioButton();
-            this.tbChangePage = new System.Windows.Forms.ComboBox();
+            this.cbScreenSaveTime = new System.Windows.Forms.ComboBox();
             this.butClose = new System.Windows.Forms.Button();
             this.groupBox6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudHomePage)).BeginInit();
@@ -135,7 +135,7 @@ namespace Fenmeria.GDPro
             this.groupBox8.Controls.Add(this.rbShowHomePage);
             this.groupBox8.Controls.Add(this.rbShowOpenPage);
             this.groupBox8.Controls.Add(this.rbShowSoftReg);
-            this.groupBox8.Controls.Add(this.tbChangePage);
+            this.groupBox8.Controls.Add(this.cbScreenSaveTime);
             this.groupBox8.Controls.Add(this.label25);
             this.groupBox8.Location = new System.Drawing.Point(19, 103);
             this.groupBox8.Name = "groupBox8";
@@ -279,15 +279,15 @@ namespace Fenmeria.GDPro
             this.rbShowSoftReg.UseVisualStyleBackColor = true;
             this.rbShowSoftReg.Click += new System.EventHandler(this.rbShowSoftReg_Click);
             // 
-            // tbChangePage
+            // cbScreenSaveTime
             // 
-            this.tbChangePage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.tbChangePage.FormattingEnabled = true;
-            this.tbChangePage.Location = new System.Drawing.Point(120, 24);
-            this.tbChangePage.Name = "tbChangePage";
-            this.tbChangePage.Size = new System.Drawing.Size(95, 20);
-            this.tbChangePage.TabIndex = 2;
-            this.tbChangePage.SelectionChangeCommitted += new System.EventHandler(this.tbChangePage_SelectionChangeCommitted);
+            this.cbScreenSaveTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbScreenSaveTime.FormattingEnabled = true;
+            this.cbScreenSaveTime.Location = new System.Drawing.Point(120, 24);
+            this.cbScreenSaveTime.Name = "cbScreenSaveTime";
+            this.cbScreenSaveTime.Size = new System.Drawing.Size(95, 20);
+            this.cbScreenSaveTime.TabIndex = 2;
+            this.cbScreenSaveTime.SelectionChangeCommitted += new System.EventHandler(this.cbScreenSaveTime_SelectionChangeCommitted);
             // 
             // butClose
             // 
@@ -342,19 +342,19 @@ namespace Fenmeria.GDPro
 
             // The list is cleared first so it is not filled twice if the form loads again. Its
             // eight entries must stay in the order the idle-time switches expect.
-            tbChangePage.Items.Clear();
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[0]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[10]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[22]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[34]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[46]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[58]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[72]);
-            tbChangePage.Items.Add(GDAppMain._HomePageComboBox.Items[86]);
+            cbScreenSaveTime.Items.Clear();
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[0]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[10]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[22]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[34]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[46]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[58]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[72]);
+            cbScreenSaveTime.Items.Add(GDAppMain._HomePageComboBox.Items[86]);
 
             // Maps the stored idle time to a list position: 0,1,2,3,5,15,30,60 become index 0 to
             // 7. This must stay the inverse of the switch in
-            // tbChangePage_SelectionChangeCommitted. An unlisted value shows index 0, but GDHead
+            // cbScreenSaveTime_SelectionChangeCommitted. An unlisted value shows index 0, but GDHead
             // keeps that value until the user commits a choice.
             switch (GDHead.ScreenSaveTime)
             {
@@ -388,7 +388,7 @@ namespace Fenmeria.GDPro
             }
 
             //设置多长时间不操作自动屏保;
-            tbChangePage.SelectedIndex = ia;
+            cbScreenSaveTime.SelectedIndex = ia;
 
             //设置屏保时显示方式;
             rbShowSoftReg.Checked = ((GDHead.ScreenCtrlData & 0x01) == 0) ? false : true;
@@ -466,12 +466,12 @@ namespace Fenmeria.GDPro
             GDHead.HomePageNo = (byte)nudHomePage.Value;
         }
 
-        private void tbChangePage_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cbScreenSaveTime_SelectionChangeCommitted(object sender, EventArgs e)
         {
             byte ic = 0;
             // List position back to stored idle time, e.g. index 4 stores 5. This is the inverse
             // of the switch in the Load handler.
-            switch (tbChangePage.SelectedIndex)
+            switch (cbScreenSaveTime.SelectedIndex)
             {
                 case 0:
                     ic = 0;

@@ -195,8 +195,8 @@ namespace GDPro.Tests
                 bool regGroup = false;
                 Ui.Answer(Ui.Of<FormScreenProtection>(f =>
                 {
-                    times = Items(Ui.Get<ComboBox>(f, "tbChangePage"));
-                    Ui.Choose(f, "tbChangePage", 5);
+                    times = Items(Ui.Get<ComboBox>(f, "cbScreenSaveTime"));
+                    Ui.Choose(f, "cbScreenSaveTime", 5);
                     Ui.Click(f, "rbShowSoftReg");
                     regGroup = Ui.Get<GroupBox>(f, "groupBox7").Enabled;
                     Ui.Click(f, "rbShowOpenPage");

@@ -41,7 +41,7 @@ namespace GDPro.Tests
                 GDHead.Password = 123456;
                 GDVar.AlarmList[0] = "OVERHEAT";
                 GDHead.AlarmNum = 1;
-                Ui.Answer(Ui.Of<FormScreenProtection>(f => { Ui.Choose(f, "tbChangePage", 5); return Ui.Press("关闭(&C)")(f); }));
+                Ui.Answer(Ui.Of<FormScreenProtection>(f => { Ui.Choose(f, "cbScreenSaveTime", 5); return Ui.Press("关闭(&C)")(f); }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionScreeProtection").PerformClick();   // 15分钟
 
                 Assert.Equal("串口被占用，未下载成功，请重新尝试！", Download(main, "/dev/ttyS0"));
