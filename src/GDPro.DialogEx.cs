@@ -10,12 +10,12 @@ namespace Fenmeria.GDPro
     {
         private IContainer components;
         private Label labelAuthPassword;
-        private Label label979;
-        private TextBox textBox19;
-        private TextBox textBox38;
-        private Label label980;
-        private GroupBox groupBox101;
-        private Label label1005;
+        private Label labelSystemPassword;
+        private TextBox textBoxSystemPassword;
+        private TextBox textBoxAuthPassword;
+        private Label labelAuthHint;
+        private GroupBox groupBoxNewPassword;
+        private Label labelRangeHint;
         private Button button1;
 
         protected override void Dispose(bool disposing)
@@ -30,65 +30,65 @@ namespace Fenmeria.GDPro
         private void InitializeComponent()
         {
             this.labelAuthPassword = new Label();
-            this.label979 = new Label();
-            this.textBox19 = new TextBox();
-            this.textBox38 = new TextBox();
-            this.label980 = new Label();
-            this.groupBox101 = new GroupBox();
-            this.label1005 = new Label();
+            this.labelSystemPassword = new Label();
+            this.textBoxSystemPassword = new TextBox();
+            this.textBoxAuthPassword = new TextBox();
+            this.labelAuthHint = new Label();
+            this.groupBoxNewPassword = new GroupBox();
+            this.labelRangeHint = new Label();
             this.button1 = new Button();
-            groupBox101.SuspendLayout();
+            groupBoxNewPassword.SuspendLayout();
             SuspendLayout();
             labelAuthPassword.AutoSize = true;
             labelAuthPassword.Location = new Point(76, 56);
-            labelAuthPassword.Name = "label917e";
+            labelAuthPassword.Name = "labelAuthPassword";
             labelAuthPassword.Size = new Size(53, 12);
             labelAuthPassword.TabIndex = 4;
             labelAuthPassword.Text = "权限密码";
-            label979.AutoSize = true;
-            label979.Location = new Point(74, 25);
-            label979.Name = "label979";
-            label979.Size = new Size(53, 12);
-            label979.TabIndex = 3;
-            label979.Text = "系统密码";
-            textBox19.Location = new Point(133, 20);
-            textBox19.MaxLength = 6;
-            textBox19.Name = "textBox19";
-            textBox19.PasswordChar = '*';
-            textBox19.Size = new Size(100, 21);
-            textBox19.TabIndex = 1;
-            textBox19.KeyDown += new KeyEventHandler(this.textBox19_KeyDown);
-            textBox38.Enabled = false;
-            textBox38.Location = new Point(133, 51);
-            textBox38.MaxLength = 6;
-            textBox38.Name = "textBox38";
-            textBox38.PasswordChar = '*';
-            textBox38.Size = new Size(100, 21);
-            textBox38.TabIndex = 2;
-            label980.AutoSize = true;
-            label980.Location = new Point(31, 81);
-            label980.Name = "label980";
-            label980.Size = new Size(263, 12);
-            label980.TabIndex = 4;
-            label980.Text = "权限密码优先级更高，通过它可以修改系统密码。";
-            groupBox101.Controls.Add(this.label1005);
-            groupBox101.Controls.Add(this.textBox19);
-            groupBox101.Controls.Add(this.labelAuthPassword);
-            groupBox101.Controls.Add(this.label980);
-            groupBox101.Controls.Add(this.label979);
-            groupBox101.Controls.Add(this.textBox38);
-            groupBox101.Location = new Point(23, 22);
-            groupBox101.Name = "groupBox101";
-            groupBox101.Size = new Size(306, 125);
-            groupBox101.TabIndex = 6;
-            groupBox101.TabStop = false;
-            groupBox101.Text = "设置新密码";
-            label1005.AutoSize = true;
-            label1005.Location = new Point(31, 100);
-            label1005.Name = "label1005";
-            label1005.Size = new Size(257, 12);
-            label1005.TabIndex = 7;
-            label1005.Text = "密码范围：000000 ~ 999999，0表示删除密码。";
+            labelSystemPassword.AutoSize = true;
+            labelSystemPassword.Location = new Point(74, 25);
+            labelSystemPassword.Name = "labelSystemPassword";
+            labelSystemPassword.Size = new Size(53, 12);
+            labelSystemPassword.TabIndex = 3;
+            labelSystemPassword.Text = "系统密码";
+            textBoxSystemPassword.Location = new Point(133, 20);
+            textBoxSystemPassword.MaxLength = 6;
+            textBoxSystemPassword.Name = "textBoxSystemPassword";
+            textBoxSystemPassword.PasswordChar = '*';
+            textBoxSystemPassword.Size = new Size(100, 21);
+            textBoxSystemPassword.TabIndex = 1;
+            textBoxSystemPassword.KeyDown += new KeyEventHandler(this.textBoxSystemPassword_KeyDown);
+            textBoxAuthPassword.Enabled = false;
+            textBoxAuthPassword.Location = new Point(133, 51);
+            textBoxAuthPassword.MaxLength = 6;
+            textBoxAuthPassword.Name = "textBoxAuthPassword";
+            textBoxAuthPassword.PasswordChar = '*';
+            textBoxAuthPassword.Size = new Size(100, 21);
+            textBoxAuthPassword.TabIndex = 2;
+            labelAuthHint.AutoSize = true;
+            labelAuthHint.Location = new Point(31, 81);
+            labelAuthHint.Name = "labelAuthHint";
+            labelAuthHint.Size = new Size(263, 12);
+            labelAuthHint.TabIndex = 4;
+            labelAuthHint.Text = "权限密码优先级更高，通过它可以修改系统密码。";
+            groupBoxNewPassword.Controls.Add(this.labelRangeHint);
+            groupBoxNewPassword.Controls.Add(this.textBoxSystemPassword);
+            groupBoxNewPassword.Controls.Add(this.labelAuthPassword);
+            groupBoxNewPassword.Controls.Add(this.labelAuthHint);
+            groupBoxNewPassword.Controls.Add(this.labelSystemPassword);
+            groupBoxNewPassword.Controls.Add(this.textBoxAuthPassword);
+            groupBoxNewPassword.Location = new Point(23, 22);
+            groupBoxNewPassword.Name = "groupBoxNewPassword";
+            groupBoxNewPassword.Size = new Size(306, 125);
+            groupBoxNewPassword.TabIndex = 6;
+            groupBoxNewPassword.TabStop = false;
+            groupBoxNewPassword.Text = "设置新密码";
+            labelRangeHint.AutoSize = true;
+            labelRangeHint.Location = new Point(31, 100);
+            labelRangeHint.Name = "labelRangeHint";
+            labelRangeHint.Size = new Size(257, 12);
+            labelRangeHint.TabIndex = 7;
+            labelRangeHint.Text = "密码范围：000000 ~ 999999，0表示删除密码。";
             button1.Location = new Point(139, 165);
             button1.Name = "button1";
             button1.Size = new Size(75, 23);
@@ -100,7 +100,7 @@ namespace Fenmeria.GDPro
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(352, 206);
             Controls.Add(button1);
-            Controls.Add(groupBox101);
+            Controls.Add(groupBoxNewPassword);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -111,8 +111,8 @@ namespace Fenmeria.GDPro
             Text = "密码";
             TopMost = true;
             Load += new EventHandler(this.FormPassword_Load);
-            groupBox101.ResumeLayout(false);
-            groupBox101.PerformLayout();
+            groupBoxNewPassword.ResumeLayout(false);
+            groupBoxNewPassword.PerformLayout();
             ResumeLayout(false);
         }
 
@@ -131,11 +131,11 @@ namespace Fenmeria.GDPro
             // as six digits, so 123 appears as "000123" and passes the six-digit check.
             if (GDHead.Password != 0)
             {
-                textBox19.Text = GDHead.Password.ToString("D6");
+                textBoxSystemPassword.Text = GDHead.Password.ToString("D6");
             }
         }
 
-        private void textBox19_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxSystemPassword_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -150,20 +150,20 @@ namespace Fenmeria.GDPro
         {
             // An empty entry clears the password, which is stored as 0. The dialog then closes
             // without validation.
-            if (string.IsNullOrEmpty(Convert.ToString(textBox19.Text)))
+            if (string.IsNullOrEmpty(Convert.ToString(textBoxSystemPassword.Text)))
             {
                 GDHead.Password = 0;
             }
             else
             {
-                if (!System.Text.RegularExpressions.Regex.IsMatch(textBox19.Text, "^\\d{6}$"))
+                if (!System.Text.RegularExpressions.Regex.IsMatch(textBoxSystemPassword.Text, "^\\d{6}$"))
                 {
                     MessageBox.Show("请输入一个6位密码。");
                     return;
                 }
                 // The regex above has already accepted exactly six digits, so this parse cannot
                 // fail. A value such as "000123" is stored as 123.
-                int.TryParse(textBox19.Text, out GDHead.Password);
+                int.TryParse(textBoxSystemPassword.Text, out GDHead.Password);
             }
             GDVar.bNeedSaveProject = true;
             Close();

@@ -221,7 +221,7 @@ namespace GDPro.Tests
                 TextBox entry = null;
                 GDVar.bNeedSaveProject = false;   // as after a save
                 Ui.Answer(
-                    Ui.Of<FormPassword>(f => { entry = Ui.Get<TextBox>(f, "textBox19"); entry.Text = "123"; return Ui.Accept(f); }),
+                    Ui.Of<FormPassword>(f => { entry = Ui.Get<TextBox>(f, "textBoxSystemPassword"); entry.Text = "123"; return Ui.Accept(f); }),
                     Ui.Message(Ui.Ok, t => said = t),
                     Ui.Of<FormPassword>(f => { entry.Text = "012345"; return Ui.Accept(f); }));
                 Ui.Get<ToolStripMenuItem>(main, "OptionPassword").PerformClick();
@@ -231,7 +231,7 @@ namespace GDPro.Tests
 
                 Ui.Answer(Ui.Of<FormPassword>(f =>
                 {
-                    entry = Ui.Get<TextBox>(f, "textBox19");
+                    entry = Ui.Get<TextBox>(f, "textBoxSystemPassword");
                     shown = entry.Text;
                     if (shown.Length != 6) entry.Text = "012345";   // a shorter text is refused and the dialog stays
                     return Ui.Accept(f);
