@@ -120,8 +120,8 @@ namespace Fenmeria.GDPro
         {
             this.components = null;
             this.InitializeComponent();
-            // With no control box, the dialog can only close through DoLoad. That happens only
-            // after an accepted entry.
+            // With no control box, the dialog can only close through SavePassword. That happens
+            // only after an accepted entry.
             ControlBox = false;
         }
 
@@ -140,13 +140,13 @@ namespace Fenmeria.GDPro
             if (e.KeyCode == Keys.Return)
             {
                 // Enter marks the project as changed even if validation rejected the entry. An
-                // accepted entry is marked by DoLoad itself.
-                DoLoad();
+                // accepted entry is marked by SavePassword itself.
+                SavePassword();
                 GDVar.bNeedSaveProject = true;
             }
         }
 
-        private void DoLoad()
+        private void SavePassword()
         {
             // An empty entry clears the password, which is stored as 0. The dialog then closes
             // without validation.
@@ -171,7 +171,7 @@ namespace Fenmeria.GDPro
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            DoLoad();
+            SavePassword();
         }
     }
 
