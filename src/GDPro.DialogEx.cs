@@ -150,7 +150,7 @@ namespace Fenmeria.GDPro
         {
             // An empty entry clears the password, which is stored as 0. The dialog then closes
             // without validation.
-            if (string.IsNullOrEmpty(Convert.ToString(textBoxSystemPassword.Text)))
+            if (string.IsNullOrEmpty(textBoxSystemPassword.Text))
             {
                 GDHead.Password = 0;
             }
