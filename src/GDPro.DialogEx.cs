@@ -245,7 +245,7 @@ namespace Fenmeria.GDPro
             this.checkBoxStop.TabIndex = 2;
             this.checkBoxStop.Text = "通过PLC停止";
             this.checkBoxStop.UseVisualStyleBackColor = true;
-            this.checkBoxStop.Click += new EventHandler(this.checkBoxVisible_Click);
+            this.checkBoxStop.Click += new EventHandler(this.checkBoxStartStop_Click);
             this.checkBoxStart.AutoSize = true;
             this.checkBoxStart.Location = new Point(24, 25);
             this.checkBoxStart.Name = "checkBoxStart";
@@ -253,7 +253,7 @@ namespace Fenmeria.GDPro
             this.checkBoxStart.TabIndex = 1;
             this.checkBoxStart.Text = "通过PLC启动";
             this.checkBoxStart.UseVisualStyleBackColor = true;
-            this.checkBoxStart.Click += new EventHandler(this.checkBoxVisible_Click);
+            this.checkBoxStart.Click += new EventHandler(this.checkBoxStartStop_Click);
             this.labelRegister.AutoSize = true;
             this.labelRegister.Location = new Point(44, 23);
             this.labelRegister.Name = "labelRegister";
@@ -269,14 +269,14 @@ namespace Fenmeria.GDPro
             this.numericUpDownRegNo.Name = "numericUpDownRegNo";
             this.numericUpDownRegNo.Size = new Size(53, 21);
             this.numericUpDownRegNo.TabIndex = 5;
-            this.numericUpDownRegNo.ValueChanged += new EventHandler(this.COMNoSet_ValueChanged);
+            this.numericUpDownRegNo.ValueChanged += new EventHandler(this.numericUpDownRegNo_ValueChanged);
             this.comboBoxRegType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxRegType.FormattingEnabled = true;
             this.comboBoxRegType.Location = new Point(183, 20);
             this.comboBoxRegType.Name = "comboBoxRegType";
             this.comboBoxRegType.Size = new Size(46, 20);
             this.comboBoxRegType.TabIndex = 4;
-            this.comboBoxRegType.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
+            this.comboBoxRegType.SelectionChangeCommitted += new EventHandler(this.comboBoxRegType_SelectionChangeCommitted);
             this.numericUpDownStation.Location = new Point(92, 19);
             NumericUpDown numericUpDown2 = this.numericUpDownStation;
             int[] numArray2 = new int[4];
@@ -286,7 +286,7 @@ namespace Fenmeria.GDPro
             this.numericUpDownStation.Name = "numericUpDownStation";
             this.numericUpDownStation.Size = new Size(39, 21);
             this.numericUpDownStation.TabIndex = 3;
-            this.numericUpDownStation.ValueChanged += new EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownStation.ValueChanged += new EventHandler(this.numericUpDownStation_ValueChanged);
             this.labelStation.AutoSize = true;
             this.labelStation.Location = new Point(140, 23);
             this.labelStation.Name = "labelStation";
@@ -300,7 +300,7 @@ namespace Fenmeria.GDPro
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "确定";
             this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new EventHandler(this.button1_Click);
+            this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(328, 202);
             ControlBox = false;
@@ -395,19 +395,19 @@ namespace Fenmeria.GDPro
             }
         }
 
-        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownStation_ValueChanged(object sender, EventArgs e)
         {
             GDHead.InteractCtrlReg.Station = (byte)this.numericUpDownStation.Value;
             GDVar.bNeedSaveProject = true;
         }
 
-        private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBoxRegType_SelectionChangeCommitted(object sender, EventArgs e)
         {
             GDHead.InteractCtrlReg.RegType = (byte)this.comboBoxRegType.SelectedIndex;
             GDVar.bNeedSaveProject = true;
         }
 
-        private void COMNoSet_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownRegNo_ValueChanged(object sender, EventArgs e)
         {
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
@@ -429,7 +429,7 @@ namespace Fenmeria.GDPro
             GDVar.bNeedSaveProject = true;
         }
 
-        private void checkBoxVisible_Click(object sender, EventArgs e)
+        private void checkBoxStartStop_Click(object sender, EventArgs e)
         {
             if (this.checkBoxStart.Checked || this.checkBoxStop.Checked)
             {
@@ -450,7 +450,7 @@ namespace Fenmeria.GDPro
             GDVar.bNeedSaveProject = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonOK_Click(object sender, EventArgs e)
         {
             this.Close();
         }
