@@ -261,11 +261,7 @@ namespace Fenmeria.GDPro
             this.labelRegister.TabIndex = 1;
             this.labelRegister.Text = "寄存器";
             this.numericUpDownRegNo.Location = new Point(235, 19);
-            NumericUpDown numericUpDown1 = this.numericUpDownRegNo;
-            int[] numArray1 = new int[4];
-            numArray1[0] = 65535;
-            Decimal num1 = new Decimal(numArray1);
-            numericUpDown1.Maximum = num1;
+            this.numericUpDownRegNo.Maximum = new Decimal(new int[] { 65535, 0, 0, 0 });
             this.numericUpDownRegNo.Name = "numericUpDownRegNo";
             this.numericUpDownRegNo.Size = new Size(53, 21);
             this.numericUpDownRegNo.TabIndex = 5;
@@ -278,11 +274,7 @@ namespace Fenmeria.GDPro
             this.comboBoxRegType.TabIndex = 4;
             this.comboBoxRegType.SelectionChangeCommitted += new EventHandler(this.comboBoxRegType_SelectionChangeCommitted);
             this.numericUpDownStation.Location = new Point(92, 19);
-            NumericUpDown numericUpDown2 = this.numericUpDownStation;
-            int[] numArray2 = new int[4];
-            numArray2[0] = 255;
-            Decimal num2 = new Decimal(numArray2);
-            numericUpDown2.Maximum = num2;
+            this.numericUpDownStation.Maximum = new Decimal(new int[] { 255, 0, 0, 0 });
             this.numericUpDownStation.Name = "numericUpDownStation";
             this.numericUpDownStation.Size = new Size(39, 21);
             this.numericUpDownStation.TabIndex = 3;
