@@ -3,7 +3,6 @@ namespace Fenmeria.GDPro
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using Fenmeria.GDPro.Source;
 
@@ -31,13 +30,11 @@ namespace Fenmeria.GDPro
 
 		private DataGridViewTextBoxColumn columnOption;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FormVoice()
 		{
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FormVoice_Load(object c, EventArgs e)
 		{
 			this.VoiceGrid.RowCount = 2;
@@ -53,7 +50,6 @@ namespace Fenmeria.GDPro
 			this.VoiceGrid.Rows[0].Cells[1].ReadOnly = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void VoiceGrid_CellDoubleClick(object c, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0)
@@ -77,7 +73,6 @@ namespace Fenmeria.GDPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void VoiceGrid_CellEndEdit(object c, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex == 0 && e.ColumnIndex == 1)
@@ -86,14 +81,12 @@ namespace Fenmeria.GDPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void buttonOk_Click(object c, EventArgs e)
 		{
 			GDVar.bNeedSaveProject = true;
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -103,7 +96,6 @@ namespace Fenmeria.GDPro
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
