@@ -41,9 +41,9 @@ namespace Fenmeria.GDPro
 			for (int i = 0; i < this.VoiceGrid.RowCount; i++)
 			{
 				this.VoiceGrid.Rows[i].Height = 26;
-				this.VoiceGrid.Rows[i].DefaultCellStyle.BackColor = ((byte)(GDVar.VoiceConfigBuf[i] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
-				this.VoiceGrid.Rows[i].Cells[0].Value = (((byte)(GDVar.VoiceConfigBuf[i] & 128) == 0) ? statusOffText : statusOnText);
-				this.VoiceGrid.Rows[i].Cells[2].Value = (((byte)(GDVar.VoiceConfigBuf[i] & 16) == 0) ? optionOffText : optionOnText);
+				this.VoiceGrid.Rows[i].DefaultCellStyle.BackColor = ((GDVar.VoiceConfigBuf[i] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
+				this.VoiceGrid.Rows[i].Cells[0].Value = (((GDVar.VoiceConfigBuf[i] & 128) == 0) ? statusOffText : statusOnText);
+				this.VoiceGrid.Rows[i].Cells[2].Value = (((GDVar.VoiceConfigBuf[i] & 16) == 0) ? optionOffText : optionOnText);
 			}
 			this.VoiceGrid.Rows[0].Cells[1].Value = GDVar.MakerInfoStr;
 			this.VoiceGrid.Rows[1].Cells[1].Value = ResourceStrings.StringTable.GetString(5146);
@@ -59,15 +59,15 @@ namespace Fenmeria.GDPro
 			switch (e.ColumnIndex)
 			{
 			case 0:
-				this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 0) ? statusOnText : statusOffText);
-				GDVar.VoiceConfigBuf[e.RowIndex] = (byte)((byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x80) & 0xFF);
-				this.VoiceGrid.Rows[e.RowIndex].DefaultCellStyle.BackColor = ((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
+				this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 0) ? statusOnText : statusOffText);
+				GDVar.VoiceConfigBuf[e.RowIndex] = (byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x80);
+				this.VoiceGrid.Rows[e.RowIndex].DefaultCellStyle.BackColor = ((GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
 				break;
 			case 2:
-				if ((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) != 0)
+				if ((GDVar.VoiceConfigBuf[e.RowIndex] & 128) != 0)
 				{
-					this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 16) == 0) ? optionOnText : optionOffText);
-					GDVar.VoiceConfigBuf[e.RowIndex] = (byte)((byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x10) & 0xFF);
+					this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((GDVar.VoiceConfigBuf[e.RowIndex] & 16) == 0) ? optionOnText : optionOffText);
+					GDVar.VoiceConfigBuf[e.RowIndex] = (byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x10);
 				}
 				break;
 			}
