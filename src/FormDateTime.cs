@@ -4,7 +4,6 @@ namespace Fenmeria.GDPro
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Fenmeria.GDPro;
 	using Fenmeria.GDPro.Source;
 
 	public class FormDateTime : Form
@@ -59,7 +58,7 @@ namespace Fenmeria.GDPro
 
 			// A stored type beyond the listed items selects nothing; for Siemens only one item is
 			// listed, so only type 0 maps to it.
-			this.cbxRegType.SelectedIndex = (UpdateTimeCtrlReg.RegType <= (this.cbxRegType.Items.Count - 1)) ? ((int)UpdateTimeCtrlReg.RegType) : -1;
+			this.cbxRegType.SelectedIndex = (UpdateTimeCtrlReg.RegType <= (this.cbxRegType.Items.Count - 1)) ? UpdateTimeCtrlReg.RegType : -1;
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
                 this.numStation.Enabled = false;
