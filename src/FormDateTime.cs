@@ -87,13 +87,13 @@ namespace Fenmeria.GDPro
 		{
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
-                ushort realReqNo = (ushort)this.numRegNo.Value;
+                ushort realRegNo = (ushort)this.numRegNo.Value;
                 UpdateTimeCtrlReg.Station = (byte)this.numStation.Value;
                 // SelectedIndex -1 casts to 255.
                 UpdateTimeCtrlReg.RegType = (byte)this.cbxRegType.SelectedIndex;
                 // Converted back ×8: shown 10 stores 80. Values above 8191 wrap in the ushort
                 // cast, so 8192 stores 0.
-                UpdateTimeCtrlReg.RegNo = (ushort)(realReqNo * 8);
+                UpdateTimeCtrlReg.RegNo = (ushort)(realRegNo * 8);
             }
             else
             {
@@ -206,7 +206,7 @@ namespace Fenmeria.GDPro
             this.label2.TabIndex = 6;
             this.label2.Text = "每个地址对应一个字节\r\n\r\n";
             // 
-            // numReqNo
+            // numRegNo
             // 
             this.numRegNo.Location = new Point(236, 15);
             this.numRegNo.Maximum = new decimal(new int[] {
@@ -214,7 +214,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.numRegNo.Name = "numReqNo";
+            this.numRegNo.Name = "numRegNo";
             this.numRegNo.Size = new Size(60, 21);
             this.numRegNo.TabIndex = 5;
             this.numRegNo.ValueChanged += new EventHandler(this.numRegNo_ValueChanged);
