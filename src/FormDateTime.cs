@@ -4,7 +4,6 @@ namespace Fenmeria.GDPro
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Fenmeria.GDPro;
 	using Fenmeria.GDPro.Source;
 
 	public class FormDateTime : Form
@@ -59,7 +58,7 @@ namespace Fenmeria.GDPro
 
 			// A stored type beyond the listed items selects nothing; for Siemens only one item is
 			// listed, so only type 0 maps to it.
-			this.cbxRegType.SelectedIndex = (UpdateTimeCtrlReg.RegType <= (this.cbxRegType.Items.Count - 1)) ? ((int)UpdateTimeCtrlReg.RegType) : -1;
+			this.cbxRegType.SelectedIndex = (UpdateTimeCtrlReg.RegType <= (this.cbxRegType.Items.Count - 1)) ? UpdateTimeCtrlReg.RegType : -1;
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
                 this.numStation.Enabled = false;
@@ -88,13 +87,13 @@ namespace Fenmeria.GDPro
 		{
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
-                ushort realReqNo = (ushort)this.numRegNo.Value;
+                ushort realRegNo = (ushort)this.numRegNo.Value;
                 UpdateTimeCtrlReg.Station = (byte)this.numStation.Value;
                 // SelectedIndex -1 casts to 255.
                 UpdateTimeCtrlReg.RegType = (byte)this.cbxRegType.SelectedIndex;
                 // Converted back ×8: shown 10 stores 80. Values above 8191 wrap in the ushort
                 // cast, so 8192 stores 0.
-                UpdateTimeCtrlReg.RegNo = (ushort)(realReqNo * 8);
+                UpdateTimeCtrlReg.RegNo = (ushort)(realRegNo * 8);
             }
             else
             {
@@ -207,7 +206,7 @@ namespace Fenmeria.GDPro
             this.label2.TabIndex = 6;
             this.label2.Text = "每个地址对应一个字节\r\n\r\n";
             // 
-            // numReqNo
+            // numRegNo
             // 
             this.numRegNo.Location = new Point(236, 15);
             this.numRegNo.Maximum = new decimal(new int[] {
@@ -215,7 +214,7 @@ namespace Fenmeria.GDPro
             0,
             0,
             0});
-            this.numRegNo.Name = "numReqNo";
+            this.numRegNo.Name = "numRegNo";
             this.numRegNo.Size = new Size(60, 21);
             this.numRegNo.TabIndex = 5;
             this.numRegNo.ValueChanged += new EventHandler(this.numRegNo_ValueChanged);

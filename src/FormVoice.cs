@@ -3,7 +3,6 @@ namespace Fenmeria.GDPro
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using Fenmeria.GDPro.Source;
 
@@ -31,29 +30,26 @@ namespace Fenmeria.GDPro
 
 		private DataGridViewTextBoxColumn columnOption;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FormVoice()
 		{
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FormVoice_Load(object c, EventArgs e)
 		{
 			this.VoiceGrid.RowCount = 2;
 			for (int i = 0; i < this.VoiceGrid.RowCount; i++)
 			{
 				this.VoiceGrid.Rows[i].Height = 26;
-				this.VoiceGrid.Rows[i].DefaultCellStyle.BackColor = ((byte)(GDVar.VoiceConfigBuf[i] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
-				this.VoiceGrid.Rows[i].Cells[0].Value = (((byte)(GDVar.VoiceConfigBuf[i] & 128) == 0) ? statusOffText : statusOnText);
-				this.VoiceGrid.Rows[i].Cells[2].Value = (((byte)(GDVar.VoiceConfigBuf[i] & 16) == 0) ? optionOffText : optionOnText);
+				this.VoiceGrid.Rows[i].DefaultCellStyle.BackColor = ((GDVar.VoiceConfigBuf[i] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
+				this.VoiceGrid.Rows[i].Cells[0].Value = (((GDVar.VoiceConfigBuf[i] & 128) == 0) ? statusOffText : statusOnText);
+				this.VoiceGrid.Rows[i].Cells[2].Value = (((GDVar.VoiceConfigBuf[i] & 16) == 0) ? optionOffText : optionOnText);
 			}
 			this.VoiceGrid.Rows[0].Cells[1].Value = GDVar.MakerInfoStr;
 			this.VoiceGrid.Rows[1].Cells[1].Value = ResourceStrings.StringTable.GetString(5146);
 			this.VoiceGrid.Rows[0].Cells[1].ReadOnly = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void VoiceGrid_CellDoubleClick(object c, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0)
@@ -63,21 +59,20 @@ namespace Fenmeria.GDPro
 			switch (e.ColumnIndex)
 			{
 			case 0:
-				this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 0) ? statusOnText : statusOffText);
-				GDVar.VoiceConfigBuf[e.RowIndex] = (byte)((byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x80) & 0xFF);
-				this.VoiceGrid.Rows[e.RowIndex].DefaultCellStyle.BackColor = ((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
+				this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 0) ? statusOnText : statusOffText);
+				GDVar.VoiceConfigBuf[e.RowIndex] = (byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x80);
+				this.VoiceGrid.Rows[e.RowIndex].DefaultCellStyle.BackColor = ((GDVar.VoiceConfigBuf[e.RowIndex] & 128) == 128) ? Color.Gray : Color.WhiteSmoke;
 				break;
 			case 2:
-				if ((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 128) != 0)
+				if ((GDVar.VoiceConfigBuf[e.RowIndex] & 128) != 0)
 				{
-					this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((byte)(GDVar.VoiceConfigBuf[e.RowIndex] & 16) == 0) ? optionOnText : optionOffText);
-					GDVar.VoiceConfigBuf[e.RowIndex] = (byte)((byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x10) & 0xFF);
+					this.VoiceGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (((GDVar.VoiceConfigBuf[e.RowIndex] & 16) == 0) ? optionOnText : optionOffText);
+					GDVar.VoiceConfigBuf[e.RowIndex] = (byte)(GDVar.VoiceConfigBuf[e.RowIndex] ^ 0x10);
 				}
 				break;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void VoiceGrid_CellEndEdit(object c, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex == 0 && e.ColumnIndex == 1)
@@ -86,14 +81,12 @@ namespace Fenmeria.GDPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void buttonOk_Click(object c, EventArgs e)
 		{
 			GDVar.bNeedSaveProject = true;
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -103,7 +96,6 @@ namespace Fenmeria.GDPro
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();

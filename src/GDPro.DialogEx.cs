@@ -10,12 +10,12 @@ namespace Fenmeria.GDPro
     {
         private IContainer components;
         private Label labelAuthPassword;
-        private Label label979;
-        private TextBox textBox19;
-        private TextBox textBox38;
-        private Label label980;
-        private GroupBox groupBox101;
-        private Label label1005;
+        private Label labelSystemPassword;
+        private TextBox textBoxSystemPassword;
+        private TextBox textBoxAuthPassword;
+        private Label labelAuthHint;
+        private GroupBox groupBoxNewPassword;
+        private Label labelRangeHint;
         private Button button1;
 
         protected override void Dispose(bool disposing)
@@ -30,65 +30,65 @@ namespace Fenmeria.GDPro
         private void InitializeComponent()
         {
             this.labelAuthPassword = new Label();
-            this.label979 = new Label();
-            this.textBox19 = new TextBox();
-            this.textBox38 = new TextBox();
-            this.label980 = new Label();
-            this.groupBox101 = new GroupBox();
-            this.label1005 = new Label();
+            this.labelSystemPassword = new Label();
+            this.textBoxSystemPassword = new TextBox();
+            this.textBoxAuthPassword = new TextBox();
+            this.labelAuthHint = new Label();
+            this.groupBoxNewPassword = new GroupBox();
+            this.labelRangeHint = new Label();
             this.button1 = new Button();
-            groupBox101.SuspendLayout();
+            groupBoxNewPassword.SuspendLayout();
             SuspendLayout();
             labelAuthPassword.AutoSize = true;
             labelAuthPassword.Location = new Point(76, 56);
-            labelAuthPassword.Name = "label917e";
+            labelAuthPassword.Name = "labelAuthPassword";
             labelAuthPassword.Size = new Size(53, 12);
             labelAuthPassword.TabIndex = 4;
             labelAuthPassword.Text = "权限密码";
-            label979.AutoSize = true;
-            label979.Location = new Point(74, 25);
-            label979.Name = "label979";
-            label979.Size = new Size(53, 12);
-            label979.TabIndex = 3;
-            label979.Text = "系统密码";
-            textBox19.Location = new Point(133, 20);
-            textBox19.MaxLength = 6;
-            textBox19.Name = "textBox19";
-            textBox19.PasswordChar = '*';
-            textBox19.Size = new Size(100, 21);
-            textBox19.TabIndex = 1;
-            textBox19.KeyDown += new KeyEventHandler(this.textBox19_KeyDown);
-            textBox38.Enabled = false;
-            textBox38.Location = new Point(133, 51);
-            textBox38.MaxLength = 6;
-            textBox38.Name = "textBox38";
-            textBox38.PasswordChar = '*';
-            textBox38.Size = new Size(100, 21);
-            textBox38.TabIndex = 2;
-            label980.AutoSize = true;
-            label980.Location = new Point(31, 81);
-            label980.Name = "label980";
-            label980.Size = new Size(263, 12);
-            label980.TabIndex = 4;
-            label980.Text = "权限密码优先级更高，通过它可以修改系统密码。";
-            groupBox101.Controls.Add(this.label1005);
-            groupBox101.Controls.Add(this.textBox19);
-            groupBox101.Controls.Add(this.labelAuthPassword);
-            groupBox101.Controls.Add(this.label980);
-            groupBox101.Controls.Add(this.label979);
-            groupBox101.Controls.Add(this.textBox38);
-            groupBox101.Location = new Point(23, 22);
-            groupBox101.Name = "groupBox101";
-            groupBox101.Size = new Size(306, 125);
-            groupBox101.TabIndex = 6;
-            groupBox101.TabStop = false;
-            groupBox101.Text = "设置新密码";
-            label1005.AutoSize = true;
-            label1005.Location = new Point(31, 100);
-            label1005.Name = "label1005";
-            label1005.Size = new Size(257, 12);
-            label1005.TabIndex = 7;
-            label1005.Text = "密码范围：000000 ~ 999999，0表示删除密码。";
+            labelSystemPassword.AutoSize = true;
+            labelSystemPassword.Location = new Point(74, 25);
+            labelSystemPassword.Name = "labelSystemPassword";
+            labelSystemPassword.Size = new Size(53, 12);
+            labelSystemPassword.TabIndex = 3;
+            labelSystemPassword.Text = "系统密码";
+            textBoxSystemPassword.Location = new Point(133, 20);
+            textBoxSystemPassword.MaxLength = 6;
+            textBoxSystemPassword.Name = "textBoxSystemPassword";
+            textBoxSystemPassword.PasswordChar = '*';
+            textBoxSystemPassword.Size = new Size(100, 21);
+            textBoxSystemPassword.TabIndex = 1;
+            textBoxSystemPassword.KeyDown += new KeyEventHandler(this.textBoxSystemPassword_KeyDown);
+            textBoxAuthPassword.Enabled = false;
+            textBoxAuthPassword.Location = new Point(133, 51);
+            textBoxAuthPassword.MaxLength = 6;
+            textBoxAuthPassword.Name = "textBoxAuthPassword";
+            textBoxAuthPassword.PasswordChar = '*';
+            textBoxAuthPassword.Size = new Size(100, 21);
+            textBoxAuthPassword.TabIndex = 2;
+            labelAuthHint.AutoSize = true;
+            labelAuthHint.Location = new Point(31, 81);
+            labelAuthHint.Name = "labelAuthHint";
+            labelAuthHint.Size = new Size(263, 12);
+            labelAuthHint.TabIndex = 4;
+            labelAuthHint.Text = "权限密码优先级更高，通过它可以修改系统密码。";
+            groupBoxNewPassword.Controls.Add(this.labelRangeHint);
+            groupBoxNewPassword.Controls.Add(this.textBoxSystemPassword);
+            groupBoxNewPassword.Controls.Add(this.labelAuthPassword);
+            groupBoxNewPassword.Controls.Add(this.labelAuthHint);
+            groupBoxNewPassword.Controls.Add(this.labelSystemPassword);
+            groupBoxNewPassword.Controls.Add(this.textBoxAuthPassword);
+            groupBoxNewPassword.Location = new Point(23, 22);
+            groupBoxNewPassword.Name = "groupBoxNewPassword";
+            groupBoxNewPassword.Size = new Size(306, 125);
+            groupBoxNewPassword.TabIndex = 6;
+            groupBoxNewPassword.TabStop = false;
+            groupBoxNewPassword.Text = "设置新密码";
+            labelRangeHint.AutoSize = true;
+            labelRangeHint.Location = new Point(31, 100);
+            labelRangeHint.Name = "labelRangeHint";
+            labelRangeHint.Size = new Size(257, 12);
+            labelRangeHint.TabIndex = 7;
+            labelRangeHint.Text = "密码范围：000000 ~ 999999，0表示删除密码。";
             button1.Location = new Point(139, 165);
             button1.Name = "button1";
             button1.Size = new Size(75, 23);
@@ -100,7 +100,7 @@ namespace Fenmeria.GDPro
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(352, 206);
             Controls.Add(button1);
-            Controls.Add(groupBox101);
+            Controls.Add(groupBoxNewPassword);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -111,8 +111,8 @@ namespace Fenmeria.GDPro
             Text = "密码";
             TopMost = true;
             Load += new EventHandler(this.FormPassword_Load);
-            groupBox101.ResumeLayout(false);
-            groupBox101.PerformLayout();
+            groupBoxNewPassword.ResumeLayout(false);
+            groupBoxNewPassword.PerformLayout();
             ResumeLayout(false);
         }
 
@@ -120,8 +120,8 @@ namespace Fenmeria.GDPro
         {
             this.components = null;
             this.InitializeComponent();
-            // With no control box, the dialog can only close through DoLoad. That happens only
-            // after an accepted entry.
+            // With no control box, the dialog can only close through SavePassword. That happens
+            // only after an accepted entry.
             ControlBox = false;
         }
 
@@ -131,39 +131,39 @@ namespace Fenmeria.GDPro
             // as six digits, so 123 appears as "000123" and passes the six-digit check.
             if (GDHead.Password != 0)
             {
-                textBox19.Text = GDHead.Password.ToString("D6");
+                textBoxSystemPassword.Text = GDHead.Password.ToString("D6");
             }
         }
 
-        private void textBox19_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxSystemPassword_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 // Enter marks the project as changed even if validation rejected the entry. An
-                // accepted entry is marked by DoLoad itself.
-                DoLoad();
+                // accepted entry is marked by SavePassword itself.
+                SavePassword();
                 GDVar.bNeedSaveProject = true;
             }
         }
 
-        private void DoLoad()
+        private void SavePassword()
         {
             // An empty entry clears the password, which is stored as 0. The dialog then closes
             // without validation.
-            if (string.IsNullOrEmpty(Convert.ToString(textBox19.Text)))
+            if (string.IsNullOrEmpty(textBoxSystemPassword.Text))
             {
                 GDHead.Password = 0;
             }
             else
             {
-                if (!System.Text.RegularExpressions.Regex.IsMatch(textBox19.Text, "^\\d{6}$"))
+                if (!System.Text.RegularExpressions.Regex.IsMatch(textBoxSystemPassword.Text, "^\\d{6}$"))
                 {
                     MessageBox.Show("请输入一个6位密码。");
                     return;
                 }
                 // The regex above has already accepted exactly six digits, so this parse cannot
                 // fail. A value such as "000123" is stored as 123.
-                int.TryParse(textBox19.Text, out GDHead.Password);
+                int.TryParse(textBoxSystemPassword.Text, out GDHead.Password);
             }
             GDVar.bNeedSaveProject = true;
             Close();
@@ -171,7 +171,7 @@ namespace Fenmeria.GDPro
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            DoLoad();
+            SavePassword();
         }
     }
 
@@ -221,86 +221,78 @@ namespace Fenmeria.GDPro
             this.groupBoxInteract.Controls.Add(this.checkBoxStop);
             this.groupBoxInteract.Controls.Add(this.checkBoxStart);
             this.groupBoxInteract.Location = new Point(41, 55);
-            this.groupBoxInteract.Name = "groupBox917eyi";
+            this.groupBoxInteract.Name = "groupBoxInteract";
             this.groupBoxInteract.Size = new Size(250, 100);
             this.groupBoxInteract.TabIndex = 0;
             this.groupBoxInteract.TabStop = false;
             this.groupBoxInteract.Text = "交互控制";
             this.labelStopHint.AutoSize = true;
             this.labelStopHint.Location = new Point(140, 61);
-            this.labelStopHint.Name = "label3686yww";
+            this.labelStopHint.Name = "labelStopHint";
             this.labelStopHint.Size = new Size(89, 12);
             this.labelStopHint.TabIndex = 3;
             this.labelStopHint.Text = "通过PLC停止";
             this.labelStartHint.AutoSize = true;
             this.labelStartHint.Location = new Point(140, 27);
-            this.labelStartHint.Name = "labeliu53317s";
+            this.labelStartHint.Name = "labelStartHint";
             this.labelStartHint.Size = new Size(89, 12);
             this.labelStartHint.TabIndex = 2;
             this.labelStartHint.Text = "通过PLC启动";
             this.checkBoxStop.AutoSize = true;
             this.checkBoxStop.Location = new Point(24, 59);
-            this.checkBoxStop.Name = "checkBoxStop91354e";
+            this.checkBoxStop.Name = "checkBoxStop";
             this.checkBoxStop.Size = new Size(108, 16);
             this.checkBoxStop.TabIndex = 2;
             this.checkBoxStop.Text = "通过PLC停止";
             this.checkBoxStop.UseVisualStyleBackColor = true;
-            this.checkBoxStop.Click += new EventHandler(this.checkBoxVisible_Click);
+            this.checkBoxStop.Click += new EventHandler(this.checkBoxStartStop_Click);
             this.checkBoxStart.AutoSize = true;
             this.checkBoxStart.Location = new Point(24, 25);
-            this.checkBoxStart.Name = "checkBoxStart368gle";
+            this.checkBoxStart.Name = "checkBoxStart";
             this.checkBoxStart.Size = new Size(96, 16);
             this.checkBoxStart.TabIndex = 1;
             this.checkBoxStart.Text = "通过PLC启动";
             this.checkBoxStart.UseVisualStyleBackColor = true;
-            this.checkBoxStart.Click += new EventHandler(this.checkBoxVisible_Click);
+            this.checkBoxStart.Click += new EventHandler(this.checkBoxStartStop_Click);
             this.labelRegister.AutoSize = true;
             this.labelRegister.Location = new Point(44, 23);
-            this.labelRegister.Name = "label917e38ulh";
+            this.labelRegister.Name = "labelRegister";
             this.labelRegister.Size = new Size(47, 12);
             this.labelRegister.TabIndex = 1;
             this.labelRegister.Text = "寄存器";
             this.numericUpDownRegNo.Location = new Point(235, 19);
-            NumericUpDown numericUpDown1 = this.numericUpDownRegNo;
-            int[] numArray1 = new int[4];
-            numArray1[0] = 65535;
-            Decimal num1 = new Decimal(numArray1);
-            numericUpDown1.Maximum = num1;
-            this.numericUpDownRegNo.Name = "numericUpDownowhe0x";
+            this.numericUpDownRegNo.Maximum = new Decimal(new int[] { 65535, 0, 0, 0 });
+            this.numericUpDownRegNo.Name = "numericUpDownRegNo";
             this.numericUpDownRegNo.Size = new Size(53, 21);
             this.numericUpDownRegNo.TabIndex = 5;
-            this.numericUpDownRegNo.ValueChanged += new EventHandler(this.COMNoSet_ValueChanged);
+            this.numericUpDownRegNo.ValueChanged += new EventHandler(this.numericUpDownRegNo_ValueChanged);
             this.comboBoxRegType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxRegType.FormattingEnabled = true;
             this.comboBoxRegType.Location = new Point(183, 20);
-            this.comboBoxRegType.Name = "comboBoxCore9a41wk";
+            this.comboBoxRegType.Name = "comboBoxRegType";
             this.comboBoxRegType.Size = new Size(46, 20);
             this.comboBoxRegType.TabIndex = 4;
-            this.comboBoxRegType.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
+            this.comboBoxRegType.SelectionChangeCommitted += new EventHandler(this.comboBoxRegType_SelectionChangeCommitted);
             this.numericUpDownStation.Location = new Point(92, 19);
-            NumericUpDown numericUpDown2 = this.numericUpDownStation;
-            int[] numArray2 = new int[4];
-            numArray2[0] = 255;
-            Decimal num2 = new Decimal(numArray2);
-            numericUpDown2.Maximum = num2;
-            this.numericUpDownStation.Name = "numericUpDownrwc50m";
+            this.numericUpDownStation.Maximum = new Decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDownStation.Name = "numericUpDownStation";
             this.numericUpDownStation.Size = new Size(39, 21);
             this.numericUpDownStation.TabIndex = 3;
-            this.numericUpDownStation.ValueChanged += new EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownStation.ValueChanged += new EventHandler(this.numericUpDownStation_ValueChanged);
             this.labelStation.AutoSize = true;
             this.labelStation.Location = new Point(140, 23);
-            this.labelStation.Name = "label9762cmw";
+            this.labelStation.Name = "labelStation";
             this.labelStation.Size = new Size(41, 12);
             this.labelStation.TabIndex = 5;
             this.labelStation.Text = "站号";
             this.buttonOK.DialogResult = DialogResult.OK;
             this.buttonOK.Location = new Point(129, 169);
-            this.buttonOK.Name = "button91ebwa";
+            this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new Size(75, 23);
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "确定";
             this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new EventHandler(this.button1_Click);
+            this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(328, 202);
             ControlBox = false;
@@ -395,19 +387,19 @@ namespace Fenmeria.GDPro
             }
         }
 
-        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownStation_ValueChanged(object sender, EventArgs e)
         {
             GDHead.InteractCtrlReg.Station = (byte)this.numericUpDownStation.Value;
             GDVar.bNeedSaveProject = true;
         }
 
-        private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBoxRegType_SelectionChangeCommitted(object sender, EventArgs e)
         {
             GDHead.InteractCtrlReg.RegType = (byte)this.comboBoxRegType.SelectedIndex;
             GDVar.bNeedSaveProject = true;
         }
 
-        private void COMNoSet_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownRegNo_ValueChanged(object sender, EventArgs e)
         {
             if (GDHead.PLCType == PLCTypeEnum.PLC_Siemens)
             {
@@ -429,7 +421,7 @@ namespace Fenmeria.GDPro
             GDVar.bNeedSaveProject = true;
         }
 
-        private void checkBoxVisible_Click(object sender, EventArgs e)
+        private void checkBoxStartStop_Click(object sender, EventArgs e)
         {
             if (this.checkBoxStart.Checked || this.checkBoxStop.Checked)
             {
@@ -450,7 +442,7 @@ namespace Fenmeria.GDPro
             GDVar.bNeedSaveProject = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonOK_Click(object sender, EventArgs e)
         {
             this.Close();
         }
